@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
-using PublicClass;
+using static SyveTro.PublicClass;
 using System.Threading;
 
 namespace SyveTro

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

@@ -1,7 +1,7 @@
 namespace SyveTro
 {
     using SyveTro.Properties;
-    using PublicClass;
+    using static SyveTro.PublicClass;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

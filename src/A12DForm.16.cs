@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

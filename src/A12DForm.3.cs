@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using PublicClass;
+using static SyveTro.PublicClass;
 using Microsoft.Win32;
 namespace SyveTro
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using PublicClass; // 公共类
+using static SyveTro.PublicClass; // 公共类
 
 namespace SyveTro
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using VelveMex.Pro;
-using PublicClass;
+using static SyveTro.PublicClass;
 using ResourceLib;
 
 namespace SyveTro

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Timers;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

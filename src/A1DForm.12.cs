@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

@@ -4,7 +4,7 @@ namespace SyveTro
     using System;
     using System.Text;
     using System.Windows.Forms;
-    using PublicClass;
+    using static SyveTro.PublicClass;
 using System.Resources;
     #endregion
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PublicClass;
+using static SyveTro.PublicClass;
 using System.IO;
 
 namespace SyveTro

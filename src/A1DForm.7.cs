@@ -4,7 +4,7 @@ namespace SyveTro
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using PublicClass;
+    using static SyveTro.PublicClass;
 using System.Resources;
     #endregion 命名空间
     /// <summary>

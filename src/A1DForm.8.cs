@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
-using PublicClass;
+using static SyveTro.PublicClass;
 using System.Data;
 using System.Timers; 
 

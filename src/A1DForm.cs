@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
 using PortClassLib;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 
 namespace SyveTro

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using PublicClass;
+using static SyveTro.PublicClass;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 

@@ -7,7 +7,7 @@ using System.Resources;
 
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using PublicClass;
+using static SyveTro.PublicClass;
 using System.Text; //用于StringBuilder类
 using System.ComponentModel.Design;
 using System.Timers;

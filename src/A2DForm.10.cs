@@ -6,7 +6,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using Port_DLLServer;
 using DLL_Resume;
-using PublicClass;
+using static SyveTro.PublicClass;
 using layer1;
 
 namespace SyveTro

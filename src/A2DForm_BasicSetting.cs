@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

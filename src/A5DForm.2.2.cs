@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.Resources;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

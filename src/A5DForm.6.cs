@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Collections.Generic;
 using System.Diagnostics;
-using SyveTro.PublicClass;
+using static SyveTro.PublicClass;
 using SyveTro.Properties;
 
 namespace SyveTro

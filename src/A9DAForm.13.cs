@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyveTro.PublicClass;
+using static SyveTro.PublicClass;
 using System.Runtime.InteropServices;
 namespace SyveTro
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using VersionInfo;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 
 namespace SyveTro

@@ -6,7 +6,7 @@ using System.Drawing;
 
 using PublicInformation;
 using PublicFunction;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PublicClass;
+using static SyveTro.PublicClass;
 using System.IO;
 
 namespace SyveTro

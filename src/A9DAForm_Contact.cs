@@ -1,5 +1,5 @@
 using SyveTro;
-using PublicClass;
+using static SyveTro.PublicClass;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

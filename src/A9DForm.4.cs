@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Timers = System.Timers;
 using System.Text;
 using System.Drawing;
-using PublicClass;
+using static SyveTro.PublicClass;
 
 namespace SyveTro
 {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 
-using PublicClass;
+using static SyveTro.PublicClass;
 using System.Globalization;
 
 namespace SyveTro
