@@ -27,6 +27,9 @@ namespace SyveTro
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.ToolItem_File = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolItem_New = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolItem_Open = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolItem_Save = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolItem_SaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolItem_Help = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolItem_About = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
@@ -45,7 +48,10 @@ namespace SyveTro
             // ToolItem_File
             // 
             this.ToolItem_File.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolItem_New});
+            this.ToolItem_New,
+            this.ToolItem_Open,
+            this.ToolItem_Save,
+            this.ToolItem_SaveAs});
             this.ToolItem_File.Name = "ToolItem_File";
             this.ToolItem_File.Size = new System.Drawing.Size(58, 20);
             this.ToolItem_File.Text = "文件(&F)";
@@ -57,6 +63,29 @@ namespace SyveTro
             this.ToolItem_New.Size = new System.Drawing.Size(160, 22);
             this.ToolItem_New.Text = "新建(&N)";
             this.ToolItem_New.Click += new System.EventHandler(this.ToolItem_New_Click);
+            // 
+            // ToolItem_Open
+            // 
+            this.ToolItem_Open.Name = "ToolItem_Open";
+            this.ToolItem_Open.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
+            this.ToolItem_Open.Size = new System.Drawing.Size(160, 22);
+            this.ToolItem_Open.Text = "打开(&O)";
+            this.ToolItem_Open.Click += new System.EventHandler(this.ToolItem_Open_Click);
+            // 
+            // ToolItem_Save
+            // 
+            this.ToolItem_Save.Name = "ToolItem_Save";
+            this.ToolItem_Save.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
+            this.ToolItem_Save.Size = new System.Drawing.Size(160, 22);
+            this.ToolItem_Save.Text = "保存(&S)";
+            this.ToolItem_Save.Click += new System.EventHandler(this.ToolItem_Save_Click);
+            // 
+            // ToolItem_SaveAs
+            // 
+            this.ToolItem_SaveAs.Name = "ToolItem_SaveAs";
+            this.ToolItem_SaveAs.Size = new System.Drawing.Size(160, 22);
+            this.ToolItem_SaveAs.Text = "另存为(&A)";
+            this.ToolItem_SaveAs.Click += new System.EventHandler(this.ToolItem_SaveAs_Click);
             // 
             // ToolItem_Help
             // 
@@ -97,6 +126,9 @@ namespace SyveTro
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem ToolItem_File;
         private System.Windows.Forms.ToolStripMenuItem ToolItem_New;
+        private System.Windows.Forms.ToolStripMenuItem ToolItem_Open;
+        private System.Windows.Forms.ToolStripMenuItem ToolItem_Save;
+        private System.Windows.Forms.ToolStripMenuItem ToolItem_SaveAs;
         private System.Windows.Forms.ToolStripMenuItem ToolItem_Help;
         private System.Windows.Forms.ToolStripMenuItem ToolItem_About;
     }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 
 namespace SyveTro
@@ -78,6 +80,20 @@ namespace SyveTro
         /// </summary>
         public Form MF_NewModelForm(string model)
         {
+            Form child = MF_CreateModelForm(model);
+            if (child != null)
+            {
+                child.Show();
+            }
+            return child;
+        }
+
+        /// <summary>
+        /// Creates the editor of the model ("A1D UHF") as an MDI child, not yet shown, and keeps it
+        /// in its model's list; null when no editor has that model.
+        /// </summary>
+        private Form MF_CreateModelForm(string model)
+        {
             Form child = null;
             switch (model)
             {
@@ -87,10 +103,153 @@ namespace SyveTro
             if (child != null)
             {
                 child.MdiParent = this;
-                child.Show();
             }
             return child;
         }
+
+        /// <summary>
+        /// The editor's parameter lines, label and value, as it writes them to its default file.
+        /// </summary>
+        public string[] MF_GetParaLines(Form child)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Fills the editor with the values of its parameter lines (labels taken off) and shows
+        /// them on its pages.
+        /// </summary>
+        public void MF_SetParaValues(Form child, string[] values)
+        {
+        }
+
+        #region 文件 -->打开 保存 另存为
+        private const string MF_FileFilter = "CPS (*.Rce)|*.Rce|(*.*)|*.*";
+        /// <summary>
+        /// The file each editor was last opened from or saved to.
+        /// </summary>
+        private Dictionary<Form, string> MF_FilePath = new Dictionary<Form, string>();
+
+        //文件 -->保存; an editor's closing prompt passes itself as sender
+        public void ToolItem_Save_Click(object sender, EventArgs e)
+        {
+            Form child = (sender as Form) ?? this.ActiveMdiChild;
+            if (child == null)
+            {
+                return;
+            }
+            string path;
+            if (!MF_FilePath.TryGetValue(child, out path))
+            {
+                path = MF_AskSavePath(child);
+            }
+            if (path != null)
+            {
+                MF_SaveFile(child, path);
+            }
+        }
+
+        //文件 -->另存为
+        private void ToolItem_SaveAs_Click(object sender, EventArgs e)
+        {
+            if (this.ActiveMdiChild == null)
+            {
+                return;
+            }
+            string path = MF_AskSavePath(this.ActiveMdiChild);
+            if (path != null)
+            {
+                MF_SaveFile(this.ActiveMdiChild, path);
+            }
+        }
+
+        private string MF_AskSavePath(Form child)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Title = MF_Lan.SetLan_CN_EN[117];
+            dialog.Filter = MF_FileFilter;
+            return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : null;
+        }
+
+        /// <summary>
+        /// Writes the editor's parameter lines, then the Bytelength_ and checkSUM_ lines: the
+        /// number of bytes before them, and 0xFF XOR each of those bytes.
+        /// </summary>
+        public void MF_SaveFile(Form child, string path)
+        {
+            File.WriteAllLines(path, MF_GetParaLines(child));
+            byte[] bytes = File.ReadAllBytes(path);
+            byte checkSUM = 0xFF;
+            foreach (byte b in bytes)
+            {
+                checkSUM ^= b;
+            }
+            File.AppendAllLines(path, new string[] { "Bytelength_" + bytes.Length, "checkSUM_" + checkSUM });
+            MF_FilePath[child] = path;
+        }
+
+        //文件 -->打开
+        private void ToolItem_Open_Click(object sender, EventArgs e)
+        {
+            if (!MF_WindowNumberCheck())
+            {
+                return;
+            }
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Title = MF_Lan.SetLan_CN_EN[118];
+            dialog.Filter = MF_FileFilter;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                MF_OpenFile(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Opens the file in a new editor of the model its ModeName line names. A checksum that
+        /// does not match only warns, as the editors' default-file readers do.
+        /// </summary>
+        public Form MF_OpenFile(string path)
+        {
+            string[] lines = File.ReadAllLines(path);
+            string[] values = new string[lines.Length];
+            string model = null;
+            for (int i = 0; i < lines.Length; i++)
+            {
+                string[] parts = lines[i].Split('_');
+                values[i] = parts.Length > 1 ? parts[1] : "";
+                if (model == null && lines[i].StartsWith(PublicClass.ModeName))
+                {
+                    model = values[i] + " UHF";
+                }
+            }
+            Form child = (model == null) ? null : MF_CreateModelForm(model);
+            if (child == null)
+            {
+                MessageBox.Show(MF_Lan.SetLan_CN_EN[120], MF_Lan.SetLan_CN_EN[119], MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+
+            int Bytelength = 0;
+            int Rd_FileCheckSUM = -1;
+            int.TryParse(values[values.Length - 2], out Bytelength);
+            int.TryParse(values[values.Length - 1], out Rd_FileCheckSUM);
+            byte[] bytes = File.ReadAllBytes(path);
+            byte checkSUM = 0xFF;
+            for (int i = 0; i < Bytelength && i < bytes.Length; i++)
+            {
+                checkSUM ^= bytes[i];
+            }
+            if (checkSUM != Rd_FileCheckSUM)
+            {
+                MessageBox.Show(MF_Lan.SetLan_CN_EN[98], MF_Lan.SetLan_CN_EN[122], MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            MF_SetParaValues(child, values);
+            MF_FilePath[child] = path;
+            child.Show();
+            return child;
+        }
+        #endregion
 
         //子窗口个数限制
         private bool MF_WindowNumberCheck()
