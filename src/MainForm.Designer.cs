@@ -30,6 +30,9 @@ namespace SyveTro
             this.ToolItem_Open = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolItem_Save = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolItem_SaveAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolItem_Radio = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolItem_Read = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolItem_Write = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolItem_Help = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolItem_About = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
@@ -39,6 +42,7 @@ namespace SyveTro
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ToolItem_File,
+            this.ToolItem_Radio,
             this.ToolItem_Help});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -87,6 +91,29 @@ namespace SyveTro
             this.ToolItem_SaveAs.Text = "另存为(&A)";
             this.ToolItem_SaveAs.Click += new System.EventHandler(this.ToolItem_SaveAs_Click);
             // 
+            // ToolItem_Radio
+            // 
+            this.ToolItem_Radio.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ToolItem_Read,
+            this.ToolItem_Write});
+            this.ToolItem_Radio.Name = "ToolItem_Radio";
+            this.ToolItem_Radio.Size = new System.Drawing.Size(70, 20);
+            this.ToolItem_Radio.Text = "对讲机(&R)";
+            // 
+            // ToolItem_Read
+            // 
+            this.ToolItem_Read.Name = "ToolItem_Read";
+            this.ToolItem_Read.Size = new System.Drawing.Size(160, 22);
+            this.ToolItem_Read.Text = "读频(&R)";
+            this.ToolItem_Read.Click += new System.EventHandler(this.ToolItem_Read_Click);
+            // 
+            // ToolItem_Write
+            // 
+            this.ToolItem_Write.Name = "ToolItem_Write";
+            this.ToolItem_Write.Size = new System.Drawing.Size(160, 22);
+            this.ToolItem_Write.Text = "写频(&W)";
+            this.ToolItem_Write.Click += new System.EventHandler(this.ToolItem_Write_Click);
+            // 
             // ToolItem_Help
             // 
             this.ToolItem_Help.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -129,6 +156,9 @@ namespace SyveTro
         private System.Windows.Forms.ToolStripMenuItem ToolItem_Open;
         private System.Windows.Forms.ToolStripMenuItem ToolItem_Save;
         private System.Windows.Forms.ToolStripMenuItem ToolItem_SaveAs;
+        private System.Windows.Forms.ToolStripMenuItem ToolItem_Radio;
+        private System.Windows.Forms.ToolStripMenuItem ToolItem_Read;
+        private System.Windows.Forms.ToolStripMenuItem ToolItem_Write;
         private System.Windows.Forms.ToolStripMenuItem ToolItem_Help;
         private System.Windows.Forms.ToolStripMenuItem ToolItem_About;
     }

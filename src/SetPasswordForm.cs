@@ -47,12 +47,12 @@ namespace SyveTro
             this.g_PasswordRight = false;
             g_Passwordmode = psw_mode;
 
-            // Stun/kill input is capped at 7 characters, the length of ServicePassWord; read/write
-            // input is capped at 8.
+            // Stun/kill input is capped at 8 characters, the length of ServicePassWord; read/write
+            // input is capped at 8 too.
             if (g_Passwordmode == PSW_MODE_STUN_KILL)
             {
                 label_PSWInput.Text = SetPWD_LanValue_Array[0];
-                this.textBox_PSWInput.MaxLength = 7;
+                this.textBox_PSWInput.MaxLength = 8;
             }
             else
             {
