@@ -67,102 +67,6 @@ namespace SyveTro
 
         #region 基本参数
         
-        private void A12D_BasicPara_RegistEvent()
-        {
-            this.textBox_VerifyPWd.Leave += new System.EventHandler(this.textBox_VerifyPWd_Leave);
-            this.textBox_VerifyPWd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_VerifyPWd_KeyPress);
-            this.textBox_CodePlugPWd.Leave += new System.EventHandler(this.textBox_CodePlugPWd_Leave);
-            this.textBox_CodePlugPWd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_CodePlugPWd_KeyPress);
-            this.textBox_PwOnContent.Leave += new System.EventHandler(this.textBox_PwOnContent_Leave);
-            this.textBox_PwOnContent.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_PwOnContent_KeyPress);
-            this.textBox_PwOnContent.TextChanged += new System.EventHandler(this.textBox_PwOnContent_TextChanged);
-            this.textBox_VoxDelayTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_VoxDelayTime_KeyPress);
-            this.textBox_VoxDelayTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_VoxDelayTime_KeyDown);
-            this.textBox_VoxDelayTime.Leave += new System.EventHandler(this.textBox_VoxDelayTime_Leave);
-
-
-            this.comboBox_SQLevel.SelectedIndexChanged += new System.EventHandler(this.comboBox_SQLevel_SelectedIndexChanged);
-            this.comboBox_SQLevel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_SQLevel_KeyPress);
-            this.comboBox_SQLevel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_SQLevel_KeyDown);
-           
-            this.comboBox_SBatModel.SelectedIndexChanged += new System.EventHandler(this.comboBox_SBatModel_SelectedIndexChanged);
-            this.comboBox_SBatModel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_SBatModel_KeyPress);
-            this.comboBox_SBatModel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_SBatModel_KeyDown);
-
-            this.comboBox_SBatDelay.SelectedIndexChanged += new System.EventHandler(this.comboBox_SBatDelay_SelectedIndexChanged);
-            this.comboBox_SBatDelay.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_SBatDelay_KeyPress);
-            this.comboBox_SBatDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_SBatDelay_KeyDown);
-
-
-            this.comboBox_BackLight.SelectedIndexChanged += new System.EventHandler(this.comboBox_BackLight_SelectedIndexChanged);
-            this.comboBox_BackLight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_BackLight_KeyPress);
-            this.comboBox_BackLight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_BackLight_KeyDown);
-            
-            this.comboBox_BackLightTime.SelectedIndexChanged += new System.EventHandler(this.comboBox_BackLightTime_SelectedIndexChanged);
-            this.comboBox_BackLightTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_BackLightTime_KeyPress);
-            this.comboBox_BackLightTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_BackLightTime_KeyDown);
-            
-            this.comboBox_KeyLock.SelectedIndexChanged += new System.EventHandler(this.comboBox_KeyLock_SelectedIndexChanged);
-            this.comboBox_KeyLock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_KeyLock_KeyPress);
-            this.comboBox_KeyLock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_KeyLock_KeyDown);
-             
-            this.comboBox_ReverseBurst.SelectedIndexChanged += new System.EventHandler(this.comboBox_ReverseBurst_SelectedIndexChanged);
-            this.comboBox_ReverseBurst.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_ReverseBurst_KeyPress);
-            this.comboBox_ReverseBurst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_ReverseBurst_KeyDown);
-            
-            this.comboBox_MenuReTime.SelectedIndexChanged += new System.EventHandler(this.comboBox_MenuReTime_SelectedIndexChanged);
-            this.comboBox_MenuReTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_MenuReTime_KeyPress);
-            this.comboBox_MenuReTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_MenuReTime_KeyDown);
-            
-            this.comboBox_MenuLanguage.SelectedIndexChanged += new System.EventHandler(this.comboBox_MenuLanguage_SelectedIndexChanged);
-            this.comboBox_MenuLanguage.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_MenuLanguage_KeyPress);
-            this.comboBox_MenuLanguage.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_MenuLanguage_KeyDown);
-
-            this.comboBox_RemoteMonitor.SelectedIndexChanged += new System.EventHandler(this.comboBox_RemoteMonitor_SelectedIndexChanged);
-            this.comboBox_RemoteMonitor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_RemoteMonitor_KeyPress);
-            this.comboBox_RemoteMonitor.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_RemoteMonitor_KeyDown);
-            
-            this.comboBox_RecordingStandby.SelectedIndexChanged += new System.EventHandler(this.comboBox_RecordingStandby_SelectedIndexChanged);
-            this.comboBox_RecordingStandby.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_RecordingStandby_KeyPress);
-            this.comboBox_RecordingStandby.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_RecordingStandby_KeyDown);
-            
-            this.comboBox_ESCAlert.SelectedIndexChanged += new System.EventHandler(this.comboBox_ESCAlert_SelectedIndexChanged);
-            this.comboBox_ESCAlert.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_ESCAlert_KeyPress);
-            this.comboBox_ESCAlert.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_ESCAlert_KeyDown);
-            
-            this.comboBox_Interfer.SelectedIndexChanged += new System.EventHandler(this.comboBox_Interfer_SelectedIndexChanged);
-            this.comboBox_Interfer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_Interfer_KeyPress);
-            this.comboBox_Interfer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_Interfer_KeyDown);
-            
-            this.comboBox_OnDisplay.SelectedIndexChanged += new System.EventHandler(this.comboBox_OnDisplay_SelectedIndexChanged);
-            this.comboBox_OnDisplay.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_OnDisplay_KeyPress);
-            this.comboBox_OnDisplay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_OnDisplay_KeyDown);
-
-            this.comboBox_TOT.SelectedIndexChanged += new System.EventHandler(this.comboBox_TOT_SelectedIndexChanged);
-            this.comboBox_TOT.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_TOT_KeyPress);
-            this.comboBox_TOT.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_TOT_KeyDown);
-
-            this.comboBox_TOTWarning.SelectedIndexChanged += new System.EventHandler(this.comboBox_TOTWarning_SelectedIndexChanged);
-            this.comboBox_TOTWarning.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_TOTWarning_KeyPress);
-            this.comboBox_TOTWarning.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_TOTWarning_KeyDown);
-            
-            this.comboBox_TOTReKey.SelectedIndexChanged += new System.EventHandler(this.comboBox_TOTReKey_SelectedIndexChanged);
-            this.comboBox_TOTReKey.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_TOTReKey_KeyPress);
-            this.comboBox_TOTReKey.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_TOTReKey_KeyDown);
-            
-            this.comboBox_TOTReset.SelectedIndexChanged += new System.EventHandler(this.comboBox_TOTReset_SelectedIndexChanged);
-            this.comboBox_TOTReset.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_TOTReset_KeyPress);
-            this.comboBox_TOTReset.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_TOTReset_KeyDown);
-
-            this.comboBox_VOX.SelectedIndexChanged += new System.EventHandler(this.comboBox_VOX_SelectedIndexChanged);
-            this.comboBox_VOX.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_VOX_KeyPress);
-            this.comboBox_VOX.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_VOX_KeyDown);
-            
-            this.comboBox_VOXSensit.SelectedIndexChanged += new System.EventHandler(this.comboBox_VOXSensit_SelectedIndexChanged);
-            this.comboBox_VOXSensit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_VOXSensit_KeyPress);
-            this.comboBox_VOXSensit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_VOXSensit_KeyDown);
-
-        }
         #region 密码
 
         private void textBox_VerifyPWd_Leave(object sender, EventArgs e)
@@ -171,7 +75,7 @@ namespace SyveTro
             // The mismatch check is skipped when focus moves straight to the other password box,
             // so the user can finish typing both before they are compared. It runs only when focus
             // goes somewhere else.
-            if (!textBox_CodePlugPWd.Focused)
+            if (splitContainer2.ActiveControl != textBox_CodePlugPWd)
             {
                 // The two passwords must match. On a mismatch the user is warned and
                 // BasicPara_PasswardReset is called.
@@ -203,7 +107,7 @@ namespace SyveTro
             A12D_BasicPara.str_CodeplugPW = textBox_CodePlugPWd.Text;
             // This mirrors the verify-box handler: the two fields are compared only once focus
             // leaves both of them.
-            if (!textBox_VerifyPWd.Focused)
+            if (splitContainer2.ActiveControl != textBox_VerifyPWd)
             {
                 if (A12D_BasicPara.str_VerifyPW != A12D_BasicPara.str_CodeplugPW)
                 {

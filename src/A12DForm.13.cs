@@ -6,7 +6,6 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Threading;
 using System.Globalization;
-using SyveTro.Protocol;
 using SyveTro.Properties;
 
 #endregion
@@ -626,7 +625,6 @@ namespace SyveTro
         {
             // Row 0 is shown as "1". The header rectangle is 4 pixels narrower than the header
             // width.
-            dataGridView_DigitalContact.AutoGenerateColumns = false;
             Rectangle rectangle = new Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, dataGridView_DigitalContact.RowHeadersWidth - 4, e.RowBounds.Height);
             TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dataGridView_DigitalContact.RowHeadersDefaultCellStyle.Font, rectangle, dataGridView_DigitalContact.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
         }

@@ -111,13 +111,13 @@ namespace SyveTro
                 // Each character of this string becomes one list item, so it may only hold decimal
                 // digits; "0110" adds 0, 1, 1, 0. An empty string adds nothing.
                 string str_List = A12D_SetPara[i_index++];
+                A12D_ScanList[i].int_AvailableCH_List.Clear();
                 for (int j = 0; j < str_List.Length; j++)
                 {
-                    // Items are appended, not replaced, so loading twice without clearing these
-                    // lists first doubles their contents.
                     A12D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(str_List.Substring(j, 1)));
                 }
                 str_List = A12D_SetPara[i_index++];
+                A12D_ScanList[i].int_CHMember_List.Clear();
                 for (int j = 0; j < str_List.Length; j++)
                 {
                     A12D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(str_List.Substring(j, 1)));
@@ -126,6 +126,7 @@ namespace SyveTro
                 // for "12345" the loop runs 3 times and adds 123, 4, 5. Strings shorter than three
                 // characters add nothing.
                 str_List = A12D_SetPara[i_index++];
+                A12D_ScanList[i].int_SpecifiedCH_List.Clear();
                 for (int j = 0; j < str_List.Length - 2; j++)
                 {
                     if (j == 0)
@@ -210,11 +211,13 @@ namespace SyveTro
             //数字联系人
             int i_DigitalContact_Count = Convert.ToInt32(A12D_SetPara[i_index++]);
             dt_DigitalContact.Rows.Clear();
+            A12D_DigitalContact.Clear();
             for (int i = 0; i < i_DigitalContact_Count; i++)
             {
                 // The grid row is added before it is indexed by i, which only works because the
                 // table was cleared just above and rows are added in order.
                 dt_DigitalContact.Rows.Add();
+                A12D_DigitalContact.Add(new PublicClass.DigitalContact());
                 A12D_DigitalContact[i].str_ContactName = A12D_SetPara[i_index++];
                 A12D_DigitalContact[i].int_ContactType = Convert.ToInt32(A12D_SetPara[i_index++]);
                 A12D_DigitalContact[i].str_ContactID = A12D_SetPara[i_index++];
@@ -248,15 +251,16 @@ namespace SyveTro
             // SelectedIndex of 0 below would throw on an empty list.
             if (j_RxGroList_Count > 0)
             {
+                A12D_CFRXGRPList.Clear();
                 for (int i = 0; i < j_RxGroList_Count; i++)
                 {
+                    A12D_CFRXGRPList_Add(i, 0);
                     A12D_CFRXGRPList[i].int_RxGroNameIndex = Convert.ToInt32(A12D_SetPara[i_index++]);
                     A12D_CFRXGRPList[i].str_RxGroName = A12D_SetPara[i_index++];
                     comboBox_RxGroName.Items.Add(A12D_CFRXGRPList[i].str_RxGroName);
                     int i_CFRXGRP_Count = Convert.ToInt32(A12D_SetPara[i_index++]);
                     for (int j = 0; j < i_CFRXGRP_Count; j++)
                     {
-                        // Contacts and members are appended to the existing lists, not replaced.
                         A12D_CFRXGRPList[i].str_AvailableContact.Add(A12D_SetPara[i_index++]);
                     }
                     int i_mem_CFRXGRP_Count = Convert.ToInt32(A12D_SetPara[i_index++]);
@@ -279,17 +283,19 @@ namespace SyveTro
             i_index++;
 
             //短信
+            A12D_ProgramKey.SMS_Content.Clear();
             A12D_ProgramKey.SMS_Content.Add("无");
 
             //发件箱
             int gen_OutBox_Num = Convert.ToInt32(A12D_SetPara[i_index++]);
             dt_OutBox.Rows.Clear();
-            // The count must not exceed the size of A12D_SMS_OutBox; the same applies to the inbox
-            // array below.
+            A12D_SMS_OutBox.Clear();
             for (int i = 0; i < gen_OutBox_Num; i++)
             {
                 dt_OutBox.Rows.Add();
+                A12D_SMS_OutBox.Add(new PublicClass.OutBox());
                 A12D_SMS_OutBox[i].str_OutSMSContent = A12D_SetPara[i_index++];
+                A12D_ProgramKey.SMS_Content.Add(A12D_SMS_OutBox[i].str_OutSMSContent);
                 dt_OutBox.Rows[i][0] = A12D_SMS_OutBox[i].str_OutSMSContent;
             }
             dt_OutBox.AcceptChanges();
@@ -297,9 +303,11 @@ namespace SyveTro
             //收件箱
             int gen_InBox_Num = Convert.ToInt32(A12D_SetPara[i_index++]);
             dt_InBox.Rows.Clear();
+            A12D_SMS_InBox.Clear();
             for (int i = 0; i < gen_InBox_Num; i++)
             {
                 dt_InBox.Rows.Add();
+                A12D_SMS_InBox.Add(new PublicClass.InBox());
                 A12D_SMS_InBox[i].str_InSMSContent = A12D_SetPara[i_index++];
                 A12D_SMS_InBox[i].str_InSenderID = A12D_SetPara[i_index++];
                 A12D_SMS_InBox[i].str_InSMSStatus = A12D_SetPara[i_index++];

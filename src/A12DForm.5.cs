@@ -894,7 +894,7 @@ namespace SyveTro
         /// <summary>
         /// 单键中更改数字通讯录时，同时更改单键中一触呼叫界面中的信息
         /// </summary>
-        private void UpdataCallTableContact()
+        public void UpdataCallTableContact()
         {
 
             // The list is rebuilt from scratch in grid order, so position i in CallTable_Contact

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MyTool;
 using System.Xml.Serialization;
 
 namespace SyveTro

@@ -3,9 +3,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using VelveMex.Pro;
 using static SyveTro.PublicClass;
-using ResourceLib;
 
 namespace SyveTro
 {

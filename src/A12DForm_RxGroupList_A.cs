@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MyTool;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 

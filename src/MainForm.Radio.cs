@@ -330,6 +330,7 @@ namespace SyveTro
         /// </summary>
         private void MF_DelRecordResume(Form editor)
         {
+            if (editor is A12DForm) { ((A12DForm)editor).button_DelRecord_Resume(); }
         }
         #endregion
     }

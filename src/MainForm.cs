@@ -21,6 +21,7 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A12DForm> A12DFormArry = new List<A12DForm>();
 
         public MainForm()
         {
@@ -97,6 +98,11 @@ namespace SyveTro
             Form child = null;
             switch (model)
             {
+                case "A12D UHF":
+                    A12DForm a12d = new A12DForm();
+                    A12DFormArry.Add(a12d);
+                    child = a12d;
+                    break;
                 default:
                     break;
             }
@@ -112,6 +118,14 @@ namespace SyveTro
         /// </summary>
         public string[] MF_GetParaLines(Form child)
         {
+            if (child is A12DForm)
+            {
+                A12DForm a12d = (A12DForm)child;
+                a12d.A12D_Get_DefPara();
+                string[] lines = new string[a12d.A12D_DataTotal_Ext];
+                Array.Copy(a12d.A12D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
             return null;
         }
 
@@ -121,6 +135,17 @@ namespace SyveTro
         /// </summary>
         public void MF_SetParaValues(Form child, string[] values)
         {
+            if (child is A12DForm)
+            {
+                A12DForm a12d = (A12DForm)child;
+                a12d.A12D_Set_DefPara(values);
+                a12d.UpdataCallTableContact();
+                a12d.A12D_BasicPara_ComponentInit();
+                a12d.A12D_CFRXGRPList_ComponentInit();
+                a12d.A12D_ChInfo_ComponentInit();
+                a12d.A12D_DLDPL_ComponentInit();
+                a12d.A12D_ZoneUIDis();
+            }
         }
 
         #region 文件 -->打开 保存 另存为
