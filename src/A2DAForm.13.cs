@@ -99,12 +99,14 @@ namespace SyveTro
 			// slots.
 			for (int i = 0; i < 2; i++)
 			{
+				this.A2DA_ScanList[i].int_AvailableCH_List.Clear();
+				this.A2DA_ScanList[i].int_CHMember_List.Clear();
+				this.A2DA_ScanList[i].int_SpecifiedCH_List.Clear();
 				text = A2DA_SetPara[num++];
 				for (int j = 0; j < text.Length; j++)
 				{
 					// Each character is one digit, so "10110" yields five entries 1,0,1,1,0; a
-					// non-digit character throws. The lists are appended to, not cleared, so
-					// loading twice doubles them.
+					// non-digit character throws.
 					this.A2DA_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(text.Substring(j, 1)));
 				}
 				text = A2DA_SetPara[num++];
@@ -195,11 +197,13 @@ namespace SyveTro
 			// follow, so it must match the data or later sections misalign.
 			int num2 = Convert.ToInt32(A2DA_SetPara[num++]);
 			this.dt_DigitalContact.Rows.Clear();
+			this.A2DA_DigitalContact.Clear();
 			for (int i = 0; i < num2; i++)
 			{
-				// A blank row is added first so the indexed cell writes below have a row at
-				// position i.
+				// A blank row and a contact are added first so the indexed writes below have an
+				// entry at position i.
 				this.dt_DigitalContact.Rows.Add(new object[0]);
+				this.A2DA_DigitalContact.Add(new PublicClass.DigitalContact());
 				this.A2DA_DigitalContact[i].str_ContactName = A2DA_SetPara[num++];
 				this.A2DA_DigitalContact[i].int_ContactType = Convert.ToInt32(A2DA_SetPara[num++]);
 				this.A2DA_DigitalContact[i].str_ContactID = A2DA_SetPara[num++];
@@ -228,10 +232,12 @@ namespace SyveTro
 			// available contacts and members.
 			int num3 = Convert.ToInt32(A2DA_SetPara[num++]);
 			this.comboBox_RxGroName.Items.Clear();
+			this.A2DA_CFRXGRPList.Clear();
 			if (num3 > 0)
 			{
 				for (int i = 0; i < num3; i++)
 				{
+					this.A2DA_CFRXGRPList_Add(i, i);
 					this.A2DA_CFRXGRPList[i].int_RxGroNameIndex = Convert.ToInt32(A2DA_SetPara[num++]);
 					this.A2DA_CFRXGRPList[i].str_RxGroName = A2DA_SetPara[num++];
 					this.comboBox_RxGroName.Items.Add(this.A2DA_CFRXGRPList[i].str_RxGroName);
@@ -259,25 +265,30 @@ namespace SyveTro
 			num++;
 			num++;
 			num++;
-			// A fixed placeholder entry is placed ahead of the messages; it is appended on every
-			// call.
-			this.A2DA_ProgramKey.SMS_Content.Add("无");
+			// The one-touch SMS choices are rebuilt: the "none" entry, then each outbox message.
+			this.A2DA_ProgramKey.SMS_Content.Clear();
+			this.A2DA_ProgramKey.SMS_Content.Add(A2DA_LanValue_Array[0]);
 			// Outbox entries take one slot each, inbox entries three (content, sender, status),
 			// each section led by its own count.
 			int num5 = Convert.ToInt32(A2DA_SetPara[num++]);
 			this.dt_OutBox.Rows.Clear();
+			this.A2DA_SMS_OutBox.Clear();
 			for (int i = 0; i < num5; i++)
 			{
 				this.dt_OutBox.Rows.Add(new object[0]);
+				this.A2DA_SMS_OutBox.Add(new PublicClass.OutBox());
 				this.A2DA_SMS_OutBox[i].str_OutSMSContent = A2DA_SetPara[num++];
+				this.A2DA_ProgramKey.SMS_Content.Add(this.A2DA_SMS_OutBox[i].str_OutSMSContent);
 				this.dt_OutBox.Rows[i][0] = this.A2DA_SMS_OutBox[i].str_OutSMSContent;
 			}
 			this.dt_OutBox.AcceptChanges();
 			num5 = Convert.ToInt32(A2DA_SetPara[num++]);
 			this.dt_InBox.Rows.Clear();
+			this.A2DA_SMS_InBox.Clear();
 			for (int i = 0; i < num5; i++)
 			{
 				this.dt_InBox.Rows.Add(new object[0]);
+				this.A2DA_SMS_InBox.Add(new PublicClass.InBox());
 				this.A2DA_SMS_InBox[i].str_InSMSContent = A2DA_SetPara[num++];
 				this.A2DA_SMS_InBox[i].str_InSenderID = A2DA_SetPara[num++];
 				this.A2DA_SMS_InBox[i].str_InSMSStatus = A2DA_SetPara[num++];

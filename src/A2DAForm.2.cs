@@ -181,7 +181,7 @@ namespace SyveTro
         /// Rebuilds the contact names from the contact grid. It indexes A2DA_DigitalContact by grid
         /// row, so both must have at least RowCount entries.
         /// </summary>
-        void UpdataCallTableContact()
+        public void UpdataCallTableContact()
         {
             A2DA_ProgramKey.CallTable_Contact.Clear();
             for (int i = 0; i < dataGridView_DigitalContact.RowCount; i++)

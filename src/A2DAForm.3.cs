@@ -923,7 +923,7 @@ namespace SyveTro
                 // "0000123".
                 if (CheckCallAllID(str_AllCallID))
                 {
-                    System.Windows.Forms.MessageBox.Show(A2DA_LanValue_Array[ A2DA_MAX_CH_NUM ],
+                    System.Windows.Forms.MessageBox.Show(A2DA_LanValue_Array[ 32 ],
                                                          A2DA_LanValue_Array[ 27 ],
                                                           MessageBoxButtons.OK,
                                                           MessageBoxIcon.Warning);

@@ -308,7 +308,7 @@ namespace SyveTro
         /// </summary>
         private void dataGridView_OneKeySet_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            dataGridView_DigitalContact.AutoGenerateColumns = false;
+            ((DataGridView)sender).AutoGenerateColumns = false;
             Rectangle Rect = new Rectangle(e.RowBounds.Location.X,
             e.RowBounds.Location.Y, dataGridView_DigitalContact.RowHeadersWidth - 4, e.RowBounds.Height);
             TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dataGridView_DigitalContact.RowHeadersDefaultCellStyle.Font,

@@ -330,6 +330,7 @@ namespace SyveTro
         /// </summary>
         private void MF_DelRecordResume(Form editor)
         {
+            if (editor is A2DAForm) { ((A2DAForm)editor).button_DelRecord_Resume(); }
         }
         #endregion
     }

@@ -21,6 +21,7 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
 
         public MainForm()
         {
@@ -97,6 +98,11 @@ namespace SyveTro
             Form child = null;
             switch (model)
             {
+                case "A2D+ UHF":
+                    A2DAForm a2da = new A2DAForm();
+                    A2DAFormArry.Add(a2da);
+                    child = a2da;
+                    break;
                 default:
                     break;
             }
@@ -112,6 +118,14 @@ namespace SyveTro
         /// </summary>
         public string[] MF_GetParaLines(Form child)
         {
+            if (child is A2DAForm)
+            {
+                A2DAForm a2da = (A2DAForm)child;
+                a2da.A2DA_Get_DefPara();
+                string[] lines = new string[a2da.A2DA_DataTotal_Ext];
+                Array.Copy(a2da.A2DA_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
             return null;
         }
 
@@ -121,6 +135,17 @@ namespace SyveTro
         /// </summary>
         public void MF_SetParaValues(Form child, string[] values)
         {
+            if (child is A2DAForm)
+            {
+                A2DAForm a2da = (A2DAForm)child;
+                a2da.A2DA_Set_DefPara(values);
+                a2da.UpdataCallTableContact();
+                a2da.A2DA_BasicPara_ComponentInit();
+                a2da.A2DA_CFRXGRPList_ComponentInit();
+                a2da.A2DA_ChInfo_ComponentInit();
+                a2da.A2DA_DLDPL_ComponentInit();
+                a2da.A2DA_ZoneUIDis();
+            }
         }
 
         #region 文件 -->打开 保存 另存为
