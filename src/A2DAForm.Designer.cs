@@ -749,7 +749,7 @@ namespace SyveTro
             treeNode8,
             treeNode13,
             treeNode83});
-            this.treeView1.Size = new System.Drawing.Size(170, 662);
+            this.treeView1.Size = new System.Drawing.Size(190, 662);
             this.treeView1.TabIndex = 0;
             this.treeView1.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterCheck);
             this.treeView1.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.treeView1_DrawNode);
@@ -758,7 +758,7 @@ namespace SyveTro
             // splitContainer2
             // 
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer2.Location = new System.Drawing.Point(170, 0);
+            this.splitContainer2.Location = new System.Drawing.Point(190, 0);
             this.splitContainer2.Name = "splitContainer2";
             this.splitContainer2.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
@@ -768,7 +768,7 @@ namespace SyveTro
             this.splitContainer2.Panel1.Controls.Add(this.label_Focus);
             this.splitContainer2.Panel1.Controls.Add(this.label_TreeName);
             this.splitContainer2.Panel1.BackColor = System.Drawing.Color.White;
-            this.splitContainer2.Size = new System.Drawing.Size(814, 662);
+            this.splitContainer2.Size = new System.Drawing.Size(794, 662);
             this.splitContainer2.SplitterDistance = 600;
             this.splitContainer2.TabIndex = 1;
             // 
