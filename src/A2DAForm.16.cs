@@ -192,7 +192,7 @@ namespace SyveTro
             {
                 A2DA_Chinfo[i].str_CHName = ChInfo_GetChName(i + 1);
             }
-            // Channel 0 and channel 1 hold frequencies by default. Channels 2 to 15 use
+            // Channel 0 and channel 1 hold frequencies by default. Channels 2 to 63 use
             // "0.000000", which the editor treats as an empty channel.
             A2DA_Chinfo[0].str_RxFreq = "403.525000";
             A2DA_Chinfo[0].str_TxFreq = "403.525000";

@@ -122,6 +122,12 @@ namespace SyveTro.Tests
                 Assert.True(f.IsDisposed);
                 Assert.DoesNotContain(f, main.A2DAFormArry);
                 Assert.Contains("RadioAlias_Closing", File.ReadAllLines(path));
+
+                A2DAForm other = New(main);
+                MainForm.isMainFormExits = true;
+                other.Close();
+                Assert.True(other.IsDisposed);
+                Assert.Equal(2, Ui.Messages.Count);
             });
         }
 
@@ -250,6 +256,23 @@ namespace SyveTro.Tests
                 sb1.SelectedIndex = 20;
                 Assert.True(Ui.Get<ComboBox>(f, "comboBox_HomeKey").Enabled);
                 Assert.Contains("SPSB1_20", main.MF_GetParaLines(f));
+            });
+        }
+
+        [Fact]
+        public void AOneTouchRowTakesACallModeAContactAndACallType()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Main();
+                A2DAForm f = New(main);
+                Page(f, "ProgKey");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView_OneKeySet");
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                Ui.Get<ComboBox>(f, "comboBox_CallMode").SelectedIndex = 1;
+                Assert.Equal("GRP-123", grid.Rows[1].Cells[1].Value);
+                Ui.Get<ComboBox>(f, "comboBox_CallType").SelectedIndex = 1;
+                Assert.Equal(new[] { "1", "0", "1", "0" }, main.MF_GetParaLines(f).Where(l => l.StartsWith("call") || l.StartsWith("sms")).Skip(4).Take(4).Select(l => l.Split('_')[1]));
             });
         }
 
