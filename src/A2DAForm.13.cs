@@ -306,6 +306,8 @@ namespace SyveTro
 			{
 				this.A2DA_Chinfo[i].str_CHName = A2DA_SetPara[num++];
 				this.A2DA_Chinfo[i].str_RxFreq = A2DA_SetPara[num++];
+				// The key channel list follows the channels read, as it follows channel edits.
+				new Program(this.A2DA_ProgramKey).updata_programkey(i, this.A2DA_Chinfo[i].str_RxFreq);
 				this.A2DA_Chinfo[i].str_TxFreq = A2DA_SetPara[num++];
 				this.A2DA_Chinfo[i].int_CHType = Convert.ToInt32(A2DA_SetPara[num++]);
 				this.A2DA_Chinfo[i].int_TxPower = Convert.ToInt32(A2DA_SetPara[num++]);

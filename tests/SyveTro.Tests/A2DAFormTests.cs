@@ -558,6 +558,7 @@ namespace SyveTro.Tests
                 Assert.NotSame(f, g);
                 Assert.Empty(Ui.Messages);
                 Assert.Equal(Values(main, f), Values(main, g));
+                Assert.Equal(new[] { 255, 1, 2, 5 }, g.A2DA_ProgramKey_Ext.int_AvailChannel_NO);
                 Page(g, "DigitalContact");
                 Assert.Equal(3, Ui.Get<DataGridView>(g, "dataGridView_DigitalContact").Rows.Count);
                 Page(g, "CH5");
