@@ -123,9 +123,8 @@ namespace SyveTro
         /// </summary>
         private bool MF_ReadWriteBegin(int mode)
         {
-            if (!g_ReadWriteEnd)
+            if (MF_ReadWriteBusy())
             {
-                MessageBox.Show(MF_Lan.SetLan_CN_EN[114], MF_Lan.SetLan_CN_EN[123], MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
             MF_ReadWriteMode = mode;
@@ -162,6 +161,19 @@ namespace SyveTro
                 MF_ReadWrite_Start();
             }
             return g_SetReadWriteStart;
+        }
+
+        /// <summary>
+        /// True, with a message, while the last read, write or delete has not ended (its progress
+        /// window is still open).
+        /// </summary>
+        private bool MF_ReadWriteBusy()
+        {
+            if (!g_ReadWriteEnd)
+            {
+                MessageBox.Show(MF_Lan.SetLan_CN_EN[114], MF_Lan.SetLan_CN_EN[123], MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            return !g_ReadWriteEnd;
         }
 
         private void MF_PasswordAsk(int psw_mode)
@@ -267,6 +279,10 @@ namespace SyveTro
         /// </summary>
         public int MF_ReadRecords(string folder)
         {
+            if (MF_ReadWriteBusy())
+            {
+                return 0;
+            }
             MF_Port = new PortClass();
             if (!MF_Port.Open())
             {
@@ -296,9 +312,8 @@ namespace SyveTro
             {
                 return true;
             }
-            if (!g_ReadWriteEnd)
+            if (MF_ReadWriteBusy())
             {
-                MessageBox.Show(MF_Lan.SetLan_CN_EN[114], MF_Lan.SetLan_CN_EN[123], MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return true;
             }
             PortClass port = new PortClass();
