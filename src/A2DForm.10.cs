@@ -13,27 +13,13 @@ namespace SyveTro
     public partial class A2DForm : Form
     {
         #region 控件变量
-        private System.ComponentModel.IContainer components;
         private MyDataGridView dataGridView_DigitalContact;
         private System.Windows.Forms.ComboBox comboBox_ContactType;
         private System.Windows.Forms.ComboBox comboBox_gCallPriority;
         #endregion
         #region 参数变量
-        private const int PANEL_MAX_NUM = 13;
-        private const int A2D_PowOnContent_MAXBYTE = 14;
         private const string Contact = "Contact";
-        private bool g_KeyPress;
-        private bool g_CannelKeyPress;
-        private bool g_IsPromptOn;
-        private DataTable dt_DigitalContact;
-        private PublicClass.CpsControl A2D_CpsControl;
-        private string[] A2D_LanValue_Array;
-        private PublicClass.BasicSetting A2D_CFBasicSet;
-        private bool A2D_DeleteContact_FLAG;
-        private bool A2D_DigitalContact_PressCtrl_FLAG;
-        public List<PublicClass.DigitalContact> A2D_DigitalContact;
         private string MSG_Temp;
-        private DataGridViewTextBoxEditingControl A2D_DigitalContactEditingControl;
         #endregion
 
         private bool CheckContactID(string contact_id, int row_index)

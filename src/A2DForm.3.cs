@@ -643,7 +643,7 @@ namespace SyveTro
         //设置界面的语言
         public void A2D_LanguageSel()
         {
-            if (Lan_Select.LANGUAGE_SEL == (int)Lan_Select.LANGUAGE.ENG)
+            if (Lan_Select.LANGUAGE_SEL == Lan_Select.LanguageEN)
             {
                 // The UI culture must be set before ApplyResource so the resource manager loads
                 // the matching localized strings. Any other language value changes nothing.
@@ -651,7 +651,7 @@ namespace SyveTro
                 ApplyResource();
                 A2D_Lan.SetLanguage_EN();
             }
-            else if (Lan_Select.LANGUAGE_SEL == (int)Lan_Select.LANGUAGE.CHN)
+            else if (Lan_Select.LANGUAGE_SEL == Lan_Select.LanguageCN)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("zh");
                 ApplyResource();

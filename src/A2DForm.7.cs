@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
-using Port_DLLServer;
-using DLL_Resume;
 using static SyveTro.PublicClass;
-using layer1;
 
 namespace SyveTro
 {
@@ -50,14 +47,9 @@ namespace SyveTro
         #endregion
 
         #region //!< 按键状态
-        private bool g_KeyPress;        ///< 记录按键压下
-        private bool g_CombKeyPress;    ///< 组合键按下
         #endregion
 
-        string[] A2D_LanValue_Array = null;
 
-        BasicParameter A2D_BasicPara = null;
-        string[] A2D_GetPara;
 
         #region 基本参数及相关检查
         #region CodePlug and Power On Password

@@ -925,7 +925,7 @@ using System;
      }
      }
      
-     private void UpdataCallTableContact() //联系人界面刷新后调用
+     public void UpdataCallTableContact() //联系人界面刷新后调用
      {
      A2D_ProgramKey.CallTable_Contact.Clear();
      for (int i = 0; i < dataGridView_DigitalContact.RowCount; ++i)

@@ -330,6 +330,7 @@ namespace SyveTro
         /// </summary>
         private void MF_DelRecordResume(Form editor)
         {
+            if (editor is A2DForm) { ((A2DForm)editor).button_DelRecord_Resume(); }
         }
         #endregion
     }

@@ -21,6 +21,7 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A2DForm> A2DFormArry = new List<A2DForm>();
 
         public MainForm()
         {
@@ -97,6 +98,11 @@ namespace SyveTro
             Form child = null;
             switch (model)
             {
+                case "A2D UHF":
+                    A2DForm a2dForm = new A2DForm();
+                    A2DFormArry.Add(a2dForm);
+                    child = a2dForm;
+                    break;
                 default:
                     break;
             }
@@ -112,6 +118,13 @@ namespace SyveTro
         /// </summary>
         public string[] MF_GetParaLines(Form child)
         {
+            if (child is A2DForm a2dLines)
+            {
+                a2dLines.A2D_Get_DefPara();
+                string[] lines = new string[a2dLines.A2D_DataTotal_Ext];
+                Array.Copy(a2dLines.A2D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
             return null;
         }
 
@@ -121,6 +134,16 @@ namespace SyveTro
         /// </summary>
         public void MF_SetParaValues(Form child, string[] values)
         {
+            if (child is A2DForm a2dValues)
+            {
+                a2dValues.A2D_Set_DefPara(values);
+                a2dValues.UpdataCallTableContact();
+                a2dValues.A2D_BasicPara_ComponentInit();
+                a2dValues.A2D_CFRXGRPList_ComponentInit();
+                a2dValues.A2D_ChInfo_ComponentInit();
+                a2dValues.A2D_DLDPL_ComponentInit();
+                a2dValues.A2D_ZoneUIDis();
+            }
         }
 
         #region 文件 -->打开 保存 另存为
