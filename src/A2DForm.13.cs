@@ -153,65 +153,6 @@ namespace SyveTro
         }
 
         /// <summary>
-        /// An Rx group only joins the list once it has members and is not already listed. The list
-        /// is then rebuilt and each channel's index is found again by name. Channels whose name is
-        /// not found take the first real group (1) if one exists, and otherwise index 0.
-        /// </summary>
-        private void A2D_ChInfo_ComboBox_CHRxGroListAdd(int grp_index)
-        {
-            if (A2D_CFRXGRPList[grp_index].str_GroupMember.Count > 0)
-            {
-                if (comboBox_CHRxGroList.Items.IndexOf(A2D_CFRXGRPList[grp_index].str_RxGroName) < 0)
-                {
-                    int temp_total = comboBox_CHRxGroList.Items.Count;
-                    A2D_ChInfo_ComboBox_CHRxGroListUpdate();
-                    int i;
-                    string curstr;
-                    int j;
-                    for (i = 0; i < A2D_Chinfo.Count; i++)
-                    {
-                        curstr = A2D_Chinfo[i].str_CHRxGroListName;
-                        for (j = 0; j < comboBox_CHRxGroList.Items.Count; j++)
-                        {
-                            if (curstr == (string)comboBox_CHRxGroList.Items[j])
-                            {
-                                A2D_Chinfo[i].int_CHRxGroList = j;
-                                break;
-                            }
-                        }
-                        if (j >= comboBox_CHRxGroList.Items.Count)
-                        {
-                            if (comboBox_CHRxGroList.Items.Count > 1)
-                            {
-                                A2D_Chinfo[i].int_CHRxGroList = 1;
-                            }
-                            else
-                            {
-                                A2D_Chinfo[i].int_CHRxGroList = 0;
-                            }
-                            A2D_Chinfo[i].str_CHRxGroListName = (string)comboBox_CHRxGroList.Items[A2D_Chinfo[i].int_CHRxGroList];
-                        }
-                    }
-                    if (comboBox_CHRxGroList.Items.Count > 1)
-                    {
-                        for (i = 0; i < A2D_Chinfo.Count; i++)
-                        {
-                            // temp_total == 1 means the list held only the None entry before this
-                            // add. In that case channels still set to None move to the new first
-                            // group.
-                            if (temp_total == 1 && A2D_Chinfo[i].int_CHRxGroList == 0)
-                            {
-                                A2D_Chinfo[i].int_CHRxGroList = 1;
-                                A2D_Chinfo[i].str_CHRxGroListName = (string)comboBox_CHRxGroList.Items[A2D_Chinfo[i].int_CHRxGroList];
-                            }
-                        }
-                    }
-                    A2D_ChInfo_ComboBox_CHRxGroListSetIndex();
-                }
-            }
-        }
-
-        /// <summary>
         /// This runs only when the group has become empty. Channels that pointed at the removed
         /// group fall back to index 0, and the others are re-indexed by name.
         /// </summary>

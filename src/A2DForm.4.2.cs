@@ -198,7 +198,7 @@ namespace SyveTro
 
             // Skips the check while the user is going to the other password box, so entering both
             // boxes in turn is not interrupted.
-            if (textBox_CodePlugPWd.Focused == false)
+            if (splitContainer2.ActiveControl != textBox_CodePlugPWd)
             {
                 if (A2D_BasicPara.str_VerifyPW != A2D_BasicPara.str_CodeplugPW)
                 {
@@ -229,7 +229,7 @@ namespace SyveTro
 
             // Same check as textBox_VerifyPWd_Leave: it runs only when focus is not moving to the
             // partner box.
-            if (textBox_VerifyPWd.Focused == false)
+            if (splitContainer2.ActiveControl != textBox_VerifyPWd)
             {
                 if (A2D_BasicPara.str_VerifyPW != A2D_BasicPara.str_CodeplugPW)
                 {

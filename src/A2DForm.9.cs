@@ -125,11 +125,11 @@ namespace SyveTro
             temp_Cnt =                          int_read_num++;
             temp_Cnt =                          int_read_num++;
 
-            // Only scan list 0 is filled. The Add calls append to the existing lists and do not
-            // replace them, so calling this method twice without clearing the lists leaves
-            // duplicate entries.
+            // Only scan list 0 is filled, into a new list object, so a second load starts from
+            // empty lists.
             for (int i = 0; i < 1; i++)
             {
+                A2D_ScanList[i] = new PublicClass.ScanList();
                 string str_temp;
                 str_temp = A2D_SetPara[int_read_num++];
                 // Each character is one list entry, so "1011" gives 1, 0, 1, 1. A non-digit
@@ -227,15 +227,16 @@ namespace SyveTro
             temp_Cnt = int_read_num++;
             temp_Cnt = int_read_num++;
 
-            // The contact count in the data decides how many rows and array slots are filled. It
-            // must not exceed the length of A2D_DigitalContact. A count of zero leaves the table
-            // empty.
+            // The contact count in the data decides how many rows and contacts are made. A count
+            // of zero leaves the table empty.
             int_DigitalContact_Num                        =   Convert.ToInt32(A2D_SetPara[int_read_num++]);
 
             dt_DigitalContact.Rows.Clear();
+            A2D_DigitalContact.Clear();
             for (int i = 0; i < int_DigitalContact_Num; i++)
             {
                 dt_DigitalContact.Rows.Add();
+                A2D_DigitalContact.Add(new PublicClass.DigitalContact());
                 A2D_DigitalContact[i].str_ContactName     =   A2D_SetPara[int_read_num++];
                 A2D_DigitalContact[i].int_ContactType     =   Convert.ToInt32(A2D_SetPara[int_read_num++]);
                 A2D_DigitalContact[i].str_ContactID       =   A2D_SetPara[int_read_num++];
@@ -273,8 +274,10 @@ namespace SyveTro
             // empty. SelectedIndex = 0 below would throw on an empty Items list.
             if (CFRX_GroupNum > 0)
             {
+                A2D_CFRXGRPList.Clear();
                 for (int i = 0; i < CFRX_GroupNum; i++)
                 {
+                    A2D_CFRXGRPList_Add(i, 0);
                     // Each group is stored as index, name, available count, that many contacts,
                     // member count, then that many members. The counts are read from the data
                     // itself, so they must match the entries that follow them.
@@ -305,21 +308,24 @@ namespace SyveTro
             temp_Cnt = int_read_num++;
             temp_Cnt = int_read_num++;
 
-            // The "none" entry is appended on each load, so repeated loads add it more than once
-            // to SMS_Content.
-            A2D_ProgramKey.SMS_Content.Add("无");
+            // SMS_Content is rebuilt: the "none" entry, then each out-box message below.
+            A2D_ProgramKey.SMS_Content.Clear();
+            A2D_ProgramKey.SMS_Content.Add(A2D_LanValue_Array[0]);
 
             // Out-box entries hold one value each. In-box entries below hold three values each:
             // content, sender ID and status.
             int_OutText_Num                               =   Convert.ToInt32(A2D_SetPara[int_read_num++]);
 
             dt_OutBox.Rows.Clear();
+            A2D_SMS_OutBox.Clear();
             for (int i = 0; i < int_OutText_Num; i++)
             {
                 dt_OutBox.Rows.Add();
+                A2D_SMS_OutBox.Add(new PublicClass.OutBox());
                 A2D_SMS_OutBox[i].str_OutSMSContent       =   A2D_SetPara[int_read_num++];
                 
                 dt_OutBox.Rows[i][0] = A2D_SMS_OutBox[i].str_OutSMSContent;
+                A2D_ProgramKey.SMS_Content.Add(A2D_SMS_OutBox[i].str_OutSMSContent);
             }
             dt_OutBox.AcceptChanges();
 
@@ -328,9 +334,11 @@ namespace SyveTro
             int_InText_Num                                =   Convert.ToInt32(A2D_SetPara[int_read_num++]);
 
             dt_InBox.Rows.Clear();
+            A2D_SMS_InBox.Clear();
             for (int i = 0; i < int_InText_Num; i++)
             {
                 dt_InBox.Rows.Add();
+                A2D_SMS_InBox.Add(new PublicClass.InBox());
                 A2D_SMS_InBox[i].str_InSMSContent         =   A2D_SetPara[int_read_num++];
                 A2D_SMS_InBox[i].str_InSenderID           =   A2D_SetPara[int_read_num++];
                 A2D_SMS_InBox[i].str_InSMSStatus          =   A2D_SetPara[int_read_num++];
