@@ -279,6 +279,8 @@ namespace SyveTro.Tests
             Ui.Run(() =>
             {
                 A2DForm a2d = New(out MainForm main);
+                Page(a2d, "ProgKey");
+                Application.DoEvents();
                 Page(a2d, "DigitalContact");
                 DataGridView grid = Get<DataGridView>(a2d, "dataGridView_DigitalContact");
                 Get<Button>(a2d, "button_ContactAdd").PerformClick();
