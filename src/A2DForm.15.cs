@@ -15,7 +15,7 @@ namespace SyveTro
         private const string CHInfo = "CHInfo";
         private const string BasicSet = "BasicSet";
         //服务信息的编辑密码
-        private const string ServicePassWord = "123456";
+        private const string ServicePassWord = SetPasswordForm.ServicePassWord;
         //数字通讯录各列标题在A2D_LanValue_Array中的序号：联系人名字、呼叫类型、联系人号码
         private const int HomeKey_Index = 19;
         private const int SetKey1_Index = 20;

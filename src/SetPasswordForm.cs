@@ -19,7 +19,7 @@ namespace SyveTro
         public Form SetPswParent { get; set; }
         public LanguageClass SetPWD_Lan = new LanguageClass();
         public string[] SetPWD_LanValue_Array = new string[100];
-        private const string ServicePassWord = "VELVEMEX"; 
+        public const string ServicePassWord = "VELVEMEX"; 
 
         private System.Windows.Forms.Button button_Confirm;
         private System.Windows.Forms.Button button_Cancel;

@@ -113,9 +113,9 @@ namespace SyveTro.Tests
                 A2DForm a2d = New(out MainForm main);
                 Page(a2d, "RadioInfo");
                 TextBox password = Get<TextBox>(a2d, "textBox_ServicePWd");
-                password.Text = "12345";
+                password.Text = "VELVEME";
                 Assert.False(Get<RichTextBox>(a2d, "richTextBox_ServiceInfo").Enabled);
-                password.Text = "123456";
+                password.Text = SetPasswordForm.ServicePassWord;
                 Assert.True(Get<RichTextBox>(a2d, "richTextBox_ServiceInfo").Enabled);
             });
         }
