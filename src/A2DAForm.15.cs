@@ -35,7 +35,7 @@ namespace SyveTro
         private const string BasicSet = "BasicSet";
 
         // Typed into the service password box, it unlocks the service note.
-        private const string ServicePassWord = "VELVEMEX";
+        private const string ServicePassWord = SetPasswordForm.ServicePassWord;
         private const string Warning = "警告";
         #endregion
 

@@ -21,6 +21,7 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A2DForm> A2DFormArry = new List<A2DForm>();
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
 
         public MainForm()
@@ -98,6 +99,11 @@ namespace SyveTro
             Form child = null;
             switch (model)
             {
+                case "A2D UHF":
+                    A2DForm a2dForm = new A2DForm();
+                    A2DFormArry.Add(a2dForm);
+                    child = a2dForm;
+                    break;
                 case "A2D+ UHF":
                     A2DAForm a2da = new A2DAForm();
                     A2DAFormArry.Add(a2da);
@@ -118,12 +124,18 @@ namespace SyveTro
         /// </summary>
         public string[] MF_GetParaLines(Form child)
         {
-            if (child is A2DAForm)
+            if (child is A2DForm a2dLines)
             {
-                A2DAForm a2da = (A2DAForm)child;
-                a2da.A2DA_Get_DefPara();
-                string[] lines = new string[a2da.A2DA_DataTotal_Ext];
-                Array.Copy(a2da.A2DA_GetPara_Ext, lines, lines.Length);
+                a2dLines.A2D_Get_DefPara();
+                string[] lines = new string[a2dLines.A2D_DataTotal_Ext];
+                Array.Copy(a2dLines.A2D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A2DAForm a2daLines)
+            {
+                a2daLines.A2DA_Get_DefPara();
+                string[] lines = new string[a2daLines.A2DA_DataTotal_Ext];
+                Array.Copy(a2daLines.A2DA_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -135,16 +147,25 @@ namespace SyveTro
         /// </summary>
         public void MF_SetParaValues(Form child, string[] values)
         {
-            if (child is A2DAForm)
+            if (child is A2DForm a2dValues)
             {
-                A2DAForm a2da = (A2DAForm)child;
-                a2da.A2DA_Set_DefPara(values);
-                a2da.UpdataCallTableContact();
-                a2da.A2DA_BasicPara_ComponentInit();
-                a2da.A2DA_CFRXGRPList_ComponentInit();
-                a2da.A2DA_ChInfo_ComponentInit();
-                a2da.A2DA_DLDPL_ComponentInit();
-                a2da.A2DA_ZoneUIDis();
+                a2dValues.A2D_Set_DefPara(values);
+                a2dValues.UpdataCallTableContact();
+                a2dValues.A2D_BasicPara_ComponentInit();
+                a2dValues.A2D_CFRXGRPList_ComponentInit();
+                a2dValues.A2D_ChInfo_ComponentInit();
+                a2dValues.A2D_DLDPL_ComponentInit();
+                a2dValues.A2D_ZoneUIDis();
+            }
+            if (child is A2DAForm a2daValues)
+            {
+                a2daValues.A2DA_Set_DefPara(values);
+                a2daValues.UpdataCallTableContact();
+                a2daValues.A2DA_BasicPara_ComponentInit();
+                a2daValues.A2DA_CFRXGRPList_ComponentInit();
+                a2daValues.A2DA_ChInfo_ComponentInit();
+                a2daValues.A2DA_DLDPL_ComponentInit();
+                a2daValues.A2DA_ZoneUIDis();
             }
         }
 

@@ -165,7 +165,7 @@ namespace SyveTro.Tests
                 MainForm main = Main();
                 A2DAForm f = New(main);
                 RichTextBox note = Ui.Get<RichTextBox>(f, "richTextBox_ServiceInfo");
-                Ui.Get<TextBox>(f, "textBox_ServicePWd").Text = "VELVEMEX";
+                Ui.Get<TextBox>(f, "textBox_ServicePWd").Text = SetPasswordForm.ServicePassWord;
                 Assert.True(note.Enabled);
                 note.Text = "a\nb";
                 Call(f, "richTextBox_ServiceInfo_Leave", null, EventArgs.Empty);
@@ -176,19 +176,28 @@ namespace SyveTro.Tests
         }
 
         [Fact]
-        public void ACodeplugPasswordPairThatDiffersFallsBackToTheOldOne()
+        public void ACodeplugPasswordPairIsKeptWhenItMatchesAndFallsBackWhenNot()
         {
             Ui.Run(() =>
             {
                 MainForm main = Main();
                 A2DAForm f = New(main);
                 Page(f, "BasicPara");
-                Ui.Get<TextBox>(f, "textBox_CodePlugPWd").Text = "1234";
-                Ui.Get<TextBox>(f, "textBox_VerifyPWd").Text = "5678";
-                Call(f, "textBox_VerifyPWd_Leave", null, EventArgs.Empty);
+                TextBox code = Ui.Get<TextBox>(f, "textBox_CodePlugPWd");
+                TextBox verify = Ui.Get<TextBox>(f, "textBox_VerifyPWd");
+                code.Focus();
+                code.Text = "1234";
+                verify.Focus();
+                verify.Text = "1234";
+                Ui.Get<ComboBox>(f, "comboBox_SQLevel").Focus();
+                Assert.Empty(Ui.Messages);
+                Assert.Contains("CodeplugPW_1234", main.MF_GetParaLines(f));
+
+                verify.Focus();
+                verify.Text = "5678";
+                Ui.Get<ComboBox>(f, "comboBox_SQLevel").Focus();
                 Assert.Equal(Text(116), Ui.Messages.Single());
-                Assert.Equal("", Ui.Get<TextBox>(f, "textBox_CodePlugPWd").Text);
-                Assert.Equal("", Ui.Get<TextBox>(f, "textBox_VerifyPWd").Text);
+                Assert.Equal("", code.Text + verify.Text);
                 Assert.Contains("CodeplugPW_", main.MF_GetParaLines(f));
             });
         }
