@@ -29,7 +29,7 @@ namespace SyveTro
         private const string CHInfo = "CHInfo";
         //新建联系人名称前缀
         private const string Contact = "Contact";
-        private const string ServicePassWord = "VELVEMEX";
+        private const string ServicePassWord = SetPasswordForm.ServicePassWord;
         private const string Warning = "警告";
         #endregion
 

@@ -284,7 +284,7 @@ namespace SyveTro
 
             //短信
             A12D_ProgramKey.SMS_Content.Clear();
-            A12D_ProgramKey.SMS_Content.Add("无");
+            A12D_ProgramKey.SMS_Content.Add(A12D_LanValue_Array[0]);
 
             //发件箱
             int gen_OutBox_Num = Convert.ToInt32(A12D_SetPara[i_index++]);
@@ -347,6 +347,8 @@ namespace SyveTro
                 A12_Chinfo[i].int_RxColourCode = Convert.ToInt32(A12D_SetPara[i_index++]);
                 A12_Chinfo[i].int_TxColourCode = Convert.ToInt32(A12D_SetPara[i_index++]);
                 A12_Chinfo[i].int_DigitalLock = Convert.ToInt32(A12D_SetPara[i_index++]);
+                // The key channel list follows the channels read, as it follows channel edits.
+                new Program(A12D_ProgramKey).updata_programkey(i, A12_Chinfo[i].str_RxFreq);
                 i_index++;
                 i_index++;
                 i_index++;

@@ -630,7 +630,7 @@ namespace SyveTro
             this.checkBox_StunDecode = new System.Windows.Forms.CheckBox();
             this.checkBox_OACSU = new System.Windows.Forms.CheckBox();
             this.checkBox_DisConnect = new System.Windows.Forms.CheckBox();
-            this.dataGridView_DigitalContact = new System.Windows.Forms.DataGridView();
+            this.dataGridView_DigitalContact = new SyveTro.MyDataGridView();
             this.comboBox_ContactType = new System.Windows.Forms.ComboBox();
             this.comboBox_gCallPriority = new System.Windows.Forms.ComboBox();
             this.button_ContactAdd = new System.Windows.Forms.Button();
@@ -4186,7 +4186,7 @@ namespace SyveTro
         private System.Windows.Forms.CheckBox checkBox_StunDecode;
         private System.Windows.Forms.CheckBox checkBox_OACSU;
         private System.Windows.Forms.CheckBox checkBox_DisConnect;
-        private System.Windows.Forms.DataGridView dataGridView_DigitalContact;
+        private SyveTro.MyDataGridView dataGridView_DigitalContact;
         private System.Windows.Forms.ComboBox comboBox_ContactType;
         private System.Windows.Forms.ComboBox comboBox_gCallPriority;
         private System.Windows.Forms.Button button_ContactAdd;

@@ -1001,7 +1001,7 @@ namespace SyveTro
             A2DA_BasicPara.str_VerifyPW = textBox_VerifyPWd.Text;
             // When focus moves straight to the other password box, the user is still entering the
             // pair, so the check waits until focus leaves both.
-            if (!textBox_CodePlugPWd.Focused)
+            if (splitContainer2.ActiveControl != textBox_CodePlugPWd)
             {
                 if (A2DA_BasicPara.str_VerifyPW != A2DA_BasicPara.str_CodeplugPW)
                 {
@@ -1038,7 +1038,7 @@ namespace SyveTro
         {
             // The same pair check as the verify box, run when the other box does not have focus.
             A2DA_BasicPara.str_CodeplugPW = textBox_CodePlugPWd.Text;
-            if (!textBox_VerifyPWd.Focused)
+            if (splitContainer2.ActiveControl != textBox_VerifyPWd)
             {
                 if (A2DA_BasicPara.str_VerifyPW != A2DA_BasicPara.str_CodeplugPW)
                 {

@@ -21,6 +21,8 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A2DForm> A2DFormArry = new List<A2DForm>();
+        public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
 
         public MainForm()
@@ -98,6 +100,16 @@ namespace SyveTro
             Form child = null;
             switch (model)
             {
+                case "A2D UHF":
+                    A2DForm a2dForm = new A2DForm();
+                    A2DFormArry.Add(a2dForm);
+                    child = a2dForm;
+                    break;
+                case "A2D+ UHF":
+                    A2DAForm a2da = new A2DAForm();
+                    A2DAFormArry.Add(a2da);
+                    child = a2da;
+                    break;
                 case "A12D UHF":
                     A12DForm a12d = new A12DForm();
                     A12DFormArry.Add(a12d);
@@ -118,12 +130,25 @@ namespace SyveTro
         /// </summary>
         public string[] MF_GetParaLines(Form child)
         {
-            if (child is A12DForm)
+            if (child is A2DForm a2dLines)
             {
-                A12DForm a12d = (A12DForm)child;
-                a12d.A12D_Get_DefPara();
-                string[] lines = new string[a12d.A12D_DataTotal_Ext];
-                Array.Copy(a12d.A12D_GetPara_Ext, lines, lines.Length);
+                a2dLines.A2D_Get_DefPara();
+                string[] lines = new string[a2dLines.A2D_DataTotal_Ext];
+                Array.Copy(a2dLines.A2D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A2DAForm a2daLines)
+            {
+                a2daLines.A2DA_Get_DefPara();
+                string[] lines = new string[a2daLines.A2DA_DataTotal_Ext];
+                Array.Copy(a2daLines.A2DA_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A12DForm a12dLines)
+            {
+                a12dLines.A12D_Get_DefPara();
+                string[] lines = new string[a12dLines.A12D_DataTotal_Ext];
+                Array.Copy(a12dLines.A12D_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -135,16 +160,35 @@ namespace SyveTro
         /// </summary>
         public void MF_SetParaValues(Form child, string[] values)
         {
-            if (child is A12DForm)
+            if (child is A2DForm a2dValues)
             {
-                A12DForm a12d = (A12DForm)child;
-                a12d.A12D_Set_DefPara(values);
-                a12d.UpdataCallTableContact();
-                a12d.A12D_BasicPara_ComponentInit();
-                a12d.A12D_CFRXGRPList_ComponentInit();
-                a12d.A12D_ChInfo_ComponentInit();
-                a12d.A12D_DLDPL_ComponentInit();
-                a12d.A12D_ZoneUIDis();
+                a2dValues.A2D_Set_DefPara(values);
+                a2dValues.UpdataCallTableContact();
+                a2dValues.A2D_BasicPara_ComponentInit();
+                a2dValues.A2D_CFRXGRPList_ComponentInit();
+                a2dValues.A2D_ChInfo_ComponentInit();
+                a2dValues.A2D_DLDPL_ComponentInit();
+                a2dValues.A2D_ZoneUIDis();
+            }
+            if (child is A2DAForm a2daValues)
+            {
+                a2daValues.A2DA_Set_DefPara(values);
+                a2daValues.UpdataCallTableContact();
+                a2daValues.A2DA_BasicPara_ComponentInit();
+                a2daValues.A2DA_CFRXGRPList_ComponentInit();
+                a2daValues.A2DA_ChInfo_ComponentInit();
+                a2daValues.A2DA_DLDPL_ComponentInit();
+                a2daValues.A2DA_ZoneUIDis();
+            }
+            if (child is A12DForm a12dValues)
+            {
+                a12dValues.A12D_Set_DefPara(values);
+                a12dValues.UpdataCallTableContact();
+                a12dValues.A12D_BasicPara_ComponentInit();
+                a12dValues.A12D_CFRXGRPList_ComponentInit();
+                a12dValues.A12D_ChInfo_ComponentInit();
+                a12dValues.A12D_DLDPL_ComponentInit();
+                a12dValues.A12D_ZoneUIDis();
             }
         }
 

@@ -142,7 +142,7 @@ namespace SyveTro.Tests
 
                 Ui.Get<TextBox>(f, "textBox_ServicePWd").Text = "WRONG";
                 Assert.False(notes.Enabled);
-                Ui.Get<TextBox>(f, "textBox_ServicePWd").Text = "VELVEMEX";
+                Ui.Get<TextBox>(f, "textBox_ServicePWd").Text = SetPasswordForm.ServicePassWord;
                 Assert.True(notes.Enabled);
             });
         }
@@ -296,6 +296,8 @@ namespace SyveTro.Tests
             Ui.Run(() =>
             {
                 A12DForm f = Open();
+                Page(f, "ProgramKey");
+                Application.DoEvents();
                 Page(f, "DigitalContact");
                 Click(f, "button_ContactAdd");
                 Assert.Equal("Contact1", f.A12D_DigitalContact_Ext[2].str_ContactName);
@@ -497,6 +499,9 @@ namespace SyveTro.Tests
                 Type(f, "textBox_RxFreq", "430");
                 Page(f, "ProgramKey");
                 Ui.Get<ComboBox>(f, "comboBox_SPC").SelectedIndex = 9;
+                Ui.Get<ComboBox>(f, "comboBox_SetKeyOne").SelectedItem = "信道 05";
+                Page(f, "RecGroup");
+                Page(f, "ProgramKey");
                 string path = Path.GetTempFileName();
                 main.MF_SaveFile(f, path);
 
@@ -507,6 +512,8 @@ namespace SyveTro.Tests
                 Assert.Empty(Ui.Messages);
                 Assert.Equal(main.MF_GetParaLines(f), main.MF_GetParaLines(opened));
                 Assert.Equal(f.A12D_ProgramKey_Ext.CallTable_Contact, opened.A12D_ProgramKey_Ext.CallTable_Contact);
+                Assert.Equal(new[] { 255, 1, 2, 5 }, opened.A12D_ProgramKey_Ext.int_AvailChannel_NO);
+                Assert.Equal(5, opened.A12D_ProgramKey_Ext.int_SetKey1);
                 Assert.Equal(f.A12D_ProgramKey_Ext.SMS_Content.Skip(1), opened.A12D_ProgramKey_Ext.SMS_Content.Skip(1));
             });
         }
