@@ -310,7 +310,7 @@ namespace SyveTro
             #endregion
         }
 
-        private void UpdataCallTableContact()
+        public void UpdataCallTableContact()
         {
             // The list is rebuilt from the contact grid. It relies on the grid having no more rows
             // than A1D_DigitalContact has entries.

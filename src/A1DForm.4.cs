@@ -23,6 +23,7 @@ namespace SyveTro
             {
                 // A missing file falls back to the built-in defaults and skips the checksum.
                 A1D_default_parameters();
+                A1D_Save_DataFile();
                 return;
             }
             String line;

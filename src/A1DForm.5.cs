@@ -122,13 +122,12 @@ namespace SyveTro
             //扫描参数
             for (int_count2 = 0; int_count2 < 1; int_count2++)//1个扫描列表
             {
+                A1D_ScanList[int_count2] = new PublicClass.ScanList();
                 str_spot = A1D_SetPara[int_count1++];
                 // Each character of this string becomes one list entry, so the list length equals
                 // the string length and a non-digit character makes Convert.ToInt32 throw.
                 for (int_count3 = 0; int_count3 < str_spot.Length; int_count3++)//+6
                 {
-                    // Entries are appended, never cleared here, so calling this method twice
-                    // without resetting the scan list doubles its contents.
                     A1D_ScanList[int_count2].int_AvailableCH_List.Add(Convert.ToInt32(str_spot.Substring(int_count3, 1)));
                 }
                 str_spot = A1D_SetPara[int_count1++];
@@ -232,11 +231,12 @@ namespace SyveTro
             int_ContactCount = Convert.ToInt32(A1D_SetPara[int_count1++]);//数字联系人个数
             //设置数字联系人列表中的元素
             dt_DigitalContact.Rows.Clear();
+            A1D_DigitalContact.Clear();
             for (int_count2 = 0; int_count2 < int_ContactCount; int_count2++)
             {
+                A1D_DigitalContact.Add(new PublicClass.DigitalContact());
                 // The table row is added before its cells are set, so row int_count2 always exists
-                // when indexed below. The contact count must not exceed the length of
-                // A1D_DigitalContact.
+                // when indexed below.
                 dt_DigitalContact.Rows.Add();
                 A1D_DigitalContact[int_count2].str_ContactName = A1D_SetPara[int_count1++];
                 A1D_DigitalContact[int_count2].int_ContactType = Convert.ToInt32(A1D_SetPara[int_count1++]);
@@ -273,12 +273,14 @@ namespace SyveTro
             // later fields belong to the group.
             int_RxGroNoCount = Convert.ToInt32(A1D_SetPara[int_count1++]);//接收组呼个数
             comboBox_RxGroName.Items.Clear();
+            A1D_CFRXGRPList.Clear();
             // With zero groups a default name is still added, so the combo box always has an item
             // at index 0 before SelectedIndex is set.
             if (int_RxGroNoCount > 0)
             {
                 for (int_count2 = 0; int_count2 < int_RxGroNoCount; int_count2++)
                 {
+                    A1D_CFRXGRPList_Add(int_count2, 0);
                     A1D_CFRXGRPList[int_count2].int_RxGroNameIndex = Convert.ToInt32(A1D_SetPara[int_count1++]);
                     A1D_CFRXGRPList[int_count2].str_RxGroName = A1D_SetPara[int_count1++];
                     comboBox_RxGroName.Items.Add(A1D_CFRXGRPList[int_count2].str_RxGroName);
@@ -309,15 +311,18 @@ namespace SyveTro
             str_spot = A1D_SetPara[int_count1++];
             str_spot = A1D_SetPara[int_count1++];
             // This placeholder is added before any message is read, so message index 1 maps to the
-            // first real entry and index 0 means none. It is appended on every call.
+            // first real entry and index 0 means none.
+            A1D_ProgramKey.SMS_Content.Clear();
             A1D_ProgramKey.SMS_Content.Add("无");//增加个空值，使短信内容为空时，能与索引对应
             // Outbox entries carry one field each, while inbox entries below carry three: content,
             // sender ID and status.
             int_count6 = Convert.ToInt32(A1D_SetPara[int_count1++]);
             dt_OutBox.Rows.Clear();
+            A1D_SMS_OutBox.Clear();
             for(int_count2 = 0; int_count2 < int_count6; int_count2++)
             {
                 dt_OutBox.Rows.Add();
+                A1D_SMS_OutBox.Add(new PublicClass.OutBox());
                 A1D_SMS_OutBox[int_count2].str_OutSMSContent = A1D_SetPara[int_count1++];
 
                 dt_OutBox.Rows[int_count2][0] = A1D_SMS_OutBox[int_count2].str_OutSMSContent;
@@ -327,8 +332,10 @@ namespace SyveTro
 
             int_count7 = Convert.ToInt32(A1D_SetPara[int_count1++]);
             dt_InBox.Rows.Clear();
+            A1D_SMS_InBox.Clear();
             for (int_count2 = 0; int_count2 < int_count7; int_count2++)
             {
+                A1D_SMS_InBox.Add(new PublicClass.InBox());
 
                 dt_InBox.Rows.Add();
                 A1D_SMS_InBox[int_count2].str_InSMSContent = A1D_SetPara[int_count1++];

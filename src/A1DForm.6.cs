@@ -941,7 +941,7 @@ namespace SyveTro
         {
             A1D_ScanList[0].int_AvailableCH_List.AddRange(new int[] { });
             A1D_ScanList[0].int_CHMember_List.AddRange(new int[] { 1, 2 });
-            A1D_ScanList[0].int_SpecifiedCH_List.AddRange(new int[] { 0, 1, 2 });
+            A1D_ScanList[0].int_SpecifiedCH_List.AddRange(new int[] { 255, 1, 2 });
             for (int i = 0; i < 1; i++)
             {
                 A1D_ScanList[i].int_ScanMode = 1;

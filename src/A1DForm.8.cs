@@ -136,7 +136,6 @@ namespace SyveTro
         #endregion
 
         #region"【34】基本设置(各种控制)变量定义"
-        private BasicSetting A1D_CFBasicSet = new BasicSetting();
         #endregion
 
         #endregion

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
-using PortClassLib;
 using static SyveTro.PublicClass;
 
 

@@ -21,6 +21,7 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A1DForm> A1DFormArry = new List<A1DForm>();
 
         public MainForm()
         {
@@ -97,6 +98,12 @@ namespace SyveTro
             Form child = null;
             switch (model)
             {
+                case "A1D UHF":
+                    A1DForm a1d = new A1DForm();
+                    A1DFormArry.Add(a1d);
+                    a1d.A1D_UIDis(1);
+                    child = a1d;
+                    break;
                 default:
                     break;
             }
@@ -112,6 +119,13 @@ namespace SyveTro
         /// </summary>
         public string[] MF_GetParaLines(Form child)
         {
+            if (child is A1DForm a1d)
+            {
+                a1d.A1D_Get_DefPara();
+                string[] lines = new string[a1d.A1D_DataTotal_Ext];
+                Array.Copy(a1d.A1D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
             return null;
         }
 
@@ -121,6 +135,16 @@ namespace SyveTro
         /// </summary>
         public void MF_SetParaValues(Form child, string[] values)
         {
+            if (child is A1DForm a1d)
+            {
+                a1d.A1D_Set_DefPara(values);
+                a1d.UpdataCallTableContact();
+                a1d.A1D_BasicPara_ComponentInit();
+                a1d.A1D_CFRXGRPList_ComponentInit();
+                a1d.A1D_ChInfo_ComponentInit();
+                a1d.A1D_DLDPL_ComponentInit();
+                a1d.A1D_UIDis(a1d.g_A1D_SelectTreeNo);
+            }
         }
 
         #region 文件 -->打开 保存 另存为

@@ -1,0 +1,1919 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+
+namespace SyveTro
+{
+    public partial class A1DForm : Form
+    {
+        /// <summary>
+        /// 通道信息界面事件关联
+        /// </summary>
+        void A1D_ChInfo_RegistEvent()
+        {
+            this.textBox_CHName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_CHName_KeyPress);
+            this.textBox_CHName.Leave += new System.EventHandler(this.textBox_CHName_Leave);
+
+            this.textBox_RxFreq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_RxFreq_KeyDown);
+            this.textBox_RxFreq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_RxFreq_KeyPress);
+            this.textBox_RxFreq.TextChanged += new System.EventHandler(this.textBox_RxFreq_TextChanged);
+            this.textBox_RxFreq.Leave += new System.EventHandler(this.textBox_RxFreq_Leave);
+            this.textBox_TxFreq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_TxFreq_KeyDown);
+            this.textBox_TxFreq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_TxFreq_KeyPress);
+            this.textBox_TxFreq.TextChanged += new System.EventHandler(this.textBox_TxFreq_TextChanged);
+            this.textBox_TxFreq.Leave += new System.EventHandler(this.textBox_TxFreq_Leave);
+            this.comboBox_CHType.SelectedIndexChanged += new System.EventHandler(this.comboBox_CHType_SelectedIndexChanged);
+            this.comboBox_CHType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_CHType_KeyDown);
+            this.comboBox_CHType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_CHType_KeyPress);
+
+            this.comboBox_TxPW.SelectedIndexChanged += new System.EventHandler(this.comboBox_TxPW_SelectedIndexChanged);
+            this.comboBox_TxPW.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_TxPW_KeyDown);
+            this.comboBox_TxPW.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_TxPW_KeyPress);
+
+            this.comboBox_CHScanList.SelectedIndexChanged += new System.EventHandler(this.comboBox_CHScanList_SelectedIndexChanged);
+            this.comboBox_CHScanList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_CHScanList_KeyDown);
+            this.comboBox_CHScanList.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_CHScanList_KeyPress);
+
+            this.checkBox_AutoSwitch.CheckedChanged += new System.EventHandler(this.checkBox_AutoSwitch_CheckedChanged);
+            this.checkBox_TalkAround.CheckedChanged += new System.EventHandler(this.checkBox_TalkAround_CheckedChanged);
+            this.checkBox_AutoScan.CheckedChanged += new System.EventHandler(this.checkBox_AutoScan_CheckedChanged);
+
+            this.comboBox_RxPL.SelectedIndexChanged += new System.EventHandler(this.comboBox_RxPL_SelectedIndexChanged);
+            this.comboBox_TxPL.SelectedIndexChanged += new System.EventHandler(this.comboBox_TxPL_SelectedIndexChanged);
+
+            this.textBox_UDef124.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_UDef124_KeyPress);
+            this.textBox_UDef124.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_UDef124_KeyDown);
+            this.textBox_UDef124.TextChanged += new System.EventHandler(this.textBox_UDef124_TextChanged);
+            this.textBox_UDef124.Leave += new System.EventHandler(this.textBox_UDef124_Leave);
+            this.textBox_UDef125.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_UDef125_KeyPress);
+            this.textBox_UDef125.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_UDef125_KeyDown);
+            this.textBox_UDef125.TextChanged += new System.EventHandler(this.textBox_UDef125_TextChanged);
+            this.textBox_UDef125.Leave += new System.EventHandler(this.textBox_UDef125_Leave);
+            this.textBox_UDef126.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_UDef126_KeyPress);
+            this.textBox_UDef126.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_UDef126_KeyDown);
+            this.textBox_UDef126.TextChanged += new System.EventHandler(this.textBox_UDef126_TextChanged);
+            this.textBox_UDef126.Leave += new System.EventHandler(this.textBox_UDef126_Leave);
+            this.textBox_UDef127.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_UDef127_KeyPress);
+            this.textBox_UDef127.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_UDef127_KeyDown);
+            this.textBox_UDef127.TextChanged += new System.EventHandler(this.textBox_UDef127_TextChanged);
+            this.textBox_UDef127.Leave += new System.EventHandler(this.textBox_UDef127_Leave);
+            this.textBox_UDef128.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_UDef128_KeyPress);
+            this.textBox_UDef128.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_UDef128_KeyDown);
+            this.textBox_UDef128.TextChanged += new System.EventHandler(this.textBox_UDef128_TextChanged);
+            this.textBox_UDef128.Leave += new System.EventHandler(this.textBox_UDef128_Leave);
+            this.textBox_UDef129.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_UDef129_KeyPress);
+            this.textBox_UDef129.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_UDef129_KeyDown);
+            this.textBox_UDef129.TextChanged += new System.EventHandler(this.textBox_UDef129_TextChanged);
+            this.textBox_UDef129.Leave += new System.EventHandler(this.textBox_UDef129_Leave);
+
+            this.comboBox_BandWidth.SelectedIndexChanged += new System.EventHandler(this.comboBox_BandWidth_SelectedIndexChanged);
+            this.comboBox_BandWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_BandWidth_KeyDown);
+            this.comboBox_BandWidth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_BandWidth_KeyPress);
+
+            this.comboBox_PTTID.SelectedIndexChanged += new System.EventHandler(this.comboBox_PTTID_SelectedIndexChanged);
+            this.comboBox_PTTID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_PTTID_KeyDown);
+            this.comboBox_PTTID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_PTTID_KeyPress);
+
+            this.comboBox_SquelchModel.SelectedIndexChanged += new System.EventHandler(this.comboBox_SquelchModel_SelectedIndexChanged);
+            this.comboBox_SquelchModel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_SquelchModel_KeyDown);
+            this.comboBox_SquelchModel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_SquelchModel_KeyPress);
+
+            this.comboBox_AnaLock.SelectedIndexChanged += new System.EventHandler(this.comboBox_AnaLock_SelectedIndexChanged);
+            this.comboBox_AnaLock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_AnaLock_KeyDown);
+            this.comboBox_AnaLock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_AnaLock_KeyPress);
+
+            this.comboBox_TxName.SelectedIndexChanged += new System.EventHandler(this.comboBox_TxName_SelectedIndexChanged);
+            this.comboBox_TxName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_TxName_KeyDown);
+            this.comboBox_TxName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_TxName_KeyPress);
+            this.comboBox_TxName.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox_TxName_DrawItem);
+
+            this.comboBox_CHRxGroList.SelectedIndexChanged += new System.EventHandler(this.comboBox_CHRxGroList_SelectedIndexChanged);
+            this.comboBox_CHRxGroList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_CHRxGroList_KeyDown);
+            this.comboBox_CHRxGroList.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_CHRxGroList_KeyPress);
+
+            this.comboBox_RxColourCode.SelectedIndexChanged += new System.EventHandler(this.comboBox_RxColourCode_SelectedIndexChanged);
+            this.comboBox_RxColourCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_RxColourCode_KeyDown);
+            this.comboBox_RxColourCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_RxColourCode_KeyPress);
+
+            this.comboBox_TxColourCode.SelectedIndexChanged += new System.EventHandler(this.comboBox_TxColourCode_SelectedIndexChanged);
+            this.comboBox_TxColourCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_TxColourCode_KeyDown);
+            this.comboBox_TxColourCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_TxColourCode_KeyPress);
+
+            this.comboBox_DigLock.SelectedIndexChanged += new System.EventHandler(this.comboBox_DigLock_SelectedIndexChanged);
+            this.comboBox_DigLock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_DigLock_KeyDown);
+            this.comboBox_DigLock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox_DigLock_KeyPress);
+        }
+
+        void A1D_ChInfo_Init()
+        {
+            A1D_Chinfo.Clear();
+            for (int i = 0; i < 16; i++)
+            {
+                A1D_Chinfo.Add(new PublicClass.ChannelInfo());
+            }
+        }
+
+        public void A1D_ChInfo_ComponentInit()
+        {
+            A1D_ChInfo_ComboBox_TxNameUpdate();
+            A1D_ChInfo_ComboBox_CHRxGroListUpdate();
+            // Item 0 of both combos is a fixed entry, so a stored index points at a contact or
+            // group one place further down. The indexes must already be in range for the rebuilt
+            // lists.
+            for (int i = 0; i < A1D_Chinfo.Count; i++)
+            {
+                A1D_Chinfo[i].str_TxName = (string)comboBox_TxName.Items[A1D_Chinfo[i].int_TxName];
+                A1D_Chinfo[i].str_CHRxGroListName = (string)comboBox_CHRxGroList.Items[A1D_Chinfo[i].int_CHRxGroList];
+            }
+        }
+
+        public void A1D_DLDPL_ComponentInit()
+        {
+            // CTCSS values such as "254.1" fit 5 characters and DCS codes such as "023" fit 3.
+            textBox_UDef124.MaxLength = 5;
+            textBox_UDef125.MaxLength = 5;
+            textBox_UDef126.MaxLength = 5;
+            textBox_UDef127.MaxLength = 5;
+            textBox_UDef128.MaxLength = 5;
+            textBox_UDef129.MaxLength = 5;
+            textBox_DPL214.MaxLength = 3;
+            textBox_DPL215.MaxLength = 3;
+            textBox_DPL216.MaxLength = 3;
+            textBox_DPL217.MaxLength = 3;
+            textBox_DPL218.MaxLength = 3;
+            textBox_DPL219.MaxLength = 3;
+        }
+
+        void A1D_ChInfo_ComboBox_TxNameUpdate()
+        {
+            comboBox_TxName.Items.Clear();
+            comboBox_TxName.Items.Add(A1D_LanValue_Array[0]);
+            for (int i = 0; i < A1D_DigitalContact.Count; i++)
+            {
+                comboBox_TxName.Items.Add(A1D_DigitalContact[i].str_ContactName);
+            }
+        }
+
+        void A1D_ChInfo_ComboBox_TxNameRename(Object sender, CpsControlEventArgs e)
+        {
+            String origin = e.Text1;
+            String rename = e.Text2;
+            String name;
+
+            for (int i = 0; i < A1D_Chinfo.Count; i++)
+            {
+                if (A1D_Chinfo[i].str_TxName == origin)
+                {
+                    A1D_Chinfo[i].str_TxName = rename;
+                }
+            }
+
+            for (int i = 0; i < comboBox_TxName.Items.Count; i++)
+            {
+                name = (String)comboBox_TxName.Items[i];
+                if (name == origin)
+                {
+                    comboBox_TxName.Items[i] = rename;
+                }
+            }
+        }
+
+        void A1D_ChInfo_ComboBox_TxNameAdd(Object sender, CpsControlEventArgs e)
+        {
+            String name = e.Text1;
+            comboBox_TxName.Items.Add(name);
+        }
+
+        void A1D_ChInfo_ComboBox_TxNameRemove(Object sender, CpsControlEventArgs e)
+        {
+            String delete = e.Text1;
+            comboBox_TxName.Items.Remove(delete);
+
+            String str_name;
+            for (int i = 0; i < A1D_Chinfo.Count; i++)
+            {
+                str_name = A1D_Chinfo[i].str_TxName;
+                int j;
+                for (j = 0; j < comboBox_TxName.Items.Count; j++)
+                {
+                    if (str_name == (String)comboBox_TxName.Items[j])
+                    {
+                        A1D_Chinfo[i].int_TxName = j;
+                        break;
+                    }
+                }
+
+                // The contact name is gone, so the channel falls back to item 0. The nested
+                // assignments above are always overwritten by this one.
+                if (j >= comboBox_TxName.Items.Count)
+                {
+                    if (A1D_Chinfo[i].int_TxName >= comboBox_TxName.Items.Count)
+                    {
+                        if (comboBox_TxName.Items.Count > 1)
+                        {
+                            A1D_Chinfo[i].int_TxName = 1;
+                        }
+                        else
+                        {
+                            A1D_Chinfo[i].int_TxName = 0;
+                        }
+                    }
+                    A1D_Chinfo[i].int_TxName = 0;
+                    A1D_Chinfo[i].str_TxName = (String)comboBox_TxName.Items[A1D_Chinfo[i].int_TxName];
+                }
+            }
+            // Shows the current channel's possibly changed contact without waiting for a channel
+            // switch.
+            comboBox_TxName.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_TxName;
+        }
+
+
+        void A1D_ChInfo_ComboBox_CHRxGroListUpdate()
+        {
+            comboBox_CHRxGroList.Items.Clear();
+            comboBox_CHRxGroList.Items.Add(A1D_LanValue_Array[0]);
+            for (int i = 0; i < A1D_CFRXGRPList.Count; i++)
+            {
+                comboBox_CHRxGroList.Items.Add(A1D_CFRXGRPList[i].str_RxGroName);
+            }
+        }
+
+        void A1D_ChInfo_ComboBox_CHRxGroListSetIndex()
+        {
+            String str_groupname = "";
+            int index = A1D_Chinfo[g_A1D_CurrentChIndex].int_CHRxGroList;
+            str_groupname = (String)comboBox_CHRxGroList.Items[index];
+            comboBox_CHRxGroList.SelectedIndex = index;
+            A1D_Chinfo[g_A1D_CurrentChIndex].str_CHRxGroListName = str_groupname;
+        }
+
+        /// <summary>
+        /// A group is listed only once it has members and is not already present. The combo list is
+        /// rebuilt and each channel is matched again by name.
+        /// </summary>
+        void A1D_ChInfo_ComboBox_CHRxGroListAdd(int grp_index)
+        {
+            if (A1D_CFRXGRPList[grp_index].str_GroupMember.Count > 0)
+            {
+                if (comboBox_CHRxGroList.Items.IndexOf(A1D_CFRXGRPList[grp_index].str_RxGroName) < 0)
+                {
+                    // Holds the item count before the rebuild. A value of 1 means only item 0
+                    // existed, so this group is the first real one.
+                    int index = comboBox_CHRxGroList.Items.Count;
+                    A1D_ChInfo_ComboBox_CHRxGroListUpdate();
+
+                    for (int i = 0; i < A1D_Chinfo.Count; i++)
+                    {
+                        int j;
+                        String list = A1D_Chinfo[i].str_CHRxGroListName;
+                        for (j = 0; j < comboBox_CHRxGroList.Items.Count; j++)
+                        {
+                            if (list == (String)comboBox_CHRxGroList.Items[j])
+                            {
+                                A1D_Chinfo[i].int_CHRxGroList = j;
+                                break;
+                            }
+                        }
+                        // A channel whose group name is no longer listed moves to the first real
+                        // group when one exists, and otherwise to item 0.
+                        if (j >= comboBox_CHRxGroList.Items.Count)
+                        {
+                            if (comboBox_CHRxGroList.Items.Count > 1)
+                            {
+                                A1D_Chinfo[i].int_CHRxGroList = 1;
+                            }
+                            else
+                            {
+                                A1D_Chinfo[i].int_CHRxGroList = 0;
+                            }
+                            A1D_Chinfo[i].str_CHRxGroListName = (String)comboBox_CHRxGroList.Items[A1D_Chinfo[i].int_CHRxGroList];
+                        }
+                    }
+                    if (comboBox_CHRxGroList.Items.Count > 1)
+                    {
+                        for (int i = 0; i < A1D_Chinfo.Count; i++)
+                        {
+                            // When the first group appears, channels that sat on item 0 are moved
+                            // onto it.
+                            if (index == 1)
+                            {
+                                if (A1D_Chinfo[i].int_CHRxGroList == 0)
+                                {
+                                    A1D_Chinfo[i].int_CHRxGroList = 1;
+                                    A1D_Chinfo[i].str_CHRxGroListName = (String)comboBox_CHRxGroList.Items[A1D_Chinfo[i].int_CHRxGroList];
+                                }
+                            }
+                        }
+                    }
+                    A1D_ChInfo_ComboBox_CHRxGroListSetIndex();
+                }
+            }
+        }
+
+        void A1D_ChInfo_ComboBox_CHRxGroListRemove(int grp_index)
+        {
+            // A group leaves the list only when it has no members. Channels that pointed at it
+            // fall back to item 0, and the others are matched again by name.
+            if (A1D_CFRXGRPList[grp_index].str_GroupMember.Count == 0)
+            {
+                comboBox_CHRxGroList.Items.Remove(A1D_CFRXGRPList[grp_index].str_RxGroName);
+
+                for (int j = 0; j < A1D_Chinfo.Count; j++)
+                {
+
+                    String list = A1D_Chinfo[j].str_CHRxGroListName;
+                    int i;
+                    for (i = 0; i < comboBox_CHRxGroList.Items.Count; i++)
+                    {
+                        if (list == (String)comboBox_CHRxGroList.Items[i])
+                        {
+                            A1D_Chinfo[j].int_CHRxGroList = i;
+                            break;
+                        }
+                    }
+                    if (i >= comboBox_CHRxGroList.Items.Count)
+                    {
+                        A1D_Chinfo[j].int_CHRxGroList = 0;
+                        A1D_Chinfo[j].str_CHRxGroListName = (String)comboBox_CHRxGroList.Items[A1D_Chinfo[j].int_CHRxGroList];
+                    }
+                }
+                A1D_ChInfo_ComboBox_CHRxGroListSetIndex();
+            }
+        }
+
+        String ChInfo_GetChName(int ch_index)
+        {
+            String ch_name;
+            // Example: for ch_index 3 the name ends in "03". D2 pads to two digits.
+            ch_name = "信道 " + ch_index.ToString("D2");
+
+            return ch_name;
+        }
+
+        void A1D_ChInfo_DefaultValue()
+        {
+            for (int i = 0; i < 16; i++)
+            {
+                A1D_Chinfo[i].str_CHName = ChInfo_GetChName(i + 1);
+            }
+            // Channel 0 and channel 1 hold frequencies by default. Channels 2 to 15 use
+            // "0.000000", which the editor treats as an empty channel.
+            A1D_Chinfo[0].str_RxFreq = "403.525000";
+            A1D_Chinfo[0].str_TxFreq = "403.525000";
+            A1D_Chinfo[0].int_CHType = 1;
+            A1D_Chinfo[0].int_TxPower = 1;
+            A1D_Chinfo[0].int_CHScanList = 0;
+            A1D_Chinfo[0].int_AutoSwitch = 0;
+            A1D_Chinfo[0].int_TalkAround = 0;
+            A1D_Chinfo[0].int_AutoScan = 0;
+            A1D_Chinfo[0].int_RxPL = 0;
+            A1D_Chinfo[0].int_TxPL = 0;
+            A1D_Chinfo[0].int_BandWidth = 0;
+            A1D_Chinfo[0].int_PTTID = 0;
+            A1D_Chinfo[0].int_SquelchMode = 0;
+            A1D_Chinfo[0].int_AnalogLock = 0;
+            // The index and the name must agree with the TxName combo built from the contacts,
+            // since later lookups match by name.
+            A1D_Chinfo[0].int_TxName = 2;
+            A1D_Chinfo[0].str_TxName = "CALL ALL";
+            A1D_Chinfo[0].int_CHRxGroList = 1;
+            A1D_Chinfo[0].str_CHRxGroListName = "GroupList1";
+            A1D_Chinfo[0].int_RxColourCode = 1;
+            A1D_Chinfo[0].int_TxColourCode = 1;
+            A1D_Chinfo[0].int_DigitalLock = 1;
+
+            A1D_Chinfo[1].str_RxFreq = "403.525000";
+            A1D_Chinfo[1].str_TxFreq = "403.525000";
+            A1D_Chinfo[1].int_CHType = 0;
+            A1D_Chinfo[1].int_TxPower = 1;
+            A1D_Chinfo[1].int_CHScanList = 0;
+            A1D_Chinfo[1].int_AutoSwitch = 0;
+            A1D_Chinfo[1].int_TalkAround = 0;
+            A1D_Chinfo[1].int_AutoScan = 0;
+            A1D_Chinfo[1].int_RxPL = 1;
+            A1D_Chinfo[1].int_TxPL = 1;
+            A1D_Chinfo[1].int_BandWidth = 0;
+            A1D_Chinfo[1].int_PTTID = 0;
+            A1D_Chinfo[1].int_SquelchMode = 1;
+            A1D_Chinfo[1].int_AnalogLock = 0;
+            A1D_Chinfo[1].int_TxName = 1;
+            A1D_Chinfo[1].str_TxName = "GRP-123";
+            A1D_Chinfo[1].int_CHRxGroList = 1;
+            A1D_Chinfo[1].str_CHRxGroListName = "GroupList1";
+            A1D_Chinfo[1].int_RxColourCode = 0;
+            A1D_Chinfo[1].int_TxColourCode = 0;
+            A1D_Chinfo[1].int_DigitalLock = 0;
+            for (int i = 2; i < 16; i++)
+            {
+                A1D_Chinfo[i].str_RxFreq = "0.000000";
+                A1D_Chinfo[i].str_TxFreq = "0.000000";
+                A1D_Chinfo[i].int_CHType = 1;
+                A1D_Chinfo[i].int_TxPower = 1;
+                A1D_Chinfo[i].int_CHScanList = 0;
+                A1D_Chinfo[i].int_AutoSwitch = 0;
+                A1D_Chinfo[i].int_TalkAround = 0;
+                A1D_Chinfo[i].int_AutoScan = 0;
+                A1D_Chinfo[i].int_RxPL = 0;
+                A1D_Chinfo[i].int_TxPL = 0;
+                A1D_Chinfo[i].int_BandWidth = 0;
+                A1D_Chinfo[i].int_PTTID = 0;
+                A1D_Chinfo[i].int_SquelchMode = 0;
+                A1D_Chinfo[i].int_AnalogLock = 0;
+                A1D_Chinfo[i].int_TxName = 2;
+                A1D_Chinfo[i].str_TxName = "CALL ALL";
+                A1D_Chinfo[i].int_CHRxGroList = 1;
+                A1D_Chinfo[i].str_CHRxGroListName = "GroupList1";
+                A1D_Chinfo[i].int_RxColourCode = 0;
+                A1D_Chinfo[i].int_TxColourCode = 0;
+                A1D_Chinfo[i].int_DigitalLock = 1;
+            }
+        }
+
+        void A1D_CustomPLDPL_DefaultValue()
+        {
+            A1D_CustomDLDPL.str_UDef124 = "67.0";
+            A1D_CustomDLDPL.str_UDef125 = "67.0";
+            A1D_CustomDLDPL.str_UDef126 = "67.0";
+            A1D_CustomDLDPL.str_UDef127 = "67.0";
+            A1D_CustomDLDPL.str_UDef128 = "67.0";
+            A1D_CustomDLDPL.str_UDef129 = "67.0";
+            A1D_CustomDLDPL.str_UDef214 = "023";
+            A1D_CustomDLDPL.str_UDef215 = "023";
+            A1D_CustomDLDPL.str_UDef216 = "023";
+            A1D_CustomDLDPL.str_UDef217 = "023";
+            A1D_CustomDLDPL.str_UDef218 = "023";
+            A1D_CustomDLDPL.str_UDef219 = "023";
+        }
+
+        void A1D_ChInfo_UpdateUIDis()
+        {
+            textBox_CHName.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_CHName;
+            textBox_RxFreq.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_RxFreq;
+            textBox_TxFreq.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_TxFreq;
+            comboBox_CHType.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_CHType;
+            comboBox_TxPW.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_TxPower;
+            comboBox_CHScanList.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_CHScanList;
+            SetAutoSwitch();
+            SetTalkAround();
+            SetAutoScan();
+            // g_InitUpdta is raised only when switching channels really changes the RxPL
+            // selection, so the handler can tell a channel load apart from a user change.
+            if (comboBox_RxPL.SelectedIndex != A1D_Chinfo[g_A1D_CurrentChIndex].int_RxPL)
+            {
+                g_InitUpdta = true;
+            }
+            comboBox_RxPL.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_RxPL;
+            comboBox_TxPL.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_TxPL;
+            comboBox_BandWidth.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_BandWidth;
+            comboBox_PTTID.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_PTTID;
+            comboBox_SquelchModel.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_SquelchMode;
+            comboBox_AnaLock.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_AnalogLock;
+            // The custom CTCSS slots 124 to 129 show the value the user set, so their text is
+            // rebuilt each time the channel is displayed.
+            comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_124] = "124 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef124;
+            comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_124] = "124 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef124;
+            comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_125] = "125 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef125;
+            comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_125] = "125 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef125;
+            comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_126] = "126 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef126;
+            comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_126] = "126 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef126;
+            comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_127] = "127 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef127;
+            comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_127] = "127 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef127;
+            comboBox_RxPL.Items[128] = "128 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef128;
+            comboBox_TxPL.Items[128] = "128 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef128;
+            comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_129] = "129 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef129;
+            comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_129] = "129 - (" + A1D_LanValue_Array[26] + ")" + A1D_CustomDLDPL.str_UDef129;
+            // Enabling the groups follows the check boxes and the channel type, so it has to run
+            // after those are loaded.
+            SetAnaEnable();
+            comboBox_TxName.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_TxName;
+            comboBox_CHRxGroList.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_CHRxGroList;
+            comboBox_RxColourCode.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_RxColourCode;
+            comboBox_TxColourCode.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_TxColourCode;
+            comboBox_DigLock.SelectedIndex = A1D_Chinfo[g_A1D_CurrentChIndex].int_DigitalLock;
+            SetDigiEnable();
+        }
+
+        void A1D_CustomPL_UpdateUIDis()
+        {
+            textBox_UDef124.Text = A1D_CustomDLDPL.str_UDef124;
+            textBox_UDef125.Text = A1D_CustomDLDPL.str_UDef125;
+            textBox_UDef126.Text = A1D_CustomDLDPL.str_UDef126;
+            textBox_UDef127.Text = A1D_CustomDLDPL.str_UDef127;
+            textBox_UDef128.Text = A1D_CustomDLDPL.str_UDef128;
+            textBox_UDef129.Text = A1D_CustomDLDPL.str_UDef129;
+        }
+
+        void A1D_CustomDPL_UpdateUIDis()
+        {
+            textBox_DPL214.Text = A1D_CustomDLDPL.str_UDef214;
+            textBox_DPL215.Text = A1D_CustomDLDPL.str_UDef215;
+            textBox_DPL216.Text = A1D_CustomDLDPL.str_UDef216;
+            textBox_DPL217.Text = A1D_CustomDLDPL.str_UDef217;
+            textBox_DPL218.Text = A1D_CustomDLDPL.str_UDef218;
+            textBox_DPL219.Text = A1D_CustomDLDPL.str_UDef219;
+        }
+
+        void SetAutoSwitch()
+        {
+            if (A1D_Chinfo[g_A1D_CurrentChIndex].int_AutoSwitch == 1)
+            {
+                checkBox_AutoSwitch.Checked = true;
+            }
+            else
+            {
+                checkBox_AutoSwitch.Checked = false;
+            }
+        }
+
+        void SetTalkAround()
+        {
+            if (A1D_Chinfo[g_A1D_CurrentChIndex].int_TalkAround == 1)
+            {
+                checkBox_TalkAround.Checked = true;
+            }
+            else
+            {
+                checkBox_TalkAround.Checked = false;
+            }
+        }
+
+        void SetAutoScan()
+        {
+            if (A1D_Chinfo[g_A1D_CurrentChIndex].int_AutoScan == 1)
+            {
+                checkBox_AutoScan.Checked = true;
+            }
+            else
+            {
+                checkBox_AutoScan.Checked = false;
+            }
+        }
+
+        void SetAnaEnable()
+        {
+            // Analog settings are locked only on a digital-only channel, meaning type 1 with auto
+            // switch off. Digital settings are locked on an analog-only channel, meaning type 0.
+            if ((A1D_Chinfo[g_A1D_CurrentChIndex].int_AutoSwitch == 0) && (A1D_Chinfo[g_A1D_CurrentChIndex].int_CHType == 1))
+            {
+                groupBox_AnalogData.Enabled = false;
+            }
+            else
+            {
+                groupBox_AnalogData.Enabled = true;
+            }
+        }
+
+        void SetDigiEnable()
+        {
+            if ((A1D_Chinfo[g_A1D_CurrentChIndex].int_AutoSwitch == 0) && (A1D_Chinfo[g_A1D_CurrentChIndex].int_CHType == 0))
+            {
+                groupBox_DigitalData.Enabled = false;
+            }
+            else
+            {
+                groupBox_DigitalData.Enabled = true;
+            }
+        }
+
+        /* 小数点合法且正确性检查 */
+        String point_check(String source)
+        {
+            String temp = "";
+            String value = "";
+            int point_num = 0;
+            // This comparison reads Length-free text first, so a null source would be compared
+            // before the null test. Either way the result is an empty value.
+            if ((source == "") || (null == source))
+            {
+                /* Do nothing. */
+            }
+            else
+            {
+                for (int i = 0; i < source.Length; i++)
+                {
+                    temp = source.Substring(i, 1);
+                    if (temp == ".")
+                    {
+                        point_num++;
+                    }
+                    if ((temp == ".") && (point_num > 1))
+                    {
+                        /* Do nothing. */
+                    }
+                    else
+                    {
+                        value += temp;
+                    }
+                }
+            }
+            return value;
+        }
+
+        /* CTCSS合法性检查 */
+        bool ctcss_valid_assert(ref String s_ctcss)
+        {
+            double value = 0;
+            double[] set_value = new double[4];
+            Boolean result = true;
+
+            if (s_ctcss == "")
+            {
+                result = false;
+            }
+            else
+            {
+                value = double.Parse(s_ctcss);
+                if (value == 0)
+                {
+                    result = false;
+                }
+                else if ((value < 60) || (value > 260))
+                {
+                    result = false;
+                }
+                else
+                {
+                    // Truncates rather than rounds to one decimal. Example: 88.57 becomes 88.5.
+                    // The value is returned as text with exactly one decimal.
+                    value *= 10;
+                    value = Math.Truncate(value) + 0;
+                    value /= 10;
+                    s_ctcss = value.ToString("F1");
+                    result = true;
+                }
+            }
+
+            return result;
+        }
+
+        /* 频率合法性检查 */
+        int freq_valid_assert(ref String s_freq)
+        {
+            double value = 0;
+            double[] set_value = new double[4];
+            double min_value = 0;
+            double int_freqlow;
+            double int_frequp;
+            int result = 0;
+
+            if (s_freq == "")
+            {
+                result = 1;
+            }
+            else
+            {
+                // The band limits are parsed again on every call, so they follow any change to the
+                // radio info.
+                int_freqlow = double.Parse(A1D_RadioInfo.str_FreqLow);
+                int_frequp = double.Parse(A1D_RadioInfo.str_FreqUp);
+                value = double.Parse(s_freq);
+                if (value == 0)
+                {
+                    result = 1;
+                }
+                else if ((value < int_freqlow) || (value > int_frequp))
+                {
+                    result = 2;
+                }
+                else
+                {
+                    value *= 1000;
+                    // Snap to a 3.125 kHz or 5 kHz raster: the value is first scaled to kHz, then
+                    // the floor and ceiling multiples of each step are taken as four candidates.
+                    // The candidate nearest the typed value wins, and the first one wins a tie.
+                    // Example: 403.5260 MHz becomes 403526 kHz. The candidates are 403525,
+                    // 403528.125, 403525 and 403530, so the result is 403.525000.
+                    set_value[0] = (Math.Truncate(value / 3.125) + 0) * 3.125;
+                    set_value[1] = (Math.Truncate(value / 3.125) + 1) * 3.125;
+                    set_value[2] = (Math.Truncate(value / 5) + 0) * 5;
+                    set_value[3] = (Math.Truncate(value / 5) + 1) * 5;
+                    // min_value keeps the signed offset to the best candidate, so subtracting it
+                    // below lands exactly on that candidate.
+                    min_value = (value - set_value[0]);
+                    for (int i = 1; i < 4; i++)
+                    {
+                        if (Math.Abs(min_value) > Math.Abs(value - set_value[i]))
+                        {
+                            min_value = (value - set_value[i]);
+                        }
+                    }
+                    value = (value - min_value);
+                    value /= 1000;
+                    // The result is always written back with six decimals, which is the same text
+                    // form as the "0.000000" empty marker compared against elsewhere.
+                    s_freq = value.ToString("F6");
+                    result = 0;
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// True when every channel except the current one still holds the "0.000000" empty marker.
+        /// The Rx leave handler uses this so that the last remaining frequency cannot be cleared.
+        /// </summary>
+        bool AllCh_freq_check()
+        {
+            bool result = false;
+            int i;
+            for (i = 0; i < A1D_Chinfo.Count; i++)
+            {
+                if (i != g_A1D_CurrentChIndex)
+                {
+                    if (A1D_Chinfo[i].str_RxFreq != "0.000000")
+                    {
+                        break;
+                    }
+                }
+            }
+            if (i >= A1D_Chinfo.Count)
+            {
+                result = true;
+            }
+            return result;
+        }
+
+        private void textBox_CHName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Limits the name to 8 bytes in the system ANSI code page, so each wide character
+            // counts as more than one byte. Enter, Backspace and Ctrl+C stay allowed so the user
+            // can still leave or shorten a full name.
+            if ((e.KeyChar != '\r') && (e.KeyChar != '\b') && (e.KeyChar != 0x03))
+            {
+                String receive = this.textBox_CHName.Text;
+                int length = System.Text.Encoding.Default.GetByteCount(receive);
+                if (length >= 8)
+                {
+                    e.Handled = true;
+                }
+            }
+        }
+
+        private void textBox_CHName_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_CHName_Leave(object sender, EventArgs e)
+        {
+            // Duplicate names are refused by going back to the stored name. A name that is empty
+            // or only spaces is refused the same way.
+            for (int i = 0; i < A1D_Chinfo.Count; i++)
+            {
+                if (i != g_A1D_CurrentChIndex)
+                {
+                    if (textBox_CHName.Text == A1D_Chinfo[i].str_CHName)
+                    {
+                        MessageBox.Show(A1D_LanValue_Array[67], A1D_LanValue_Array[28], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        textBox_CHName.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_CHName;
+                    }
+                }
+            }
+
+            if (textBox_CHName.Text.Replace(" ", "") == "")
+                textBox_CHName.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_CHName;
+            A1D_Chinfo[g_A1D_CurrentChIndex].str_CHName = textBox_CHName.Text;
+        }
+
+        private void textBox_RxFreq_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.C))
+            {
+                g_CombKeyPress = true;
+            }
+
+            // Key value 46 is the Delete key, which raises no KeyPress, so the edit flag is set
+            // here instead.
+            if (e.KeyValue == 46)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        /* 只能输入数字及回退键 */
+        private void textBox_RxFreq_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // While a Ctrl+C or Ctrl+V combination is pending, any character passes through so
+            // clipboard text is not cut. Otherwise only digits, one ".", Enter, Backspace and
+            // Ctrl+C are allowed.
+            if ((g_CombKeyPress == false) && !(Char.IsDigit(e.KeyChar)) && (e.KeyChar != '\r') && (e.KeyChar != '\b') && (e.KeyChar != '.') && (e.KeyChar != 0x03))
+            {
+                e.KeyChar = (char)0;
+            }
+            else if (e.KeyChar == '.')
+            {
+                if (textBox_RxFreq.Text.IndexOf(".") >= 0)
+                {
+                    e.KeyChar = (char)0;
+                }
+            }
+            else
+            {
+                // Reaching this branch ends the pending clipboard combination and marks the field
+                // as edited for the Leave check.
+                g_CombKeyPress = false;
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_RxFreq_TextChanged(object sender, EventArgs e)
+        {
+            String source = ((TextBox)sender).Text;
+            // Pasted text that contains anything other than digits and dots is thrown away and the
+            // stored value comes back. Otherwise extra dots are stripped.
+            if (!Regex.IsMatch(source, "^[0-9.]*$"))
+            {
+                textBox_RxFreq.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_RxFreq;
+            }
+            else
+            {
+                textBox_RxFreq.Text = point_check(textBox_RxFreq.Text);
+            }
+        }
+
+        /* 接收频率失去焦点时执行的函数 */
+        private void textBox_RxFreq_Leave(object sender, EventArgs e)
+        {
+            if (g_KeyPress)
+            {
+                String temp = textBox_RxFreq.Text;
+                int result = freq_valid_assert(ref temp);
+                if (result == 1)
+                {
+                    // Clearing the Rx frequency is refused when no other channel has one, so at
+                    // least one channel always keeps a frequency.
+                    if (AllCh_freq_check())
+                    {
+                        MessageBox.Show(A1D_LanValue_Array[56], A1D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        textBox_RxFreq.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_RxFreq;
+                    }
+                    else
+                    {
+                        textBox_RxFreq.Text = "0.000000";
+                        A1D_Chinfo[g_A1D_CurrentChIndex].str_RxFreq = textBox_RxFreq.Text;
+                    }
+                }
+                else if (result == 2)
+                {
+                    MessageBox.Show(A1D_LanValue_Array[57], A1D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBox_RxFreq.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_RxFreq;
+                }
+                else
+                {
+                    textBox_RxFreq.Text = temp;
+                    A1D_Chinfo[g_A1D_CurrentChIndex].str_RxFreq = textBox_RxFreq.Text;
+                    // An empty Tx frequency follows a newly accepted Rx frequency. The Tx leave
+                    // handler mirrors this in the other direction.
+                    if (A1D_Chinfo[g_A1D_CurrentChIndex].str_TxFreq == "0.000000")
+                    {
+                        textBox_TxFreq.Text = textBox_RxFreq.Text;
+                        A1D_Chinfo[g_A1D_CurrentChIndex].str_TxFreq = textBox_RxFreq.Text;
+                    }
+                }
+                // Out-of-band input was reverted, so only a real change is announced to the
+                // available-channel listeners.
+                if (result != 2)
+                {
+                    A1D_CpsControl.UpdataAvailableChEvent(A1D_Chinfo, textBox_RxFreq.Text);
+                }
+                // Validation runs only after an edit key was seen, so simply tabbing through the
+                // field never rewrites or warns.
+                g_KeyPress = false;
+            }
+        }
+
+        private void textBox_TxFreq_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.C))
+            {
+                g_CombKeyPress = true;
+            }
+
+            if (e.KeyValue == 46)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        /* Tx频率的KeyPress需要特殊处理，以防止复制黏贴的字符串被截取，同时在使用delete和backspace时不会出现“,”符号 */
+        private void textBox_TxFreq_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((g_CombKeyPress == false) && !(Char.IsDigit(e.KeyChar)) && (e.KeyChar != '\r') && (e.KeyChar != '\b') && (e.KeyChar != '.') && (e.KeyChar != 0x03))
+            {
+                e.KeyChar = (char)0;
+            }
+            else if (e.KeyChar == '.')
+            {
+                if (textBox_TxFreq.Text.IndexOf(".") >= 0)
+                {
+                    e.KeyChar = (char)0;
+                }
+            }
+            else
+            {
+                g_CombKeyPress = false;
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_TxFreq_TextChanged(object sender, EventArgs e)
+        {
+            String source = ((TextBox)sender).Text;
+            if (!Regex.IsMatch(source, "^[0-9.]*$"))
+            {
+                textBox_TxFreq.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_TxFreq;
+            }
+            else
+            {
+                textBox_TxFreq.Text = point_check(textBox_TxFreq.Text);
+            }
+        }
+
+        private void textBox_TxFreq_Leave(object sender, EventArgs e)
+        {
+            if (g_KeyPress)
+            {
+                String temp = textBox_TxFreq.Text;
+                int result = freq_valid_assert(ref temp);
+                if (result == 1)
+                {
+                    textBox_TxFreq.Text = "0.000000";
+                    A1D_Chinfo[g_A1D_CurrentChIndex].str_TxFreq = textBox_TxFreq.Text;
+                }
+                else if (result == 2)
+                {
+                    MessageBox.Show(A1D_LanValue_Array[57], A1D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBox_TxFreq.Text = A1D_Chinfo[g_A1D_CurrentChIndex].str_TxFreq;
+                }
+                else
+                {
+                    textBox_TxFreq.Text = temp;
+                    A1D_Chinfo[g_A1D_CurrentChIndex].str_TxFreq = textBox_TxFreq.Text;
+                    if (A1D_Chinfo[g_A1D_CurrentChIndex].str_RxFreq == "0.000000")
+                    {
+                        textBox_RxFreq.Text = textBox_TxFreq.Text;
+                        A1D_Chinfo[g_A1D_CurrentChIndex].str_RxFreq = textBox_TxFreq.Text;
+                    }
+                }
+                // The Rx text is passed on here too, because a Tx edit can fill in an empty Rx
+                // frequency.
+                if (result != 2)
+                {
+                    A1D_CpsControl.UpdataAvailableChEvent(A1D_Chinfo, textBox_RxFreq.Text);
+                }
+                g_KeyPress = false;
+            }
+        }
+
+        /*COMBO选择ANALOG/DIGITAL变化时执行的函数*/
+        private void comboBox_CHType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_CHType.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_CHType = comboBox_CHType.SelectedIndex;
+                SetAnaEnable();
+                SetDigiEnable();
+            }
+        }
+
+        private void comboBox_CHType_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Stops typing in these combos, so the selection changes only through the list.
+            e.Handled = true;
+        }
+
+        private void comboBox_CHType_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_TxPW_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_TxPW.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_TxPower = comboBox_TxPW.SelectedIndex;
+            }
+        }
+
+        private void comboBox_TxPW_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_TxPW_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_CHScanList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_CHScanList.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_CHScanList = comboBox_CHScanList.SelectedIndex;
+            }
+        }
+
+        private void comboBox_CHScanList_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_CHScanList_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// Enabling for both analog and digital controls is refreshed because auto switch affects
+        /// both groups.
+        /// </summary>
+        private void checkBox_AutoSwitch_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBox_AutoSwitch.Checked)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_AutoSwitch = 1;
+            }
+            else
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_AutoSwitch = 0;
+            }
+
+            //界面控件显示更新
+            SetAnaEnable();
+            SetDigiEnable();
+        }
+
+        private void checkBox_TalkAround_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBox_TalkAround.Checked)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_TalkAround = 1;
+            }
+            else
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_TalkAround = 0;
+            }
+        }
+
+        // auto scan.
+        private void checkBox_AutoScan_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBox_AutoScan.Checked)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_AutoScan = 1;
+            }
+            else
+            {              
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_AutoScan = 0;
+            }
+        }
+
+        private void comboBox_RxPL_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_RxPL.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_RxPL = comboBox_RxPL.SelectedIndex;
+
+                // The first change after loading a channel only stores the tone and keeps the
+                // loaded squelch mode. Only later user changes drive the squelch mode.
+                if (g_InitUpdta)
+                {                
+                    g_InitUpdta = false;
+                }
+                else
+                {
+                    // No receive tone gives squelch mode 0, and any tone gives mode 1. The channel
+                    // data is updated directly because the combo box handler may not run if the
+                    // index is unchanged.
+                    if (comboBox_RxPL.SelectedIndex == 0)
+                    {
+                        comboBox_SquelchModel.SelectedIndex = 0;
+                    }
+                    else
+                    {
+                        comboBox_SquelchModel.SelectedIndex = 1;
+                    }
+                    A1D_Chinfo[g_A1D_CurrentChIndex].int_SquelchMode = comboBox_SquelchModel.SelectedIndex;
+                }
+            }           
+        }
+
+        private void comboBox_TxPL_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_TxPL.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_TxPL = comboBox_TxPL.SelectedIndex;
+            }
+        }
+
+        private void textBox_UDef124_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Only digits, Enter, Backspace (8), '.' and Ctrl+C (3) are allowed. During a Ctrl+V
+            // or Ctrl+C combination every character passes.
+            if (!g_CombKeyPress && !char.IsDigit(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != 3)
+            {
+                e.KeyChar = (char)0;
+            }
+            else if (e.KeyChar == '.')
+            {
+                // A second decimal point is blocked, so typed input holds at most one '.'.
+                if (textBox_UDef124.Text.IndexOf(".") >= 0)
+                {
+                    e.KeyChar = (char)0;
+                }
+            }
+            else
+            {
+                // An accepted key ends any paste or copy combination and marks the box as edited
+                // for the Leave check.
+                g_CombKeyPress = false;
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef124_KeyDown(object sender, KeyEventArgs e)
+        {
+            // The flag lets the following KeyPress through, because Ctrl+V and Ctrl+C arrive as
+            // control characters.
+            if (e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.C))
+            {
+                g_CombKeyPress = true;
+            }
+            // Key value 46 is the Delete key. Delete never reaches KeyPress, so the edit is marked
+            // here.
+            if (e.KeyValue == 46)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef124_TextChanged(object sender, EventArgs e)
+        {
+            TextBox textStr = (TextBox)sender;
+            string strPattern = @"^[0-9.]*$";
+
+            // Pasted text with anything other than digits and dots is thrown away and the stored
+            // custom tone is shown again.
+            if (!Regex.IsMatch(textStr.Text, strPattern))
+            {
+                textBox_UDef124.Text = A1D_CustomDLDPL.str_UDef124;
+                return;
+            }
+
+            // Setting Text here raises TextChanged again. This only ends once point_check returns
+            // text that is already unchanged.
+            textBox_UDef124.Text = point_check(textBox_UDef124.Text);
+        } 
+
+        private void textBox_UDef124_Leave(object sender, EventArgs e)
+        {
+            if (g_KeyPress)
+            {
+                String strCheck = textBox_UDef124.Text;
+                // On failure the last accepted tone is restored. On success the normalised value
+                // is stored in the custom tone data.
+                if (!ctcss_valid_assert(ref strCheck))
+                 {
+                     MessageBox.Show(A1D_LanValue_Array[58], A1D_LanValue_Array[27],
+                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBox_UDef124.Text = A1D_CustomDLDPL.str_UDef124;
+                 }
+                else
+                {
+                    textBox_UDef124.Text = strCheck;
+                    A1D_CustomDLDPL.str_UDef124 = textBox_UDef124.Text;
+                }
+                 // The combo box entry is renamed in both lists so receive and transmit show the
+                 // current value, even after a rejected entry.
+                 comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_124] = "124 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_124] = "124 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 g_KeyPress = false; 
+            }
+        }
+
+        private void textBox_UDef125_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!g_CombKeyPress && !char.IsDigit(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != 3)
+            {
+                e.KeyChar = (char)0;
+            }
+            else if (e.KeyChar == '.')
+            {
+                if (textBox_UDef125.Text.IndexOf(".") >= 0)
+                {
+                    e.KeyChar = (char)0;
+                }
+            }
+            else
+            {
+                g_CombKeyPress = false;
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef125_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.C))
+            {
+                g_CombKeyPress = true;
+            }
+            if (e.KeyValue == 46)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef125_TextChanged(object sender, EventArgs e)
+        {
+            TextBox textStr = (TextBox)sender;
+            string strPattern = @"^[0-9.]*$";
+
+            if (!Regex.IsMatch(textStr.Text, strPattern))
+            {
+                textBox_UDef125.Text = A1D_CustomDLDPL.str_UDef125;
+                return;
+            }
+
+            textBox_UDef125.Text = point_check(textBox_UDef125.Text);
+        } 
+
+        private void textBox_UDef125_Leave(object sender, EventArgs e)
+        {
+            if (g_KeyPress)
+            {
+                String strCheck = textBox_UDef125.Text;
+                if (!ctcss_valid_assert(ref strCheck))
+                {
+                    MessageBox.Show(A1D_LanValue_Array[58], A1D_LanValue_Array[27],
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBox_UDef125.Text = A1D_CustomDLDPL.str_UDef125;
+                }
+                else
+                {
+                    textBox_UDef125.Text = strCheck;
+                    A1D_CustomDLDPL.str_UDef125 = textBox_UDef125.Text;
+                }
+                comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_125] = "125 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_125] = "125 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                g_KeyPress = false; 
+            }
+        }
+
+        private void textBox_UDef126_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!g_CombKeyPress && !char.IsDigit(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != 3)
+            {
+                e.KeyChar = (char)0;
+            }
+            else if (e.KeyChar == '.')
+            {
+                if (textBox_UDef126.Text.IndexOf(".") >= 0)
+                {
+                    e.KeyChar = (char)0;
+                }
+            }
+            else
+            {
+                g_CombKeyPress = false;
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef126_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.C))
+            {
+                g_CombKeyPress = true;
+            }
+            if (e.KeyValue == 46)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef126_TextChanged(object sender, EventArgs e)
+        {
+       		TextBox textStr = (TextBox)sender;
+            string strPattern = @"^[0-9.]*$";
+
+            if (!Regex.IsMatch(textStr.Text, strPattern))
+            {
+                textBox_UDef126.Text = A1D_CustomDLDPL.str_UDef126;
+                return;
+            }
+
+            textBox_UDef126.Text = point_check(textBox_UDef126.Text);
+        } 
+
+        private void textBox_UDef126_Leave(object sender, EventArgs e)
+        {
+            if (g_KeyPress)
+            {
+                String strCheck = textBox_UDef126.Text;
+                if (!ctcss_valid_assert(ref strCheck))
+                {
+                    MessageBox.Show(A1D_LanValue_Array[58], A1D_LanValue_Array[27],
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBox_UDef126.Text = A1D_CustomDLDPL.str_UDef126;
+                }
+                else
+                {
+                    textBox_UDef126.Text = strCheck;
+                    A1D_CustomDLDPL.str_UDef126 = textBox_UDef126.Text;
+                }
+                comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_126] = "126 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_126] = "126 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                g_KeyPress = false; 
+            }
+        }
+
+        private void textBox_UDef127_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!g_CombKeyPress && !char.IsDigit(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != 3)
+            {
+                e.KeyChar = (char)0;
+            }
+            else if (e.KeyChar == '.')
+            {
+                if (textBox_UDef127.Text.IndexOf(".") >= 0)
+                {
+                    e.KeyChar = (char)0;
+                }
+            }
+            else
+            {
+                g_CombKeyPress = false;
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef127_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.C))
+            {
+                g_CombKeyPress = true;
+            }
+            if (e.KeyValue == 46)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef127_TextChanged(object sender, EventArgs e)
+        {
+            TextBox textStr = (TextBox)sender;
+            string strPattern = @"^[0-9.]*$";
+
+            if (!Regex.IsMatch(textStr.Text, strPattern))
+            {
+                textBox_UDef127.Text = A1D_CustomDLDPL.str_UDef127;
+                return;
+            }
+
+            textBox_UDef127.Text = point_check(textBox_UDef127.Text);
+        } 
+
+        private void textBox_UDef127_Leave(object sender, EventArgs e)
+        {
+            if (g_KeyPress)
+            {
+                String strCheck = textBox_UDef127.Text;
+                if (!ctcss_valid_assert(ref strCheck))
+                {
+                    MessageBox.Show(A1D_LanValue_Array[58], A1D_LanValue_Array[27],
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBox_UDef127.Text = A1D_CustomDLDPL.str_UDef127;
+                }
+                else
+                {
+                    textBox_UDef127.Text = strCheck;
+                    A1D_CustomDLDPL.str_UDef127 = textBox_UDef127.Text;
+                }
+                comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_127] = "127 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_127] = "127 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                g_KeyPress = false; 
+            }
+        }
+
+        private void textBox_UDef128_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!g_CombKeyPress && !char.IsDigit(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != 3)
+            {
+                e.KeyChar = (char)0;
+            }
+            else if (e.KeyChar == '.')
+            {
+                if (textBox_UDef128.Text.IndexOf(".") >= 0)
+                {
+                    e.KeyChar = (char)0;
+                }
+            }
+            else
+            {
+                g_CombKeyPress = false;
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef128_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.C))
+            {
+                g_CombKeyPress = true;
+            }
+            if (e.KeyValue == 46)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef128_TextChanged(object sender, EventArgs e)
+        {
+            TextBox textStr = (TextBox)sender;
+            string strPattern = @"^[0-9.]*$";
+
+            if (!Regex.IsMatch(textStr.Text, strPattern))
+            {
+                textBox_UDef128.Text = A1D_CustomDLDPL.str_UDef128;
+                return;
+            }
+
+            textBox_UDef128.Text = point_check(textBox_UDef128.Text);
+        } 
+
+        private void textBox_UDef128_Leave(object sender, EventArgs e)
+        {
+            if (g_KeyPress)
+            {
+                String strCheck = textBox_UDef128.Text;
+                if (!ctcss_valid_assert(ref strCheck))
+                {
+                    MessageBox.Show(A1D_LanValue_Array[58], A1D_LanValue_Array[27],
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBox_UDef128.Text = A1D_CustomDLDPL.str_UDef128;
+                }
+                else
+                {
+                    textBox_UDef128.Text = strCheck;
+                    A1D_CustomDLDPL.str_UDef128 = textBox_UDef128.Text;
+                }
+                // Uses the literal index 128 where the other custom tone boxes use their named
+                // constant, so the entry changes only while that position stays 128.
+                comboBox_RxPL.Items[128] = "128 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef128.Text;
+                comboBox_TxPL.Items[128] = "128 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef128.Text;
+                g_KeyPress = false; 
+            }
+        }
+
+        private void textBox_UDef129_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!g_CombKeyPress && !char.IsDigit(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != 3)
+            {
+                e.KeyChar = (char)0;
+            }
+            else if (e.KeyChar == '.')
+            {
+                if (textBox_UDef129.Text.IndexOf(".") >= 0)
+                {
+                    e.KeyChar = (char)0;
+                }
+            }
+            else
+            {
+                g_CombKeyPress = false;
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef129_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.C))
+            {
+                g_CombKeyPress = true;
+            }
+            if (e.KeyValue == 46)
+            {
+                g_KeyPress = true;
+            }
+        }
+
+        private void textBox_UDef129_TextChanged(object sender, EventArgs e)
+        {
+            TextBox textStr = (TextBox)sender;
+            string strPattern = @"^[0-9.]*$";
+
+            if (!Regex.IsMatch(textStr.Text, strPattern))
+            {
+                textBox_UDef129.Text = A1D_CustomDLDPL.str_UDef129;
+                return;
+            }
+
+            textBox_UDef129.Text = point_check(textBox_UDef129.Text);
+        } 
+
+        private void textBox_UDef129_Leave(object sender, EventArgs e)
+        {
+            if (g_KeyPress)
+            {
+                String strCheck = textBox_UDef129.Text; 
+                if (!ctcss_valid_assert(ref strCheck))
+                {
+                    MessageBox.Show(A1D_LanValue_Array[58], A1D_LanValue_Array[27],
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBox_UDef129.Text = A1D_CustomDLDPL.str_UDef129;
+                }
+                else
+                {
+                    textBox_UDef129.Text = strCheck;
+                    A1D_CustomDLDPL.str_UDef129 = textBox_UDef129.Text;
+                }
+                comboBox_RxPL.Items[A1D_CUSTOM_CTCSS_129] = "129 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_TxPL.Items[A1D_CUSTOM_CTCSS_129] = "129 - (" + A1D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                g_KeyPress = false; 
+            }
+        }
+
+        private void comboBox_BandWidth_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_BandWidth.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_BandWidth = comboBox_BandWidth.SelectedIndex;
+            }
+        }
+
+        private void comboBox_BandWidth_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_BandWidth_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_PTTID_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_PTTID.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_PTTID = comboBox_PTTID.SelectedIndex;
+            }
+        }
+
+        private void comboBox_PTTID_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_PTTID_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_SquelchModel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_SquelchModel.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_SquelchMode = comboBox_SquelchModel.SelectedIndex;
+            }
+        }
+
+        private void comboBox_SquelchModel_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_SquelchModel_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_AnaLock_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_AnaLock.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_AnalogLock = comboBox_AnaLock.SelectedIndex;                
+            }
+        }
+
+        private void comboBox_AnaLock_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_AnaLock_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_TxName_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_TxName.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_TxName = comboBox_TxName.SelectedIndex;
+                A1D_Chinfo[g_A1D_CurrentChIndex].str_TxName = comboBox_TxName.Text;
+            }
+        }
+
+        private void comboBox_TxName_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_TxName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        // Returns the type icon of an item in the contact list drop down menus.
+        private Image A1D_GetContactTypeIcon(int ui_index, bool include_none)
+        {
+            // Starts as the first icon so an index of 0 with include_none set, or any negative
+            // index, still returns a valid image.
+            Image ui_contact_icon = imageList2.Images[0];
+            int iIndex = -1;
+
+            if (include_none)
+            {
+                if (ui_index == 0)
+                {
+                    ui_contact_icon = imageList2.Images[0];
+                }
+                else
+                {
+                    // With include_none the list has an extra first entry for no contact, so list
+                    // item N maps to contact N-1. For example, item 3 maps to
+                    // A1D_DigitalContact[2].
+                    iIndex = ui_index - 1;
+                }
+            }
+            else
+            {
+                iIndex = ui_index;
+            }
+
+            if (iIndex >= 0)
+            {
+                switch (A1D_DigitalContact[iIndex].int_ContactType)
+                {
+                    case 0:
+                        ui_contact_icon = imageList2.Images[1];
+                        break;
+                    case 1:
+                        ui_contact_icon = imageList2.Images[2];
+                        break;
+                    case 2:
+                        ui_contact_icon = imageList2.Images[3];
+                        break;
+                    // An unknown contact type is drawn with the group icon rather than left blank.
+                    default:
+                        ui_contact_icon = imageList2.Images[2];
+                        break;
+                }
+            }
+            return ui_contact_icon;
+        }
+
+        private void comboBox_TxName_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            ComboBox cbo = (ComboBox)sender;
+            Graphics g = e.Graphics;
+            Size szItemImg = imageList2.ImageSize;
+            Rectangle rcFull = e.Bounds;
+            // Text starts one pixel to the right of the icon. For example, with 16 px icons the
+            // text starts at X+17 and its width shrinks by 17.
+            Rectangle rcText = new Rectangle(
+                e.Bounds.X + szItemImg.Width + 1,
+                e.Bounds.Y,
+                e.Bounds.Width - szItemImg.Width - 1,
+                e.Bounds.Height);
+
+            if (e.Index >= 0)
+            {
+                string strItem = (string)cbo.Items[e.Index];
+                // Passes true because the drop-down list has the no-contact entry first, so item 0
+                // gets the default icon.
+                Image contact_type_icon = A1D_GetContactTypeIcon(e.Index, true);
+                // Works on a copy so that MakeTransparent does not change the image held in
+                // imageList2.
+                Bitmap bmpIcon = new Bitmap(contact_type_icon);
+                StringFormat fmt = new StringFormat();
+                fmt.Alignment = StringAlignment.Near;
+                fmt.LineAlignment = StringAlignment.Center;
+
+                // White pixels in the icon become transparent, so the icon takes on each state's
+                // background colour.
+                bmpIcon.MakeTransparent(Color.White);
+
+                if ((e.State & DrawItemState.Disabled) != 0)
+                {
+                    // A disabled item is drawn on the form's background with grey text.
+                    e.Graphics.FillRectangle(new SolidBrush(this.BackColor), rcFull);
+                    e.Graphics.DrawImage(bmpIcon, rcFull.Left, rcFull.Top);
+                    e.Graphics.DrawString(strItem, e.Font, new SolidBrush(SystemColors.GrayText), rcText, fmt);
+                    e.DrawFocusRectangle();
+                }
+                else if (e.State == (DrawItemState.ComboBoxEdit | DrawItemState.Focus | DrawItemState.NoAccelerator | DrawItemState.NoFocusRect | DrawItemState.Selected))
+                {
+                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.ControlLight), rcFull);
+                    e.Graphics.DrawImage(bmpIcon, rcFull.Left, rcFull.Top);
+                    e.Graphics.DrawString(strItem, e.Font, new SolidBrush(SystemColors.WindowText), rcText, fmt);
+                    e.DrawFocusRectangle();
+                }             
+                else if (e.State == (DrawItemState.ComboBoxEdit | DrawItemState.NoAccelerator | DrawItemState.NoFocusRect))
+                {
+                 	e.Graphics.FillRectangle(new SolidBrush(SystemColors.ControlLight), rcFull);
+                    e.Graphics.DrawImage(bmpIcon, rcFull.Left, rcFull.Top);
+                    e.Graphics.DrawString(strItem, e.Font, new SolidBrush(SystemColors.WindowText), rcText, fmt);
+                    e.DrawFocusRectangle();   
+                }
+                else
+                {
+                    e.Graphics.FillRectangle(new SolidBrush(e.BackColor), rcFull);
+                    e.Graphics.DrawImage(bmpIcon, rcFull.Left, rcFull.Top);
+                    e.Graphics.DrawString(strItem, e.Font, new SolidBrush(e.ForeColor), rcText, fmt);
+                    e.DrawFocusRectangle();
+                }
+            }
+        }
+
+        private void comboBox_CHRxGroList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_CHRxGroList.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_CHRxGroList = comboBox_CHRxGroList.SelectedIndex;
+                A1D_Chinfo[g_A1D_CurrentChIndex].str_CHRxGroListName = comboBox_CHRxGroList.Text;
+            }
+        }
+
+        private void comboBox_CHRxGroList_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_CHRxGroList_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_RxColourCode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_RxColourCode.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_RxColourCode = comboBox_RxColourCode.SelectedIndex;
+            }
+        }
+
+        private void comboBox_RxColourCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_RxColourCode_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_TxColourCode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_TxColourCode.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_TxColourCode = comboBox_TxColourCode.SelectedIndex;
+            }
+        }
+
+        private void comboBox_TxColourCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_TxColourCode_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_DigLock_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox_DigLock.SelectedIndex >= 0)
+            {
+                A1D_Chinfo[g_A1D_CurrentChIndex].int_DigitalLock = comboBox_DigLock.SelectedIndex;
+            }
+        }
+
+        private void comboBox_DigLock_KeyDown(object sender, KeyEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void comboBox_DigLock_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// Overrides ProgramKey so a channel frequency change updates the key channel list of the
+        /// wrapped instance, not of this object's own fields.
+        /// </summary>
+        private class Program : PublicClass.ProgramKey
+        {
+            public PublicClass.ProgramKey A1D_ProgramKey;
+            public Program(PublicClass.ProgramKey f)
+            {
+                A1D_ProgramKey = f;
+            }
+
+            public override void updata_programkey(int CHNO, string FREQ)
+            {
+                // FREQ is parsed with double.Parse, so an empty, null or non-numeric frequency
+                // throws before any list changes; only an exact zero counts as cleared.
+                double freq = double.Parse(FREQ);
+                if (freq != 0)
+                {
+                    // Lists hold 1-based channel numbers while CHNO is 0-based, so channel index 4
+                    // appears as 5.
+                    if (A1D_ProgramKey.int_AvailChannel_NO.Contains(CHNO + 1))
+                    {
+                    }
+                    else
+                    {
+                        // Sorting after the add keeps the available list in ascending order; it is
+                        // only reached when the number is absent, so no duplicates are added.
+                        A1D_ProgramKey.int_AvailChannel_NO.Add(CHNO + 1);
+                        A1D_ProgramKey.int_AvailChannel_NO.Sort();
+                    }
+                }
+                else if (freq == 0)
+                {
+                    // Removing a number that is not present leaves the list unchanged, so clearing
+                    // an already cleared channel is harmless.
+                    A1D_ProgramKey.int_AvailChannel_NO.Remove(CHNO + 1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Overrides ScanList to apply one channel change to every scan list in the wrapped
+        /// collection; this object's own lists are left untouched.
+        /// </summary>
+        private class scan : PublicClass.ScanList
+        {
+            public List<PublicClass.ScanList> A1D_ScanList;
+            public scan(List<PublicClass.ScanList> s)
+            {
+                A1D_ScanList = s;
+            }
+
+            public override void updata_scanlist(int CHNO, string FREQ)
+            {
+                double freq = double.Parse(FREQ);
+                if (freq != 0)
+                {
+                    for (int i = 0; i < A1D_ScanList.Count; i++)
+                    {
+                        // A channel already available or already a member is skipped, so each
+                        // number sits in at most one of the two lists per scan list.
+                        if (A1D_ScanList[i].int_AvailableCH_List.Contains(CHNO + 1) || A1D_ScanList[i].int_CHMember_List.Contains(CHNO + 1))
+                        {
+                        }
+                        else
+                        {
+                            A1D_ScanList[i].int_AvailableCH_List.Add(CHNO + 1);
+                            A1D_ScanList[i].int_AvailableCH_List.Sort();
+
+                            // The specified list also gets the number so it can be picked as a
+                            // specified channel.
+                            A1D_ScanList[i].int_SpecifiedCH_List.Add(CHNO + 1);
+                            A1D_ScanList[i].int_SpecifiedCH_List.Sort();
+                            // After sorting, the "none" entry 255 is taken out and put back at the
+                            // front; for [255, 3, 7] plus 5 the result is [255, 3, 5, 7].
+                            A1D_ScanList[i].int_SpecifiedCH_List.Remove(255);
+                            A1D_ScanList[i].int_SpecifiedCH_List.Insert(0, 255);
+                        }
+                    }
+                }
+                else if (freq == 0)
+                {
+                    for (int i = 0; i < A1D_ScanList.Count; i++)
+                    {
+                        if (A1D_ScanList[i].int_AvailableCH_List.Contains(CHNO + 1) || A1D_ScanList[i].int_CHMember_List.Contains(CHNO + 1))
+                        {
+                            // Clearing removes the number from all four lists at once, so no list
+                            // can still refer to a channel without a frequency.
+                            A1D_ScanList[i].int_AvailableCH_List.Remove(CHNO + 1);
+                            A1D_ScanList[i].int_CHMember_List.Remove(CHNO + 1);
+                            A1D_ScanList[i].int_PriorityCH_List.Remove(CHNO + 1);
+                            A1D_ScanList[i].int_SpecifiedCH_List.Remove(CHNO + 1);
+                        }
+                    }
+                }
+
+
+            }
+        }
+    }
+}
