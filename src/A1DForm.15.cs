@@ -14,6 +14,7 @@ namespace SyveTro
         void A1D_ChInfo_RegistEvent()
         {
             this.textBox_CHName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_CHName_KeyPress);
+            this.textBox_CHName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_CHName_KeyDown);
             this.textBox_CHName.Leave += new System.EventHandler(this.textBox_CHName_Leave);
 
             this.textBox_RxFreq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_RxFreq_KeyDown);
@@ -247,69 +248,6 @@ namespace SyveTro
             str_groupname = (String)comboBox_CHRxGroList.Items[index];
             comboBox_CHRxGroList.SelectedIndex = index;
             A1D_Chinfo[g_A1D_CurrentChIndex].str_CHRxGroListName = str_groupname;
-        }
-
-        /// <summary>
-        /// A group is listed only once it has members and is not already present. The combo list is
-        /// rebuilt and each channel is matched again by name.
-        /// </summary>
-        void A1D_ChInfo_ComboBox_CHRxGroListAdd(int grp_index)
-        {
-            if (A1D_CFRXGRPList[grp_index].str_GroupMember.Count > 0)
-            {
-                if (comboBox_CHRxGroList.Items.IndexOf(A1D_CFRXGRPList[grp_index].str_RxGroName) < 0)
-                {
-                    // Holds the item count before the rebuild. A value of 1 means only item 0
-                    // existed, so this group is the first real one.
-                    int index = comboBox_CHRxGroList.Items.Count;
-                    A1D_ChInfo_ComboBox_CHRxGroListUpdate();
-
-                    for (int i = 0; i < A1D_Chinfo.Count; i++)
-                    {
-                        int j;
-                        String list = A1D_Chinfo[i].str_CHRxGroListName;
-                        for (j = 0; j < comboBox_CHRxGroList.Items.Count; j++)
-                        {
-                            if (list == (String)comboBox_CHRxGroList.Items[j])
-                            {
-                                A1D_Chinfo[i].int_CHRxGroList = j;
-                                break;
-                            }
-                        }
-                        // A channel whose group name is no longer listed moves to the first real
-                        // group when one exists, and otherwise to item 0.
-                        if (j >= comboBox_CHRxGroList.Items.Count)
-                        {
-                            if (comboBox_CHRxGroList.Items.Count > 1)
-                            {
-                                A1D_Chinfo[i].int_CHRxGroList = 1;
-                            }
-                            else
-                            {
-                                A1D_Chinfo[i].int_CHRxGroList = 0;
-                            }
-                            A1D_Chinfo[i].str_CHRxGroListName = (String)comboBox_CHRxGroList.Items[A1D_Chinfo[i].int_CHRxGroList];
-                        }
-                    }
-                    if (comboBox_CHRxGroList.Items.Count > 1)
-                    {
-                        for (int i = 0; i < A1D_Chinfo.Count; i++)
-                        {
-                            // When the first group appears, channels that sat on item 0 are moved
-                            // onto it.
-                            if (index == 1)
-                            {
-                                if (A1D_Chinfo[i].int_CHRxGroList == 0)
-                                {
-                                    A1D_Chinfo[i].int_CHRxGroList = 1;
-                                    A1D_Chinfo[i].str_CHRxGroListName = (String)comboBox_CHRxGroList.Items[A1D_Chinfo[i].int_CHRxGroList];
-                                }
-                            }
-                        }
-                    }
-                    A1D_ChInfo_ComboBox_CHRxGroListSetIndex();
-                }
-            }
         }
 
         void A1D_ChInfo_ComboBox_CHRxGroListRemove(int grp_index)
