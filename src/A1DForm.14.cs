@@ -92,12 +92,7 @@ namespace SyveTro
         /// </summary>
         void A1D_CFRXGRPList_AvailableAddAll(Object sender, CpsControlEventArgs e)
         {
-            string contact_name = e.Text1;
-            for (int i = 0; i < A1D_CFRXGRPList.Count; i++)
-            {
-                A1D_CFRXGRPList[i].str_AvailableContact.Add(contact_name);
-            }
-            listBox_ContactAvaila.Items.Add(contact_name);
+            A1D_CFRXGRPList_AvailableAddAll(e.Text1);
         }
         /// <summary>
         /// List.Remove removes only the first match and ignores a name that is absent.
