@@ -24,6 +24,7 @@ namespace SyveTro
         public List<A2DForm> A2DFormArry = new List<A2DForm>();
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
+        public List<A1DForm> A1DFormArry = new List<A1DForm>();
 
         public MainForm()
         {
@@ -115,6 +116,12 @@ namespace SyveTro
                     A12DFormArry.Add(a12d);
                     child = a12d;
                     break;
+                case "A1D UHF":
+                    A1DForm a1d = new A1DForm();
+                    A1DFormArry.Add(a1d);
+                    a1d.A1D_UIDis(1);
+                    child = a1d;
+                    break;
                 default:
                     break;
             }
@@ -149,6 +156,13 @@ namespace SyveTro
                 a12dLines.A12D_Get_DefPara();
                 string[] lines = new string[a12dLines.A12D_DataTotal_Ext];
                 Array.Copy(a12dLines.A12D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A1DForm a1d)
+            {
+                a1d.A1D_Get_DefPara();
+                string[] lines = new string[a1d.A1D_DataTotal_Ext];
+                Array.Copy(a1d.A1D_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -189,6 +203,16 @@ namespace SyveTro
                 a12dValues.A12D_ChInfo_ComponentInit();
                 a12dValues.A12D_DLDPL_ComponentInit();
                 a12dValues.A12D_ZoneUIDis();
+            }
+            if (child is A1DForm a1d)
+            {
+                a1d.A1D_Set_DefPara(values);
+                a1d.UpdataCallTableContact();
+                a1d.A1D_BasicPara_ComponentInit();
+                a1d.A1D_CFRXGRPList_ComponentInit();
+                a1d.A1D_ChInfo_ComponentInit();
+                a1d.A1D_DLDPL_ComponentInit();
+                a1d.A1D_UIDis(a1d.g_A1D_SelectTreeNo);
             }
         }
 
