@@ -26,7 +26,6 @@ namespace SyveTro
         private CheckBox checkBox_BatLowTone;
         private CheckBox checkBox_PwOn;
         private CheckBox checkBox_Tone;
-        private Tone_LED A5D_Tone_LED;
 
         private void SetPriCallTone()
         {

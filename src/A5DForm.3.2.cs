@@ -124,7 +124,7 @@ namespace SyveTro
         private void A5D_ProgramKey_AvailableCH(object sender, CpsControlEventArgs e)
         {
             string CurCH = e.Text1;
-            ProgramKey pro_Key = new ProgramKey(A5D_ProgramKey);
+            ProgramKey pro_Key = new Program(A5D_ProgramKey);
             pro_Key.updata_programkey(g_A5D_CurrentChIndex,CurCH);
         }
 
@@ -325,7 +325,7 @@ namespace SyveTro
         #endregion
 
         #region comboBox_CallTable_Event
-        private void UpdataCallTableContact()
+        public void UpdataCallTableContact()
         {
             A5D_ProgramKey.CallTable_Contact.Clear();
             // The loop runs over the grid's row count, so A5D_DigitalContact must have at least

@@ -102,8 +102,8 @@ namespace SyveTro
             for (int i = 0; i < 1; i++)
             {
                 // Each character of this entry is one single-digit value, so "1011" adds 1, 0, 1,
-                // 1. Values are appended to the existing list, not replacing it, so loading twice
-                // without clearing doubles the entries.
+                // 1. The lists are new ones, so a second load starts from empty lists.
+                A5D_ScanList[i] = new PublicClass.ScanList();
                 string aCh_Available = A5D_SetPara[index++];
 
                 foreach (char item in aCh_Available)
@@ -193,14 +193,16 @@ namespace SyveTro
             A5D_CFBasicSet.int_OACSU = Convert.ToInt32(A5D_SetPara[index++]);
             index += 3;
 
-            // Count of contacts that follow, each taking three entries. A5D_DigitalContact must
-            // hold at least this many slots.
+            // Count of contacts that follow, each taking three entries.
             int num = Convert.ToInt32(A5D_SetPara[index++]);
-            // The table is cleared before rows are added, so row i always matches contact i.
+            // The table and the contacts are cleared before rows are added, so row i always
+            // matches contact i.
             dt_DigitalContact.Rows.Clear();
+            A5D_DigitalContact.Clear();
             for (int i = 0; i < num; ++i)
             {
                 dt_DigitalContact.Rows.Add();
+                A5D_DigitalContact.Add(new PublicClass.DigitalContact());
                 A5D_DigitalContact[i].str_ContactName = A5D_SetPara[index++];
                 A5D_DigitalContact[i].int_ContactType = Convert.ToInt32(A5D_SetPara[index++]);
                 A5D_DigitalContact[i].str_ContactID = A5D_SetPara[index++];
@@ -230,16 +232,16 @@ namespace SyveTro
             // below always has an item to select.
             if (num2 > 0)
             {
+                A5D_CFRXGRPList.Clear();
                 for (int i = 0; i < num2; i++)
                 {
+                    A5D_CFRXGRPList_Add(i, 0);
                     A5D_CFRXGRPList[i].int_RxGroNameIndex = Convert.ToInt32(A5D_SetPara[index++]);
                     A5D_CFRXGRPList[i].str_RxGroName = A5D_SetPara[index++];
                     comboBox_RxGroName.Items.Add(A5D_CFRXGRPList[i].str_RxGroName);
                     int num3 = Convert.ToInt32(A5D_SetPara[index++]);
                     for (int j = 0; j < num3; j++)
                     {
-                        // Contacts are appended, not replaced, so any earlier contents of the
-                        // group lists remain.
                         A5D_CFRXGRPList[i].str_AvailableContact.Add(A5D_SetPara[index++]);
                     }
                     int num4 = Convert.ToInt32(A5D_SetPara[index++]);
@@ -261,17 +263,20 @@ namespace SyveTro
 
             index += 3;
 
-            // The "无" entry is added before the outbox messages and is not read from the array.
-            // Each call appends another one.
-            A5D_ProgramKey.SMS_Content.Add("无");
+            // SMS_Content is rebuilt: the "none" entry, then each outbox message below.
+            A5D_ProgramKey.SMS_Content.Clear();
+            A5D_ProgramKey.SMS_Content.Add(A5D_LanValue_Array[0]);
             // Count of outgoing messages, one entry each.
             int num5 = Convert.ToInt32(A5D_SetPara[index++]);
             dt_OutBox.Rows.Clear();
+            A5D_SMS_OutBox.Clear();
             for (int i = 0; i < num5; i++)
             {
                 dt_OutBox.Rows.Add();
+                A5D_SMS_OutBox.Add(new PublicClass.OutBox());
                 A5D_SMS_OutBox[i].str_OutSMSContent = A5D_SetPara[index++];
                 dt_OutBox.Rows[i][0] = A5D_SMS_OutBox[i].str_OutSMSContent;
+                A5D_ProgramKey.SMS_Content.Add(A5D_SMS_OutBox[i].str_OutSMSContent);
             }
 
             dt_OutBox.AcceptChanges();
@@ -280,11 +285,13 @@ namespace SyveTro
             // gap between them.
             int num6 = Convert.ToInt32(A5D_SetPara[index++]);
             dt_InBox.Rows.Clear();
+            A5D_SMS_InBox.Clear();
             // Each incoming message is three entries: content, sender ID and status, in that
             // order.
             for (int i = 0; i < num6; i++)
             {
                 dt_InBox.Rows.Add();
+                A5D_SMS_InBox.Add(new PublicClass.InBox());
                 A5D_SMS_InBox[i].str_InSMSContent = A5D_SetPara[index++];
                 A5D_SMS_InBox[i].str_InSenderID = A5D_SetPara[index++];
                 A5D_SMS_InBox[i].str_InSMSStatus = A5D_SetPara[index++];

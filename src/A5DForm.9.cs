@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
-using Viking;
-using Viking.Interfaces;
 using System.Timers;
 
 namespace SyveTro

@@ -21,6 +21,7 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A5DForm> A5DFormArry = new List<A5DForm>();
         public List<A2DForm> A2DFormArry = new List<A2DForm>();
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
@@ -115,6 +116,11 @@ namespace SyveTro
                     A12DFormArry.Add(a12d);
                     child = a12d;
                     break;
+                case "A5D UHF":
+                    A5DForm a5d = new A5DForm();
+                    A5DFormArry.Add(a5d);
+                    child = a5d;
+                    break;
                 default:
                     break;
             }
@@ -149,6 +155,13 @@ namespace SyveTro
                 a12dLines.A12D_Get_DefPara();
                 string[] lines = new string[a12dLines.A12D_DataTotal_Ext];
                 Array.Copy(a12dLines.A12D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A5DForm a5dLines)
+            {
+                a5dLines.A5D_Get_DefPara();
+                string[] lines = new string[a5dLines.A5D_DataTotal_Ext];
+                Array.Copy(a5dLines.A5D_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -189,6 +202,15 @@ namespace SyveTro
                 a12dValues.A12D_ChInfo_ComponentInit();
                 a12dValues.A12D_DLDPL_ComponentInit();
                 a12dValues.A12D_ZoneUIDis();
+            }
+            if (child is A5DForm a5dValues)
+            {
+                a5dValues.A5D_Set_DefPara(values);
+                a5dValues.UpdataCallTableContact();
+                a5dValues.A5D_BasicPara_ComponentInit();
+                a5dValues.A5D_CFRXGRPList_ComponentInit();
+                a5dValues.A5D_ChInfo_ComponentInit();
+                a5dValues.A5D_DLDPL_ComponentInit();
             }
         }
 
