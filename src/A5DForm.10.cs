@@ -405,10 +405,10 @@ namespace SyveTro
 
                             A5D_ScanList[j].int_SpecifiedCH_List.Add(CHNO + 1);
                             A5D_ScanList[j].int_SpecifiedCH_List.Sort();
-                            // Zero is removed and put back at index 0 so that it always heads the
-                            // specified list after sorting, whatever the other numbers are.
-                            A5D_ScanList[j].int_SpecifiedCH_List.Remove(0);
-                            A5D_ScanList[j].int_SpecifiedCH_List.Insert(0, 0);
+                            // 0xff (none) is removed and put back at index 0 so that it always
+                            // heads the specified list after sorting, whatever the other numbers are.
+                            A5D_ScanList[j].int_SpecifiedCH_List.Remove(0xff);
+                            A5D_ScanList[j].int_SpecifiedCH_List.Insert(0, 0xff);
                         }
                     }
                 }
