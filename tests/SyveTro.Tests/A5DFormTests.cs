@@ -590,6 +590,20 @@ namespace SyveTro.Tests
         }
 
         [Fact]
+        public void NoSavePromptWhileTheMainWindowCloses()
+        {
+            Ui.Run(() =>
+            {
+                A5DForm a5d = New(out MainForm main);
+                MainForm.isMainFormExits = true;
+                a5d.Close();
+
+                Assert.True(a5d.IsDisposed);
+                Assert.Empty(Ui.Messages);
+            });
+        }
+
+        [Fact]
         public void WrittenToARadioAndReadBackItIsTheSameEditor()
         {
             string folder = Path.Combine(Path.GetTempPath(), "a5d-radio-" + Guid.NewGuid());
