@@ -21,6 +21,7 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A5DForm> A5DFormArry = new List<A5DForm>();
         public List<A2DForm> A2DFormArry = new List<A2DForm>();
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
@@ -122,6 +123,11 @@ namespace SyveTro
                     a1d.A1D_UIDis(1);
                     child = a1d;
                     break;
+                case "A5D UHF":
+                    A5DForm a5d = new A5DForm();
+                    A5DFormArry.Add(a5d);
+                    child = a5d;
+                    break;
                 default:
                     break;
             }
@@ -163,6 +169,13 @@ namespace SyveTro
                 a1d.A1D_Get_DefPara();
                 string[] lines = new string[a1d.A1D_DataTotal_Ext];
                 Array.Copy(a1d.A1D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A5DForm a5dLines)
+            {
+                a5dLines.A5D_Get_DefPara();
+                string[] lines = new string[a5dLines.A5D_DataTotal_Ext];
+                Array.Copy(a5dLines.A5D_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -213,6 +226,15 @@ namespace SyveTro
                 a1d.A1D_ChInfo_ComponentInit();
                 a1d.A1D_DLDPL_ComponentInit();
                 a1d.A1D_UIDis(a1d.g_A1D_SelectTreeNo);
+            }
+            if (child is A5DForm a5dValues)
+            {
+                a5dValues.A5D_Set_DefPara(values);
+                a5dValues.UpdataCallTableContact();
+                a5dValues.A5D_BasicPara_ComponentInit();
+                a5dValues.A5D_CFRXGRPList_ComponentInit();
+                a5dValues.A5D_ChInfo_ComponentInit();
+                a5dValues.A5D_DLDPL_ComponentInit();
             }
         }
 
