@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Drawing;
 using System.Windows.Forms;
-using MCAForCps;
 using System.Drawing.Drawing2D;
 
 namespace SyveTro
@@ -121,7 +120,7 @@ namespace SyveTro
         /// Rebuilds the contact names from the digital contact table, one per grid row. One-touch
         /// indexes into this list are not remapped here.
         /// </summary>
-        private void UpdataCallTableContact()
+        public void UpdataCallTableContact()
         {
             A9D_ProgramKey.CallTable_Contact.Clear();
             for (int i = 0; i < dataGridView_DigitalContact.RowCount; i++)

@@ -1,6 +1,5 @@
 namespace SyveTro
 {
-    using SyveTro.Style;
     using System.Drawing;
     using System.Windows.Forms;
 

@@ -24,6 +24,7 @@ namespace SyveTro
         public List<A2DForm> A2DFormArry = new List<A2DForm>();
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
+        public List<A9DForm> A9DFormArry = new List<A9DForm>();
 
         public MainForm()
         {
@@ -115,6 +116,11 @@ namespace SyveTro
                     A12DFormArry.Add(a12d);
                     child = a12d;
                     break;
+                case "A9D UHF":
+                    A9DForm a9d = new A9DForm();
+                    A9DFormArry.Add(a9d);
+                    child = a9d;
+                    break;
                 default:
                     break;
             }
@@ -149,6 +155,13 @@ namespace SyveTro
                 a12dLines.A12D_Get_DefPara();
                 string[] lines = new string[a12dLines.A12D_DataTotal_Ext];
                 Array.Copy(a12dLines.A12D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A9DForm a9dLines)
+            {
+                a9dLines.A9D_Get_DefPara();
+                string[] lines = new string[a9dLines.A9D_DataTotal_Ext];
+                Array.Copy(a9dLines.A9D_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -189,6 +202,15 @@ namespace SyveTro
                 a12dValues.A12D_ChInfo_ComponentInit();
                 a12dValues.A12D_DLDPL_ComponentInit();
                 a12dValues.A12D_ZoneUIDis();
+            }
+            if (child is A9DForm a9dValues)
+            {
+                a9dValues.A9D_Set_DefPara(values);
+                a9dValues.UpdataCallTableContact();
+                a9dValues.A9D_BasicPara_ComponentInit();
+                a9dValues.A9D_CFRXGRPList_ComponentInit();
+                a9dValues.A9D_ChInfo_ComponentInit();
+                a9dValues.A9D_DLDPL_ComponentInit();
             }
         }
 
