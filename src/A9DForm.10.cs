@@ -49,15 +49,15 @@ namespace SyveTro
         {
             A9D_ScanList[0].int_AvailableCH_List.AddRange(new int[] {});
             A9D_ScanList[0].int_CHMember_List.AddRange(new int[] {1,2});
-            A9D_ScanList[0].int_SpecifiedCH_List.AddRange(new int[] { 0, 1, 2});
+            A9D_ScanList[0].int_SpecifiedCH_List.AddRange(new int[] { 255, 1, 2});
   
             for (int i = 0; i < 1; i++)
             {
                 A9D_ScanList[i].int_ScanMode = 1;
                 A9D_ScanList[i].int_TxDesigCH = 1;
                 A9D_ScanList[i].int_PriorityCH = 0;
-                A9D_ScanList[i].int_SpecifiedCH = 0;
-                A9D_ScanList[i].int_AutoScanCH = 0;
+                A9D_ScanList[i].int_SpecifiedCH = 255;
+                A9D_ScanList[i].int_AutoScanCH = 255;
                 A9D_ScanList[i].int_StayTime = 5;
                 A9D_ScanList[i].int_PriorityScanTime = 15;
                 A9D_ScanList[i].int_ResumeDelayTime = 29;

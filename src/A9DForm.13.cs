@@ -98,13 +98,14 @@ namespace SyveTro
             string str8 = A9D_SetPara[count++];
             string str9 = A9D_SetPara[count++];
             string str10 = A9D_SetPara[count++];
-            // The loop runs exactly once, so only scan list 0 is filled. The lists are appended
-            // to, not cleared, so calling this twice duplicates their entries.
+            // The loop runs exactly once, so only scan list 0 is filled. Its lists are cleared
+            // first, so a second call replaces their entries.
             for (num3 = 0; num3 < 1; num3++)
             {
                 int num;
                 int num2;
                 string str = A9D_SetPara[count++];
+                this.A9D_ScanList[num3].int_AvailableCH_List.Clear();
                 // One digit per character: "0110" adds 0, 1, 1, 0. Any non-digit character throws
                 // FormatException.
                 for (num = 0; num < str.Length; num++)
@@ -112,11 +113,13 @@ namespace SyveTro
                     this.A9D_ScanList[num3].int_AvailableCH_List.Add(Convert.ToInt32(str.Substring(num, 1)));
                 }
                 str = A9D_SetPara[count++];
+                this.A9D_ScanList[num3].int_CHMember_List.Clear();
                 for (num = 0; num < str.Length; num++)
                 {
                     this.A9D_ScanList[num3].int_CHMember_List.Add(Convert.ToInt32(str.Substring(num, 1)));
                 }
                 str = A9D_SetPara[count++];
+                this.A9D_ScanList[num3].int_SpecifiedCH_List.Clear();
                 num2 = 0;
                 // Each pass past the first reads one character two positions ahead, so the first
                 // three characters form one number and every later character is its own entry. For
@@ -199,15 +202,17 @@ namespace SyveTro
             string str17 = A9D_SetPara[count++];
             string str18 = A9D_SetPara[count++];
             string str19 = A9D_SetPara[count++];
-            // The contact count comes from the data itself. It must not exceed the length of
-            // A9D_DigitalContact, and each contact consumes three values.
+            // The contact count comes from the data itself, and each contact consumes three
+            // values.
             int num13 = Convert.ToInt32(A9D_SetPara[count++]);
             this.dt_DigitalContact.Rows.Clear();
+            this.A9D_DigitalContact.Clear();
             for (num3 = 0; num3 < num13; num3++)
             {
                 // The empty row is added before its cells are set, so Rows[num3] lines up with the
                 // contact index only because the table was cleared first.
                 this.dt_DigitalContact.Rows.Add(new object[0]);
+                this.A9D_DigitalContact.Add(new PublicClass.DigitalContact());
                 this.A9D_DigitalContact[num3].str_ContactName = A9D_SetPara[count++];
                 this.A9D_DigitalContact[num3].int_ContactType = Convert.ToInt32(A9D_SetPara[count++]);
                 this.A9D_DigitalContact[num3].str_ContactID = A9D_SetPara[count++];
@@ -239,15 +244,16 @@ namespace SyveTro
             this.comboBox_RxGroName.Items.Clear();
             if (num14 > 0)
             {
+                this.A9D_CFRXGRPList.Clear();
                 for (num3 = 0; num3 < num14; num3++)
                 {
+                    this.A9D_CFRXGRPList_Add(num3, 0);
                     this.A9D_CFRXGRPList[num3].int_RxGroNameIndex = Convert.ToInt32(A9D_SetPara[count++]);
                     this.A9D_CFRXGRPList[num3].str_RxGroName = A9D_SetPara[count++];
                     this.comboBox_RxGroName.Items.Add(this.A9D_CFRXGRPList[num3].str_RxGroName);
                     num5 = Convert.ToInt32(A9D_SetPara[count++]);
                     for (num4 = 0; num4 < num5; num4++)
                     {
-                        // Contacts are appended without clearing, so existing entries are kept.
                         this.A9D_CFRXGRPList[num3].str_AvailableContact.Add(A9D_SetPara[count++]);
                     }
                     num5 = Convert.ToInt32(A9D_SetPara[count++]);
@@ -271,25 +277,31 @@ namespace SyveTro
             string str23 = A9D_SetPara[count++];
             string str24 = A9D_SetPara[count++];
             string str25 = A9D_SetPara[count++];
-            // Adds a leading entry to the SMS content list before the messages. It is appended on
-            // every call and never cleared here.
-            this.A9D_ProgramKey.SMS_Content.Add("无");
+            // The SMS content list starts again with the "none" entry, then takes each outbox
+            // message, as the one-touch rows index it.
+            this.A9D_ProgramKey.SMS_Content.Clear();
+            this.A9D_ProgramKey.SMS_Content.Add(this.A9D_LanValue_Array[0]);
             // The outbox count is followed by one value per message, and the inbox count by three
             // values per message: content, sender and status.
             int num6 = Convert.ToInt32(A9D_SetPara[count++]);
             this.dt_OutBox.Rows.Clear();
+            this.A9D_SMS_OutBox.Clear();
             for (num3 = 0; num3 < num6; num3++)
             {
                 this.dt_OutBox.Rows.Add(new object[0]);
+                this.A9D_SMS_OutBox.Add(new PublicClass.OutBox());
                 this.A9D_SMS_OutBox[num3].str_OutSMSContent = A9D_SetPara[count++];
+                this.A9D_ProgramKey.SMS_Content.Add(this.A9D_SMS_OutBox[num3].str_OutSMSContent);
                 this.dt_OutBox.Rows[num3][0] = this.A9D_SMS_OutBox[num3].str_OutSMSContent;
             }
             this.dt_OutBox.AcceptChanges();
             int num8 = Convert.ToInt32(A9D_SetPara[count++]);
             this.dt_InBox.Rows.Clear();
+            this.A9D_SMS_InBox.Clear();
             for (num3 = 0; num3 < num8; num3++)
             {
                 this.dt_InBox.Rows.Add(new object[0]);
+                this.A9D_SMS_InBox.Add(new PublicClass.InBox());
                 this.A9D_SMS_InBox[num3].str_InSMSContent = A9D_SetPara[count++];
                 this.A9D_SMS_InBox[num3].str_InSenderID = A9D_SetPara[count++];
                 this.A9D_SMS_InBox[num3].str_InSMSStatus = A9D_SetPara[count++];

@@ -80,10 +80,10 @@ namespace SyveTro
                             // specified channel.
                             A9D_ScanList[i].int_SpecifiedCH_List.Add(CHNO + 1);
                             A9D_ScanList[i].int_SpecifiedCH_List.Sort();
-                            // After sorting, the 0 entry is taken out and put back at the front,
-                            // keeping 0 first; for [0, 3, 7] plus 5 the result is [0, 3, 5, 7].
-                            A9D_ScanList[i].int_SpecifiedCH_List.Remove(0);
-                            A9D_ScanList[i].int_SpecifiedCH_List.Insert(0, 0);
+                            // After sorting, the 255 entry is taken out and put back at the front,
+                            // keeping 255 first; for [255, 3, 7] plus 5 the result is [255, 3, 5, 7].
+                            A9D_ScanList[i].int_SpecifiedCH_List.Remove(255);
+                            A9D_ScanList[i].int_SpecifiedCH_List.Insert(0, 255);
                         }
                     }
                 }

@@ -217,7 +217,7 @@ namespace SyveTro
             A9D_BasicPara.str_VerifyPW = textBox_VerifyPWd.Text;
             // When focus moves straight from one password box to the other, the comparison waits
             // until the pair loses focus, so a half-typed pair is not rejected.
-            if (!(textBox_CodePlugPWd.Focused))
+            if (splitContainer2.ActiveControl != textBox_CodePlugPWd)
             {
                 if (A9D_BasicPara.str_VerifyPW != A9D_BasicPara.str_CodeplugPW)
                 {
@@ -249,7 +249,7 @@ namespace SyveTro
             A9D_BasicPara.str_CodeplugPW = textBox_CodePlugPWd.Text;
             // Same rule as the verify box: the two passwords are compared only when focus leaves
             // the pair.
-            if (!(textBox_VerifyPWd.Focused))
+            if (splitContainer2.ActiveControl != textBox_VerifyPWd)
             {
                 if (A9D_BasicPara.str_VerifyPW != A9D_BasicPara.str_CodeplugPW)
                 {

@@ -988,7 +988,7 @@ namespace SyveTro
             // 
             // label_PwrOnContent
             // 
-            this.label_PwrOnContent.Location = new System.Drawing.Point(5, 82);
+            this.label_PwrOnContent.Location = new System.Drawing.Point(5, 242);
             this.label_PwrOnContent.Name = "label_PwrOnContent";
             this.label_PwrOnContent.Size = new System.Drawing.Size(160, 17);
             this.label_PwrOnContent.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -996,13 +996,13 @@ namespace SyveTro
             // 
             // textBox_PwOnContent
             // 
-            this.textBox_PwOnContent.Location = new System.Drawing.Point(170, 79);
+            this.textBox_PwOnContent.Location = new System.Drawing.Point(170, 239);
             this.textBox_PwOnContent.Name = "textBox_PwOnContent";
             this.textBox_PwOnContent.Size = new System.Drawing.Size(150, 21);
             // 
             // label_SQLevel
             // 
-            this.label_SQLevel.Location = new System.Drawing.Point(5, 114);
+            this.label_SQLevel.Location = new System.Drawing.Point(5, 82);
             this.label_SQLevel.Name = "label_SQLevel";
             this.label_SQLevel.Size = new System.Drawing.Size(160, 17);
             this.label_SQLevel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1022,13 +1022,13 @@ namespace SyveTro
             "7",
             "8",
             "9"});
-            this.comboBox_SQLevel.Location = new System.Drawing.Point(170, 111);
+            this.comboBox_SQLevel.Location = new System.Drawing.Point(170, 79);
             this.comboBox_SQLevel.Name = "comboBox_SQLevel";
             this.comboBox_SQLevel.Size = new System.Drawing.Size(150, 21);
             // 
             // label_SBatModel
             // 
-            this.label_SBatModel.Location = new System.Drawing.Point(5, 146);
+            this.label_SBatModel.Location = new System.Drawing.Point(5, 114);
             this.label_SBatModel.Name = "label_SBatModel";
             this.label_SBatModel.Size = new System.Drawing.Size(160, 17);
             this.label_SBatModel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1043,13 +1043,13 @@ namespace SyveTro
             "1:2",
             "1:3",
             "1:4"});
-            this.comboBox_SBatModel.Location = new System.Drawing.Point(170, 143);
+            this.comboBox_SBatModel.Location = new System.Drawing.Point(170, 111);
             this.comboBox_SBatModel.Name = "comboBox_SBatModel";
             this.comboBox_SBatModel.Size = new System.Drawing.Size(150, 21);
             // 
             // label_SBatDelay
             // 
-            this.label_SBatDelay.Location = new System.Drawing.Point(5, 178);
+            this.label_SBatDelay.Location = new System.Drawing.Point(5, 146);
             this.label_SBatDelay.Name = "label_SBatDelay";
             this.label_SBatDelay.Size = new System.Drawing.Size(160, 17);
             this.label_SBatDelay.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1065,13 +1065,13 @@ namespace SyveTro
             "20",
             "25",
             "30"});
-            this.comboBox_SBatDelay.Location = new System.Drawing.Point(170, 175);
+            this.comboBox_SBatDelay.Location = new System.Drawing.Point(170, 143);
             this.comboBox_SBatDelay.Name = "comboBox_SBatDelay";
             this.comboBox_SBatDelay.Size = new System.Drawing.Size(150, 21);
             // 
             // label_BL
             // 
-            this.label_BL.Location = new System.Drawing.Point(5, 210);
+            this.label_BL.Location = new System.Drawing.Point(5, 274);
             this.label_BL.Name = "label_BL";
             this.label_BL.Size = new System.Drawing.Size(160, 17);
             this.label_BL.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1080,13 +1080,13 @@ namespace SyveTro
             // comboBox_BackLight
             // 
             this.comboBox_BackLight.FormattingEnabled = true;
-            this.comboBox_BackLight.Location = new System.Drawing.Point(170, 207);
+            this.comboBox_BackLight.Location = new System.Drawing.Point(170, 271);
             this.comboBox_BackLight.Name = "comboBox_BackLight";
             this.comboBox_BackLight.Size = new System.Drawing.Size(150, 21);
             // 
             // label_BLTime
             // 
-            this.label_BLTime.Location = new System.Drawing.Point(5, 242);
+            this.label_BLTime.Location = new System.Drawing.Point(5, 306);
             this.label_BLTime.Name = "label_BLTime";
             this.label_BLTime.Size = new System.Drawing.Size(160, 17);
             this.label_BLTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1102,13 +1102,13 @@ namespace SyveTro
             "20",
             "25",
             "30"});
-            this.comboBox_BackLightTime.Location = new System.Drawing.Point(170, 239);
+            this.comboBox_BackLightTime.Location = new System.Drawing.Point(170, 303);
             this.comboBox_BackLightTime.Name = "comboBox_BackLightTime";
             this.comboBox_BackLightTime.Size = new System.Drawing.Size(150, 21);
             // 
             // label_KeyLock
             // 
-            this.label_KeyLock.Location = new System.Drawing.Point(5, 274);
+            this.label_KeyLock.Location = new System.Drawing.Point(5, 178);
             this.label_KeyLock.Name = "label_KeyLock";
             this.label_KeyLock.Size = new System.Drawing.Size(160, 17);
             this.label_KeyLock.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1117,13 +1117,13 @@ namespace SyveTro
             // comboBox_KeyLock
             // 
             this.comboBox_KeyLock.FormattingEnabled = true;
-            this.comboBox_KeyLock.Location = new System.Drawing.Point(170, 271);
+            this.comboBox_KeyLock.Location = new System.Drawing.Point(170, 175);
             this.comboBox_KeyLock.Name = "comboBox_KeyLock";
             this.comboBox_KeyLock.Size = new System.Drawing.Size(150, 21);
             // 
             // label_ReverseBurst
             // 
-            this.label_ReverseBurst.Location = new System.Drawing.Point(5, 306);
+            this.label_ReverseBurst.Location = new System.Drawing.Point(5, 210);
             this.label_ReverseBurst.Name = "label_ReverseBurst";
             this.label_ReverseBurst.Size = new System.Drawing.Size(160, 17);
             this.label_ReverseBurst.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1132,7 +1132,7 @@ namespace SyveTro
             // comboBox_ReverseBurst
             // 
             this.comboBox_ReverseBurst.FormattingEnabled = true;
-            this.comboBox_ReverseBurst.Location = new System.Drawing.Point(170, 303);
+            this.comboBox_ReverseBurst.Location = new System.Drawing.Point(170, 207);
             this.comboBox_ReverseBurst.Name = "comboBox_ReverseBurst";
             this.comboBox_ReverseBurst.Size = new System.Drawing.Size(150, 21);
             // 
@@ -1229,7 +1229,7 @@ namespace SyveTro
             // 
             // label_RecordingStandby
             // 
-            this.label_RecordingStandby.Location = new System.Drawing.Point(335, 50);
+            this.label_RecordingStandby.Location = new System.Drawing.Point(335, 242);
             this.label_RecordingStandby.Name = "label_RecordingStandby";
             this.label_RecordingStandby.Size = new System.Drawing.Size(200, 17);
             this.label_RecordingStandby.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1249,13 +1249,13 @@ namespace SyveTro
             "7",
             "8",
             "9"});
-            this.comboBox_RecordingStandby.Location = new System.Drawing.Point(540, 47);
+            this.comboBox_RecordingStandby.Location = new System.Drawing.Point(540, 239);
             this.comboBox_RecordingStandby.Name = "comboBox_RecordingStandby";
             this.comboBox_RecordingStandby.Size = new System.Drawing.Size(150, 21);
             // 
             // label_ESCAlert
             // 
-            this.label_ESCAlert.Location = new System.Drawing.Point(335, 82);
+            this.label_ESCAlert.Location = new System.Drawing.Point(335, 50);
             this.label_ESCAlert.Name = "label_ESCAlert";
             this.label_ESCAlert.Size = new System.Drawing.Size(200, 17);
             this.label_ESCAlert.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1264,13 +1264,13 @@ namespace SyveTro
             // comboBox_ESCAlert
             // 
             this.comboBox_ESCAlert.FormattingEnabled = true;
-            this.comboBox_ESCAlert.Location = new System.Drawing.Point(540, 79);
+            this.comboBox_ESCAlert.Location = new System.Drawing.Point(540, 47);
             this.comboBox_ESCAlert.Name = "comboBox_ESCAlert";
             this.comboBox_ESCAlert.Size = new System.Drawing.Size(150, 21);
             // 
             // label_Interfer
             // 
-            this.label_Interfer.Location = new System.Drawing.Point(335, 114);
+            this.label_Interfer.Location = new System.Drawing.Point(335, 82);
             this.label_Interfer.Name = "label_Interfer";
             this.label_Interfer.Size = new System.Drawing.Size(200, 17);
             this.label_Interfer.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1279,13 +1279,13 @@ namespace SyveTro
             // comboBox_Interfer
             // 
             this.comboBox_Interfer.FormattingEnabled = true;
-            this.comboBox_Interfer.Location = new System.Drawing.Point(540, 111);
+            this.comboBox_Interfer.Location = new System.Drawing.Point(540, 79);
             this.comboBox_Interfer.Name = "comboBox_Interfer";
             this.comboBox_Interfer.Size = new System.Drawing.Size(150, 21);
             // 
             // label_OnDisplay
             // 
-            this.label_OnDisplay.Location = new System.Drawing.Point(335, 146);
+            this.label_OnDisplay.Location = new System.Drawing.Point(335, 274);
             this.label_OnDisplay.Name = "label_OnDisplay";
             this.label_OnDisplay.Size = new System.Drawing.Size(200, 17);
             this.label_OnDisplay.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1294,13 +1294,13 @@ namespace SyveTro
             // comboBox_OnDisplay
             // 
             this.comboBox_OnDisplay.FormattingEnabled = true;
-            this.comboBox_OnDisplay.Location = new System.Drawing.Point(540, 143);
+            this.comboBox_OnDisplay.Location = new System.Drawing.Point(540, 271);
             this.comboBox_OnDisplay.Name = "comboBox_OnDisplay";
             this.comboBox_OnDisplay.Size = new System.Drawing.Size(150, 21);
             // 
             // label_TOT
             // 
-            this.label_TOT.Location = new System.Drawing.Point(335, 178);
+            this.label_TOT.Location = new System.Drawing.Point(335, 114);
             this.label_TOT.Name = "label_TOT";
             this.label_TOT.Size = new System.Drawing.Size(200, 17);
             this.label_TOT.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1351,13 +1351,13 @@ namespace SyveTro
             "570",
             "585",
             "600"});
-            this.comboBox_TOT.Location = new System.Drawing.Point(540, 175);
+            this.comboBox_TOT.Location = new System.Drawing.Point(540, 111);
             this.comboBox_TOT.Name = "comboBox_TOT";
             this.comboBox_TOT.Size = new System.Drawing.Size(150, 21);
             // 
             // label_TOTWarning
             // 
-            this.label_TOTWarning.Location = new System.Drawing.Point(335, 210);
+            this.label_TOTWarning.Location = new System.Drawing.Point(335, 146);
             this.label_TOTWarning.Name = "label_TOTWarning";
             this.label_TOTWarning.Size = new System.Drawing.Size(200, 17);
             this.label_TOTWarning.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1378,13 +1378,13 @@ namespace SyveTro
             "8",
             "9",
             "10"});
-            this.comboBox_TOTWarning.Location = new System.Drawing.Point(540, 207);
+            this.comboBox_TOTWarning.Location = new System.Drawing.Point(540, 143);
             this.comboBox_TOTWarning.Name = "comboBox_TOTWarning";
             this.comboBox_TOTWarning.Size = new System.Drawing.Size(150, 21);
             // 
             // label_TOTReKey
             // 
-            this.label_TOTReKey.Location = new System.Drawing.Point(335, 242);
+            this.label_TOTReKey.Location = new System.Drawing.Point(335, 178);
             this.label_TOTReKey.Name = "label_TOTReKey";
             this.label_TOTReKey.Size = new System.Drawing.Size(200, 17);
             this.label_TOTReKey.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1455,13 +1455,13 @@ namespace SyveTro
             "58",
             "59",
             "60"});
-            this.comboBox_TOTReKey.Location = new System.Drawing.Point(540, 239);
+            this.comboBox_TOTReKey.Location = new System.Drawing.Point(540, 175);
             this.comboBox_TOTReKey.Name = "comboBox_TOTReKey";
             this.comboBox_TOTReKey.Size = new System.Drawing.Size(150, 21);
             // 
             // label_TOTReset
             // 
-            this.label_TOTReset.Location = new System.Drawing.Point(335, 274);
+            this.label_TOTReset.Location = new System.Drawing.Point(335, 210);
             this.label_TOTReset.Name = "label_TOTReset";
             this.label_TOTReset.Size = new System.Drawing.Size(200, 17);
             this.label_TOTReset.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1487,7 +1487,7 @@ namespace SyveTro
             "13",
             "14",
             "15"});
-            this.comboBox_TOTReset.Location = new System.Drawing.Point(540, 271);
+            this.comboBox_TOTReset.Location = new System.Drawing.Point(540, 207);
             this.comboBox_TOTReset.Name = "comboBox_TOTReset";
             this.comboBox_TOTReset.Size = new System.Drawing.Size(150, 21);
             // 
@@ -1804,7 +1804,7 @@ namespace SyveTro
             // 
             // label_PriCH
             // 
-            this.label_PriCH.Location = new System.Drawing.Point(10, 327);
+            this.label_PriCH.Location = new System.Drawing.Point(10, 487);
             this.label_PriCH.Name = "label_PriCH";
             this.label_PriCH.Size = new System.Drawing.Size(200, 17);
             this.label_PriCH.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1813,13 +1813,13 @@ namespace SyveTro
             // comboBox_PriorityCH
             // 
             this.comboBox_PriorityCH.FormattingEnabled = true;
-            this.comboBox_PriorityCH.Location = new System.Drawing.Point(215, 324);
+            this.comboBox_PriorityCH.Location = new System.Drawing.Point(215, 484);
             this.comboBox_PriorityCH.Name = "comboBox_PriorityCH";
             this.comboBox_PriorityCH.Size = new System.Drawing.Size(200, 21);
             // 
             // label_SpecifiedCH
             // 
-            this.label_SpecifiedCH.Location = new System.Drawing.Point(10, 359);
+            this.label_SpecifiedCH.Location = new System.Drawing.Point(10, 327);
             this.label_SpecifiedCH.Name = "label_SpecifiedCH";
             this.label_SpecifiedCH.Size = new System.Drawing.Size(200, 17);
             this.label_SpecifiedCH.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1828,13 +1828,13 @@ namespace SyveTro
             // comboBox_SpecifiedCH
             // 
             this.comboBox_SpecifiedCH.FormattingEnabled = true;
-            this.comboBox_SpecifiedCH.Location = new System.Drawing.Point(215, 356);
+            this.comboBox_SpecifiedCH.Location = new System.Drawing.Point(215, 324);
             this.comboBox_SpecifiedCH.Name = "comboBox_SpecifiedCH";
             this.comboBox_SpecifiedCH.Size = new System.Drawing.Size(200, 21);
             // 
             // label_StayTime
             // 
-            this.label_StayTime.Location = new System.Drawing.Point(10, 391);
+            this.label_StayTime.Location = new System.Drawing.Point(10, 359);
             this.label_StayTime.Name = "label_StayTime";
             this.label_StayTime.Size = new System.Drawing.Size(200, 17);
             this.label_StayTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1874,13 +1874,13 @@ namespace SyveTro
             "14.0",
             "14.5",
             "15.0"});
-            this.comboBox_StayTime.Location = new System.Drawing.Point(215, 388);
+            this.comboBox_StayTime.Location = new System.Drawing.Point(215, 356);
             this.comboBox_StayTime.Name = "comboBox_StayTime";
             this.comboBox_StayTime.Size = new System.Drawing.Size(200, 21);
             // 
             // label_FlyBack
             // 
-            this.label_FlyBack.Location = new System.Drawing.Point(10, 423);
+            this.label_FlyBack.Location = new System.Drawing.Point(10, 391);
             this.label_FlyBack.Name = "label_FlyBack";
             this.label_FlyBack.Size = new System.Drawing.Size(200, 17);
             this.label_FlyBack.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1922,13 +1922,13 @@ namespace SyveTro
             "7.50",
             "7.75",
             "8.00"});
-            this.comboBox_PrioScanTime.Location = new System.Drawing.Point(215, 420);
+            this.comboBox_PrioScanTime.Location = new System.Drawing.Point(215, 388);
             this.comboBox_PrioScanTime.Name = "comboBox_PrioScanTime";
             this.comboBox_PrioScanTime.Size = new System.Drawing.Size(200, 21);
             // 
             // label_ResumeDel
             // 
-            this.label_ResumeDel.Location = new System.Drawing.Point(10, 455);
+            this.label_ResumeDel.Location = new System.Drawing.Point(10, 423);
             this.label_ResumeDel.Name = "label_ResumeDel";
             this.label_ResumeDel.Size = new System.Drawing.Size(200, 17);
             this.label_ResumeDel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1968,13 +1968,13 @@ namespace SyveTro
             "14.0",
             "14.5",
             "15.0"});
-            this.comboBox_ResumeDelay.Location = new System.Drawing.Point(215, 452);
+            this.comboBox_ResumeDelay.Location = new System.Drawing.Point(215, 420);
             this.comboBox_ResumeDelay.Name = "comboBox_ResumeDelay";
             this.comboBox_ResumeDelay.Size = new System.Drawing.Size(200, 21);
             // 
             // label_SAutoScan
             // 
-            this.label_SAutoScan.Location = new System.Drawing.Point(10, 487);
+            this.label_SAutoScan.Location = new System.Drawing.Point(10, 455);
             this.label_SAutoScan.Name = "label_SAutoScan";
             this.label_SAutoScan.Size = new System.Drawing.Size(200, 17);
             this.label_SAutoScan.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1982,13 +1982,13 @@ namespace SyveTro
             // 
             // comboBox_AutoScanCH
             // 
-            this.comboBox_AutoScanCH.Location = new System.Drawing.Point(215, 484);
+            this.comboBox_AutoScanCH.Location = new System.Drawing.Point(215, 452);
             this.comboBox_AutoScanCH.Name = "comboBox_AutoScanCH";
             this.comboBox_AutoScanCH.Size = new System.Drawing.Size(200, 21);
             // 
             // checkBox_SAutoScan
             // 
-            this.checkBox_SAutoScan.Location = new System.Drawing.Point(425, 453);
+            this.checkBox_SAutoScan.Location = new System.Drawing.Point(425, 421);
             this.checkBox_SAutoScan.Name = "checkBox_SAutoScan";
             this.checkBox_SAutoScan.Size = new System.Drawing.Size(150, 22);
             this.checkBox_SAutoScan.Text = "自动扫描";
