@@ -26,6 +26,7 @@ namespace SyveTro
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
         public List<A1DForm> A1DFormArry = new List<A1DForm>();
+        public List<A9DForm> A9DFormArry = new List<A9DForm>();
 
         public MainForm()
         {
@@ -128,6 +129,11 @@ namespace SyveTro
                     A5DFormArry.Add(a5d);
                     child = a5d;
                     break;
+                case "A9D UHF":
+                    A9DForm a9d = new A9DForm();
+                    A9DFormArry.Add(a9d);
+                    child = a9d;
+                    break;
                 default:
                     break;
             }
@@ -176,6 +182,13 @@ namespace SyveTro
                 a5dLines.A5D_Get_DefPara();
                 string[] lines = new string[a5dLines.A5D_DataTotal_Ext];
                 Array.Copy(a5dLines.A5D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A9DForm a9dLines)
+            {
+                a9dLines.A9D_Get_DefPara();
+                string[] lines = new string[a9dLines.A9D_DataTotal_Ext];
+                Array.Copy(a9dLines.A9D_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -235,6 +248,15 @@ namespace SyveTro
                 a5dValues.A5D_CFRXGRPList_ComponentInit();
                 a5dValues.A5D_ChInfo_ComponentInit();
                 a5dValues.A5D_DLDPL_ComponentInit();
+            }
+            if (child is A9DForm a9dValues)
+            {
+                a9dValues.A9D_Set_DefPara(values);
+                a9dValues.UpdataCallTableContact();
+                a9dValues.A9D_BasicPara_ComponentInit();
+                a9dValues.A9D_CFRXGRPList_ComponentInit();
+                a9dValues.A9D_ChInfo_ComponentInit();
+                a9dValues.A9D_DLDPL_ComponentInit();
             }
         }
 
