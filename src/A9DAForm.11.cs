@@ -6,10 +6,6 @@ using System.Timers;
 using System.Threading;
 using System.Windows.Forms;
 using System.Resources;
-using SyveTroConst;
-using SyveTroCommon;
-using SyveTroCom;
-using MasterLib;
 
 namespace SyveTro
 {

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using System.Resources;
 
-using MasterLib;
-using SyveTroConst;
-using SyveTroCommon;
 
 namespace SyveTro
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using SyveTro.COMMON;
-using SyveTro.UI;
 using System.Linq;
 
 namespace SyveTro

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using System.IO.Ports;
 using System.IO;
 using System.Runtime.InteropServices;
-using DataBuilder;
 namespace SyveTro
 {
     public partial class A9DAForm : Form

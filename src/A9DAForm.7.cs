@@ -115,6 +115,9 @@ namespace SyveTro
             for (int i = 0; i < 1; i++)
             {
                 int len = 0;
+                A9DA_ScanList[i].int_AvailableCH_List.Clear();
+                A9DA_ScanList[i].int_CHMember_List.Clear();
+                A9DA_ScanList[i].int_SpecifiedCH_List.Clear();
                 //扫描信道
                 string temp = A9DA_SetPara[in_count++];
                 // Each character becomes one channel flag, so "0110" adds 0, 1, 1 and 0. A
@@ -129,19 +132,11 @@ namespace SyveTro
                     A9DA_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(temp.Substring(len, 1)));
                 }
                 temp = A9DA_SetPara[in_count++];
-                // The first entry is the first three characters read as one number, and then each
-                // character from position 3 on adds one entry. For example, "0121101" gives 12, 1,
-                // 1, 0 and 1. Text shorter than three characters adds nothing.
-                for (len = 0; len < temp.Length - 2; len++)
+                // One entry a character, as the writer joins them: its leading "none" entry is 0, a
+                // single digit, so "0125" gives 0, 1, 2 and 5.
+                for (len = 0; len < temp.Length; len++)
                 {
-                    if (len == 0)
-                    {
-                        A9DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(temp.Substring(len, 3)));
-                    }
-                    else
-                    {
-                        A9DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(temp.Substring(len + 2, 1)));
-                    }
+                    A9DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(temp.Substring(len, 1)));
                 }
                 //扫描模式
                 A9DA_ScanList[i].int_ScanMode = Convert.ToInt32(A9DA_SetPara[in_count++]);
@@ -238,9 +233,11 @@ namespace SyveTro
             digital_contact_count = Convert.ToInt32(A9DA_SetPara[in_count++]);   //联系人个数
             // The table is cleared so that row i matches contact i.
             dt_DigitalContact.Rows.Clear();
+            A9DA_DigitalContact.Clear();
             for (int i = 0; i < digital_contact_count; i++)
             {
                 dt_DigitalContact.Rows.Add();
+                A9DA_DigitalContact.Add(new PublicClass.DigitalContact());
                 A9DA_DigitalContact[i].str_ContactName = A9DA_SetPara[in_count++];   //联系人索引
                 A9DA_DigitalContact[i].int_ContactType = Convert.ToInt32(A9DA_SetPara[in_count++]);
                 A9DA_DigitalContact[i].str_ContactID = A9DA_SetPara[in_count++];
@@ -270,10 +267,12 @@ namespace SyveTro
             //接收组呼列表设置
             RxGroNum = Convert.ToInt32(A9DA_SetPara[in_count++]);
             comboBox_RxGroName.Items.Clear();
+            A9DA_CFRXGRPList.Clear();
             if (RxGroNum > 0)
             {
                 for (int i = 0; i < RxGroNum; i++)
                 {
+                    A9DA_CFRXGRPList_Add(i, i);
                     A9DA_CFRXGRPList[i].int_RxGroNameIndex = Convert.ToInt32(A9DA_SetPara[in_count++]);
                     A9DA_CFRXGRPList[i].str_RxGroName = A9DA_SetPara[in_count++];
                     comboBox_RxGroName.Items.Add(A9DA_CFRXGRPList[i].str_RxGroName);
@@ -304,17 +303,21 @@ namespace SyveTro
             in_count++;
             in_count++;
             in_count++;//回读参数
-            // Must come before the messages so that entry 0 of the quick message list means none.
-            A9DA_ProgramKey.SMS_Content.Add("无");//添加首位无
+            // The one-touch SMS choices are rebuilt: entry 0 means none, then each outbox message.
+            A9DA_ProgramKey.SMS_Content.Clear();
+            A9DA_ProgramKey.SMS_Content.Add(A9DA_LanValue_Array[0]);//添加首位无
             //短讯
             tmp_MaxTime = Convert.ToInt32(A9DA_SetPara[in_count++]);
 
             dt_OutBox.Rows.Clear();
+            A9DA_SMS_OutBox.Clear();
             for (maxtimes = 0; maxtimes < tmp_MaxTime; maxtimes++)
             {
                 dt_OutBox.Rows.Add();
+                A9DA_SMS_OutBox.Add(new PublicClass.OutBox());
 
                 A9DA_SMS_OutBox[maxtimes].str_OutSMSContent = A9DA_SetPara[in_count++];
+                A9DA_ProgramKey.SMS_Content.Add(A9DA_SMS_OutBox[maxtimes].str_OutSMSContent);
 
                 dt_OutBox.Rows[maxtimes][0] = A9DA_SMS_OutBox[maxtimes].str_OutSMSContent;
             }
@@ -325,9 +328,11 @@ namespace SyveTro
             tmp_MaxTime = Convert.ToInt32(A9DA_SetPara[in_count++]);
 
             dt_InBox.Rows.Clear();
+            A9DA_SMS_InBox.Clear();
             for (maxtimes = 0; maxtimes < tmp_MaxTime; maxtimes++)
             {
                 dt_InBox.Rows.Add();
+                A9DA_SMS_InBox.Add(new PublicClass.InBox());
 
                 A9DA_SMS_InBox[maxtimes].str_InSMSContent = A9DA_SetPara[in_count++];
                 A9DA_SMS_InBox[maxtimes].str_InSenderID = A9DA_SetPara[in_count++];
@@ -348,6 +353,8 @@ namespace SyveTro
                 // Each channel uses 25 slots: 22 values followed by three skipped slots.
                 A9DA_Chinfo[j].str_CHName = A9DA_SetPara[in_count++];//名称
                 A9DA_Chinfo[j].str_RxFreq = A9DA_SetPara[in_count++];//接收频率
+                // The key channel list follows the channels read, as it follows channel edits.
+                new Program(A9DA_ProgramKey).updata_programkey(j, A9DA_Chinfo[j].str_RxFreq);
                 A9DA_Chinfo[j].str_TxFreq = A9DA_SetPara[in_count++];//发射频率
                 A9DA_Chinfo[j].int_CHType = Convert.ToInt32(A9DA_SetPara[in_count++]);   //信道类型
                 A9DA_Chinfo[j].int_TxPower = Convert.ToInt32(A9DA_SetPara[in_count++]);   //发射功率

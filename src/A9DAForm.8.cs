@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using VersionInfo;
 using static SyveTro.PublicClass;
 
 
@@ -165,7 +164,7 @@ namespace SyveTro
             A9DA_BasicPara.str_VerifyPW = textBox_VerifyPWd.Text;
             // If focus has just moved to the other password box, the comparison waits until that
             // box is left. This lets the user fill in both fields before they are checked.
-            if (!textBox_CodePlugPWd.Focused)
+            if (splitContainer2.ActiveControl != textBox_CodePlugPWd)
             {
                 // A mismatch restores both boxes and both stored passwords from str_ConfirmPW.
                 if (A9DA_BasicPara.str_VerifyPW != A9DA_BasicPara.str_CodeplugPW)
@@ -196,7 +195,7 @@ namespace SyveTro
             A9DA_BasicPara.str_CodeplugPW = textBox_CodePlugPWd.Text;
             // This mirrors the check in textBox_VerifyPWd_Leave. The comparison is skipped while
             // focus is in the verify box.
-            if (!textBox_VerifyPWd.Focused)
+            if (splitContainer2.ActiveControl != textBox_VerifyPWd)
             {
                 if (A9DA_BasicPara.str_VerifyPW != A9DA_BasicPara.str_CodeplugPW)
                 {

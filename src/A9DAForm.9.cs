@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-using PublicInformation;
-using PublicFunction;
 using static SyveTro.PublicClass;
 
 namespace SyveTro
@@ -184,7 +182,7 @@ namespace SyveTro
         /// The contact names are rebuilt from the grid's row count. A9DA_DigitalContact must have
         /// at least that many entries.
         /// </summary>
-        private void UpdataCallTableContact()
+        public void UpdataCallTableContact()
         {
             this.A9DA_ProgramKey.CallTable_Contact.Clear();
             for (int i = 0; i < dataGridView_DigitalContact.RowCount; i++)

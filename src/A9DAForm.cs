@@ -98,8 +98,6 @@ namespace SyveTro
 
         public PublicClass.MSG A9DA_MSG = new PublicClass.MSG();
 
-        private List<PublicClass.OutBox> A9DA_SMS_OutBox = new List<PublicClass.OutBox>();
-        private List<PublicClass.InBox> A9DA_SMS_InBox = new List<PublicClass.InBox>();
         private DataGridViewTextBoxEditingControl A9DA_SMSContentEditingControl = new DataGridViewTextBoxEditingControl();
         /// <summary>
         /// Limits for the SMS lists: 16 messages of up to 127 bytes each.
@@ -108,7 +106,6 @@ namespace SyveTro
         private int A9DA_SMS_MAXBYTE = 127;
         private bool b_PromptMSG = false;
 
-        private PublicClass.BasicSetting A9DA_CFBasicSet = new PublicClass.BasicSetting();
 
         public A9DAForm()//表示构造函数，有public A9DAForm，A9DAForm 是构造方法，用来实例化对象的
         {

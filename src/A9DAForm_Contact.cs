@@ -3,7 +3,6 @@ using static SyveTro.PublicClass;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UtilityClass;
 
 namespace SyveTro
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using static SyveTro.PublicClass;
-using UtilityClass;
 
 namespace SyveTro
 {

@@ -24,6 +24,7 @@ namespace SyveTro
         public List<A2DForm> A2DFormArry = new List<A2DForm>();
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
+        public List<A9DAForm> A9DAFormArry = new List<A9DAForm>();
 
         public MainForm()
         {
@@ -115,6 +116,11 @@ namespace SyveTro
                     A12DFormArry.Add(a12d);
                     child = a12d;
                     break;
+                case "A9D+ UHF":
+                    A9DAForm a9da = new A9DAForm();
+                    A9DAFormArry.Add(a9da);
+                    child = a9da;
+                    break;
                 default:
                     break;
             }
@@ -149,6 +155,13 @@ namespace SyveTro
                 a12dLines.A12D_Get_DefPara();
                 string[] lines = new string[a12dLines.A12D_DataTotal_Ext];
                 Array.Copy(a12dLines.A12D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A9DAForm a9daLines)
+            {
+                a9daLines.A9DA_Get_DefPara();
+                string[] lines = new string[a9daLines.A9DA_DataTotal_Ext];
+                Array.Copy(a9daLines.A9DA_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -189,6 +202,16 @@ namespace SyveTro
                 a12dValues.A12D_ChInfo_ComponentInit();
                 a12dValues.A12D_DLDPL_ComponentInit();
                 a12dValues.A12D_ZoneUIDis();
+            }
+            if (child is A9DAForm a9daValues)
+            {
+                a9daValues.A9DA_Set_DefPara(values);
+                a9daValues.UpdataCallTableContact();
+                a9daValues.A9DA_BasicPara_ComponentInit();
+                a9daValues.A9DA_CFRXGRPList_ComponentInit();
+                a9daValues.A9DA_ChInfo_ComponentInit();
+                a9daValues.A9DA_DLDPL_ComponentInit();
+                a9daValues.A9DA_ZoneUIDis();
             }
         }
 

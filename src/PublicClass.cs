@@ -1,4 +1,6 @@
 global using static SyveTro.PublicClass;
+// PublicClass.TreeNode (the A9D+ tree's node index) would otherwise hide the tree's node type.
+global using TreeNode = System.Windows.Forms.TreeNode;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -596,6 +598,31 @@ namespace SyveTro
             public string str_UDef218;
             public string str_UDef219;
         }
+        #endregion
+
+        #region //A9D+ 树节点页面号
+        /// <summary>
+        /// Page numbers of the A9D+ editor's tree: node Tag 200 + page, and index of its page panel.
+        /// </summary>
+        public const int A9DA_TreeRadioInfo = 1;
+        public const int A9DA_TreeBasicPara = 2;
+        public const int A9DA_TreetoneLED = 3;
+        public const int A9DA_TreeScanList = 4;
+        public const int A9DA_ProgramKeySet = 5;
+        public const int A9DA_TreeCF12_5Set = 6;
+        public const int A9DA_DigitalContactList = 7;
+        public const int A9DA_CF12_5RXGroup = 8;
+        public const int A9DA_SMSSetting = 9;
+        public const int A9DA_TreeCustomPL = 11;
+        public const int A9DA_TreeCustomDPL = 12;
+
+        //Lan_Select.LANGUAGE_SEL的取值
+        public const int LanType_CN = 0;
+        public const int LanType_EN = 1;
+
+        //A9D+ 树的顶层节点序号：MenuItem为信道信息节点
+        public enum TreeNode { MenuItem = 5 }
+        public enum ScanIndex { Index_1 = 0 }
         #endregion
     }
 }
