@@ -293,7 +293,7 @@ namespace SyveTro
         #region dataGridView_OneKeySet_RowPostPaint
         private void dataGridView_OneKeySet_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            ((DataGridView)sender).AutoGenerateColumns = false;
+            dataGridView_DigitalContact.AutoGenerateColumns = false;
 
             // The header cell is 4 px narrower than the row header, so the number stays clear of
             // its right edge.

@@ -759,7 +759,6 @@ namespace SyveTro
             // listBox_AvaildCH
             // 
             this.listBox_AvaildCH.FormattingEnabled = true;
-            this.listBox_AvaildCH.ItemHeight = 12;
             this.listBox_AvaildCH.Location = new System.Drawing.Point(8, 40);
             this.listBox_AvaildCH.Name = "listBox_AvaildCH";
             this.listBox_AvaildCH.Size = new System.Drawing.Size(120, 196);
@@ -790,7 +789,6 @@ namespace SyveTro
             // listBox_CHMember
             // 
             this.listBox_CHMember.FormattingEnabled = true;
-            this.listBox_CHMember.ItemHeight = 12;
             this.listBox_CHMember.Location = new System.Drawing.Point(222, 40);
             this.listBox_CHMember.Name = "listBox_CHMember";
             this.listBox_CHMember.Size = new System.Drawing.Size(120, 196);
@@ -819,7 +817,6 @@ namespace SyveTro
             // listBox_AvaildCH2
             // 
             this.listBox_AvaildCH2.FormattingEnabled = true;
-            this.listBox_AvaildCH2.ItemHeight = 12;
             this.listBox_AvaildCH2.Location = new System.Drawing.Point(8, 40);
             this.listBox_AvaildCH2.Name = "listBox_AvaildCH2";
             this.listBox_AvaildCH2.Size = new System.Drawing.Size(120, 196);
@@ -850,7 +847,6 @@ namespace SyveTro
             // listBox_CHMember2
             // 
             this.listBox_CHMember2.FormattingEnabled = true;
-            this.listBox_CHMember2.ItemHeight = 12;
             this.listBox_CHMember2.Location = new System.Drawing.Point(222, 40);
             this.listBox_CHMember2.Name = "listBox_CHMember2";
             this.listBox_CHMember2.Size = new System.Drawing.Size(120, 196);
@@ -1057,9 +1053,9 @@ namespace SyveTro
             // 
             // checkBox_SAutoScan
             // 
-            this.checkBox_SAutoScan.Location = new System.Drawing.Point(95, 468);
+            this.checkBox_SAutoScan.Location = new System.Drawing.Point(40, 468);
             this.checkBox_SAutoScan.Name = "checkBox_SAutoScan";
-            this.checkBox_SAutoScan.Size = new System.Drawing.Size(115, 22);
+            this.checkBox_SAutoScan.Size = new System.Drawing.Size(170, 22);
             this.checkBox_SAutoScan.Text = "自动扫描信道:";
             this.checkBox_SAutoScan.UseVisualStyleBackColor = true;
             // 
@@ -1379,7 +1375,7 @@ namespace SyveTro
             // 
             // label_PwrOnContent
             // 
-            this.label_PwrOnContent.Location = new System.Drawing.Point(5, 82);
+            this.label_PwrOnContent.Location = new System.Drawing.Point(335, 242);
             this.label_PwrOnContent.Name = "label_PwrOnContent";
             this.label_PwrOnContent.Size = new System.Drawing.Size(160, 17);
             this.label_PwrOnContent.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1387,13 +1383,13 @@ namespace SyveTro
             // 
             // textBox_PwOnContent
             // 
-            this.textBox_PwOnContent.Location = new System.Drawing.Point(170, 79);
+            this.textBox_PwOnContent.Location = new System.Drawing.Point(540, 239);
             this.textBox_PwOnContent.Name = "textBox_PwOnContent";
             this.textBox_PwOnContent.Size = new System.Drawing.Size(150, 21);
             // 
             // label_SQLevel
             // 
-            this.label_SQLevel.Location = new System.Drawing.Point(5, 114);
+            this.label_SQLevel.Location = new System.Drawing.Point(5, 82);
             this.label_SQLevel.Name = "label_SQLevel";
             this.label_SQLevel.Size = new System.Drawing.Size(160, 17);
             this.label_SQLevel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1413,13 +1409,13 @@ namespace SyveTro
             "7",
             "8",
             "9"});
-            this.comboBox_SQLevel.Location = new System.Drawing.Point(170, 111);
+            this.comboBox_SQLevel.Location = new System.Drawing.Point(170, 79);
             this.comboBox_SQLevel.Name = "comboBox_SQLevel";
             this.comboBox_SQLevel.Size = new System.Drawing.Size(150, 21);
             // 
             // label_SBatModel
             // 
-            this.label_SBatModel.Location = new System.Drawing.Point(5, 146);
+            this.label_SBatModel.Location = new System.Drawing.Point(5, 114);
             this.label_SBatModel.Name = "label_SBatModel";
             this.label_SBatModel.Size = new System.Drawing.Size(160, 17);
             this.label_SBatModel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1434,13 +1430,13 @@ namespace SyveTro
             "1:2",
             "1:3",
             "1:4"});
-            this.comboBox_SBatModel.Location = new System.Drawing.Point(170, 143);
+            this.comboBox_SBatModel.Location = new System.Drawing.Point(170, 111);
             this.comboBox_SBatModel.Name = "comboBox_SBatModel";
             this.comboBox_SBatModel.Size = new System.Drawing.Size(150, 21);
             // 
             // label_SBatDelay
             // 
-            this.label_SBatDelay.Location = new System.Drawing.Point(5, 178);
+            this.label_SBatDelay.Location = new System.Drawing.Point(5, 146);
             this.label_SBatDelay.Name = "label_SBatDelay";
             this.label_SBatDelay.Size = new System.Drawing.Size(160, 17);
             this.label_SBatDelay.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1456,13 +1452,13 @@ namespace SyveTro
             "20",
             "25",
             "30"});
-            this.comboBox_SBatDelay.Location = new System.Drawing.Point(170, 175);
+            this.comboBox_SBatDelay.Location = new System.Drawing.Point(170, 143);
             this.comboBox_SBatDelay.Name = "comboBox_SBatDelay";
             this.comboBox_SBatDelay.Size = new System.Drawing.Size(150, 21);
             // 
             // label_BL
             // 
-            this.label_BL.Location = new System.Drawing.Point(5, 210);
+            this.label_BL.Location = new System.Drawing.Point(335, 274);
             this.label_BL.Name = "label_BL";
             this.label_BL.Size = new System.Drawing.Size(160, 17);
             this.label_BL.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1471,13 +1467,13 @@ namespace SyveTro
             // comboBox_BackLight
             // 
             this.comboBox_BackLight.FormattingEnabled = true;
-            this.comboBox_BackLight.Location = new System.Drawing.Point(170, 207);
+            this.comboBox_BackLight.Location = new System.Drawing.Point(540, 271);
             this.comboBox_BackLight.Name = "comboBox_BackLight";
             this.comboBox_BackLight.Size = new System.Drawing.Size(150, 21);
             // 
             // label_BLTime
             // 
-            this.label_BLTime.Location = new System.Drawing.Point(5, 242);
+            this.label_BLTime.Location = new System.Drawing.Point(335, 306);
             this.label_BLTime.Name = "label_BLTime";
             this.label_BLTime.Size = new System.Drawing.Size(160, 17);
             this.label_BLTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1493,13 +1489,13 @@ namespace SyveTro
             "20",
             "25",
             "30"});
-            this.comboBox_BackLightTime.Location = new System.Drawing.Point(170, 239);
+            this.comboBox_BackLightTime.Location = new System.Drawing.Point(540, 303);
             this.comboBox_BackLightTime.Name = "comboBox_BackLightTime";
             this.comboBox_BackLightTime.Size = new System.Drawing.Size(150, 21);
             // 
             // label_KeyLock
             // 
-            this.label_KeyLock.Location = new System.Drawing.Point(5, 274);
+            this.label_KeyLock.Location = new System.Drawing.Point(5, 178);
             this.label_KeyLock.Name = "label_KeyLock";
             this.label_KeyLock.Size = new System.Drawing.Size(160, 17);
             this.label_KeyLock.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1508,13 +1504,13 @@ namespace SyveTro
             // comboBox_KeyLock
             // 
             this.comboBox_KeyLock.FormattingEnabled = true;
-            this.comboBox_KeyLock.Location = new System.Drawing.Point(170, 271);
+            this.comboBox_KeyLock.Location = new System.Drawing.Point(170, 175);
             this.comboBox_KeyLock.Name = "comboBox_KeyLock";
             this.comboBox_KeyLock.Size = new System.Drawing.Size(150, 21);
             // 
             // label_ReverseBurst
             // 
-            this.label_ReverseBurst.Location = new System.Drawing.Point(5, 306);
+            this.label_ReverseBurst.Location = new System.Drawing.Point(5, 210);
             this.label_ReverseBurst.Name = "label_ReverseBurst";
             this.label_ReverseBurst.Size = new System.Drawing.Size(160, 17);
             this.label_ReverseBurst.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1523,13 +1519,13 @@ namespace SyveTro
             // comboBox_ReverseBurst
             // 
             this.comboBox_ReverseBurst.FormattingEnabled = true;
-            this.comboBox_ReverseBurst.Location = new System.Drawing.Point(170, 303);
+            this.comboBox_ReverseBurst.Location = new System.Drawing.Point(170, 207);
             this.comboBox_ReverseBurst.Name = "comboBox_ReverseBurst";
             this.comboBox_ReverseBurst.Size = new System.Drawing.Size(150, 21);
             // 
             // label_MenuReTime
             // 
-            this.label_MenuReTime.Location = new System.Drawing.Point(5, 338);
+            this.label_MenuReTime.Location = new System.Drawing.Point(335, 338);
             this.label_MenuReTime.Name = "label_MenuReTime";
             this.label_MenuReTime.Size = new System.Drawing.Size(160, 17);
             this.label_MenuReTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1552,13 +1548,13 @@ namespace SyveTro
             "50",
             "55",
             "60"});
-            this.comboBox_MenuReTime.Location = new System.Drawing.Point(170, 335);
+            this.comboBox_MenuReTime.Location = new System.Drawing.Point(540, 335);
             this.comboBox_MenuReTime.Name = "comboBox_MenuReTime";
             this.comboBox_MenuReTime.Size = new System.Drawing.Size(150, 21);
             // 
             // label_MenuLanguage
             // 
-            this.label_MenuLanguage.Location = new System.Drawing.Point(5, 370);
+            this.label_MenuLanguage.Location = new System.Drawing.Point(335, 370);
             this.label_MenuLanguage.Name = "label_MenuLanguage";
             this.label_MenuLanguage.Size = new System.Drawing.Size(160, 17);
             this.label_MenuLanguage.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1567,13 +1563,13 @@ namespace SyveTro
             // comboBox_MenuLanguage
             // 
             this.comboBox_MenuLanguage.FormattingEnabled = true;
-            this.comboBox_MenuLanguage.Location = new System.Drawing.Point(170, 367);
+            this.comboBox_MenuLanguage.Location = new System.Drawing.Point(540, 367);
             this.comboBox_MenuLanguage.Name = "comboBox_MenuLanguage";
             this.comboBox_MenuLanguage.Size = new System.Drawing.Size(150, 21);
             // 
             // label_RemoteMonitor
             // 
-            this.label_RemoteMonitor.Location = new System.Drawing.Point(335, 18);
+            this.label_RemoteMonitor.Location = new System.Drawing.Point(5, 242);
             this.label_RemoteMonitor.Name = "label_RemoteMonitor";
             this.label_RemoteMonitor.Size = new System.Drawing.Size(200, 17);
             this.label_RemoteMonitor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1614,13 +1610,13 @@ namespace SyveTro
             "28",
             "29",
             "30"});
-            this.comboBox_RemoteMonitor.Location = new System.Drawing.Point(540, 15);
+            this.comboBox_RemoteMonitor.Location = new System.Drawing.Point(170, 239);
             this.comboBox_RemoteMonitor.Name = "comboBox_RemoteMonitor";
             this.comboBox_RemoteMonitor.Size = new System.Drawing.Size(150, 21);
             // 
             // label_RecordingStandby
             // 
-            this.label_RecordingStandby.Location = new System.Drawing.Point(335, 50);
+            this.label_RecordingStandby.Location = new System.Drawing.Point(335, 402);
             this.label_RecordingStandby.Name = "label_RecordingStandby";
             this.label_RecordingStandby.Size = new System.Drawing.Size(200, 17);
             this.label_RecordingStandby.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1640,13 +1636,13 @@ namespace SyveTro
             "7",
             "8",
             "9"});
-            this.comboBox_RecordingStandby.Location = new System.Drawing.Point(540, 47);
+            this.comboBox_RecordingStandby.Location = new System.Drawing.Point(540, 399);
             this.comboBox_RecordingStandby.Name = "comboBox_RecordingStandby";
             this.comboBox_RecordingStandby.Size = new System.Drawing.Size(150, 21);
             // 
             // label_ESCAlert
             // 
-            this.label_ESCAlert.Location = new System.Drawing.Point(335, 82);
+            this.label_ESCAlert.Location = new System.Drawing.Point(5, 274);
             this.label_ESCAlert.Name = "label_ESCAlert";
             this.label_ESCAlert.Size = new System.Drawing.Size(200, 17);
             this.label_ESCAlert.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1655,13 +1651,13 @@ namespace SyveTro
             // comboBox_ESCAlert
             // 
             this.comboBox_ESCAlert.FormattingEnabled = true;
-            this.comboBox_ESCAlert.Location = new System.Drawing.Point(540, 79);
+            this.comboBox_ESCAlert.Location = new System.Drawing.Point(170, 271);
             this.comboBox_ESCAlert.Name = "comboBox_ESCAlert";
             this.comboBox_ESCAlert.Size = new System.Drawing.Size(150, 21);
             // 
             // label_Interfer
             // 
-            this.label_Interfer.Location = new System.Drawing.Point(335, 114);
+            this.label_Interfer.Location = new System.Drawing.Point(5, 306);
             this.label_Interfer.Name = "label_Interfer";
             this.label_Interfer.Size = new System.Drawing.Size(200, 17);
             this.label_Interfer.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1670,13 +1666,13 @@ namespace SyveTro
             // comboBox_Interfer
             // 
             this.comboBox_Interfer.FormattingEnabled = true;
-            this.comboBox_Interfer.Location = new System.Drawing.Point(540, 111);
+            this.comboBox_Interfer.Location = new System.Drawing.Point(170, 303);
             this.comboBox_Interfer.Name = "comboBox_Interfer";
             this.comboBox_Interfer.Size = new System.Drawing.Size(150, 21);
             // 
             // label_OnDisplay
             // 
-            this.label_OnDisplay.Location = new System.Drawing.Point(335, 146);
+            this.label_OnDisplay.Location = new System.Drawing.Point(335, 434);
             this.label_OnDisplay.Name = "label_OnDisplay";
             this.label_OnDisplay.Size = new System.Drawing.Size(200, 17);
             this.label_OnDisplay.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1685,13 +1681,13 @@ namespace SyveTro
             // comboBox_OnDisplay
             // 
             this.comboBox_OnDisplay.FormattingEnabled = true;
-            this.comboBox_OnDisplay.Location = new System.Drawing.Point(540, 143);
+            this.comboBox_OnDisplay.Location = new System.Drawing.Point(540, 431);
             this.comboBox_OnDisplay.Name = "comboBox_OnDisplay";
             this.comboBox_OnDisplay.Size = new System.Drawing.Size(150, 21);
             // 
             // label_TOT
             // 
-            this.label_TOT.Location = new System.Drawing.Point(335, 178);
+            this.label_TOT.Location = new System.Drawing.Point(335, 18);
             this.label_TOT.Name = "label_TOT";
             this.label_TOT.Size = new System.Drawing.Size(200, 17);
             this.label_TOT.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1742,13 +1738,13 @@ namespace SyveTro
             "570",
             "585",
             "600"});
-            this.comboBox_TOT.Location = new System.Drawing.Point(540, 175);
+            this.comboBox_TOT.Location = new System.Drawing.Point(540, 15);
             this.comboBox_TOT.Name = "comboBox_TOT";
             this.comboBox_TOT.Size = new System.Drawing.Size(150, 21);
             // 
             // label_TOTWarning
             // 
-            this.label_TOTWarning.Location = new System.Drawing.Point(335, 210);
+            this.label_TOTWarning.Location = new System.Drawing.Point(335, 50);
             this.label_TOTWarning.Name = "label_TOTWarning";
             this.label_TOTWarning.Size = new System.Drawing.Size(200, 17);
             this.label_TOTWarning.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1769,13 +1765,13 @@ namespace SyveTro
             "8",
             "9",
             "10"});
-            this.comboBox_TOTWarning.Location = new System.Drawing.Point(540, 207);
+            this.comboBox_TOTWarning.Location = new System.Drawing.Point(540, 47);
             this.comboBox_TOTWarning.Name = "comboBox_TOTWarning";
             this.comboBox_TOTWarning.Size = new System.Drawing.Size(150, 21);
             // 
             // label_TOTReKey
             // 
-            this.label_TOTReKey.Location = new System.Drawing.Point(335, 242);
+            this.label_TOTReKey.Location = new System.Drawing.Point(335, 82);
             this.label_TOTReKey.Name = "label_TOTReKey";
             this.label_TOTReKey.Size = new System.Drawing.Size(200, 17);
             this.label_TOTReKey.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1846,13 +1842,13 @@ namespace SyveTro
             "58",
             "59",
             "60"});
-            this.comboBox_TOTReKey.Location = new System.Drawing.Point(540, 239);
+            this.comboBox_TOTReKey.Location = new System.Drawing.Point(540, 79);
             this.comboBox_TOTReKey.Name = "comboBox_TOTReKey";
             this.comboBox_TOTReKey.Size = new System.Drawing.Size(150, 21);
             // 
             // label_TOTReset
             // 
-            this.label_TOTReset.Location = new System.Drawing.Point(335, 274);
+            this.label_TOTReset.Location = new System.Drawing.Point(335, 114);
             this.label_TOTReset.Name = "label_TOTReset";
             this.label_TOTReset.Size = new System.Drawing.Size(200, 17);
             this.label_TOTReset.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1878,13 +1874,13 @@ namespace SyveTro
             "13",
             "14",
             "15"});
-            this.comboBox_TOTReset.Location = new System.Drawing.Point(540, 271);
+            this.comboBox_TOTReset.Location = new System.Drawing.Point(540, 111);
             this.comboBox_TOTReset.Name = "comboBox_TOTReset";
             this.comboBox_TOTReset.Size = new System.Drawing.Size(150, 21);
             // 
             // label_VOX
             // 
-            this.label_VOX.Location = new System.Drawing.Point(335, 306);
+            this.label_VOX.Location = new System.Drawing.Point(335, 146);
             this.label_VOX.Name = "label_VOX";
             this.label_VOX.Size = new System.Drawing.Size(200, 17);
             this.label_VOX.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1893,13 +1889,13 @@ namespace SyveTro
             // comboBox_VOX
             // 
             this.comboBox_VOX.FormattingEnabled = true;
-            this.comboBox_VOX.Location = new System.Drawing.Point(540, 303);
+            this.comboBox_VOX.Location = new System.Drawing.Point(540, 143);
             this.comboBox_VOX.Name = "comboBox_VOX";
             this.comboBox_VOX.Size = new System.Drawing.Size(150, 21);
             // 
             // label_VOXSensit
             // 
-            this.label_VOXSensit.Location = new System.Drawing.Point(335, 338);
+            this.label_VOXSensit.Location = new System.Drawing.Point(335, 178);
             this.label_VOXSensit.Name = "label_VOXSensit";
             this.label_VOXSensit.Size = new System.Drawing.Size(200, 17);
             this.label_VOXSensit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1919,13 +1915,13 @@ namespace SyveTro
             "8",
             "9",
             "10"});
-            this.comboBox_VOXSensit.Location = new System.Drawing.Point(540, 335);
+            this.comboBox_VOXSensit.Location = new System.Drawing.Point(540, 175);
             this.comboBox_VOXSensit.Name = "comboBox_VOXSensit";
             this.comboBox_VOXSensit.Size = new System.Drawing.Size(150, 21);
             // 
             // label_VoxDelayTime
             // 
-            this.label_VoxDelayTime.Location = new System.Drawing.Point(335, 370);
+            this.label_VoxDelayTime.Location = new System.Drawing.Point(335, 210);
             this.label_VoxDelayTime.Name = "label_VoxDelayTime";
             this.label_VoxDelayTime.Size = new System.Drawing.Size(200, 17);
             this.label_VoxDelayTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1933,7 +1929,7 @@ namespace SyveTro
             // 
             // textBox_VoxDelayTime
             // 
-            this.textBox_VoxDelayTime.Location = new System.Drawing.Point(540, 367);
+            this.textBox_VoxDelayTime.Location = new System.Drawing.Point(540, 207);
             this.textBox_VoxDelayTime.Name = "textBox_VoxDelayTime";
             this.textBox_VoxDelayTime.Size = new System.Drawing.Size(150, 21);
             // 
@@ -2135,7 +2131,7 @@ namespace SyveTro
             this.groupBox_ShortPress.Controls.Add(this.comboBox_SPC);
             this.groupBox_ShortPress.Location = new System.Drawing.Point(10, 5);
             this.groupBox_ShortPress.Name = "groupBox_ShortPress";
-            this.groupBox_ShortPress.Size = new System.Drawing.Size(330, 190);
+            this.groupBox_ShortPress.Size = new System.Drawing.Size(330, 95);
             this.groupBox_ShortPress.Text = "短按";
             this.groupBox_ShortPress.TabStop = false;
             // 
@@ -2228,7 +2224,7 @@ namespace SyveTro
             this.groupBox_LongPress.Controls.Add(this.comboBox_LPC);
             this.groupBox_LongPress.Location = new System.Drawing.Point(355, 5);
             this.groupBox_LongPress.Name = "groupBox_LongPress";
-            this.groupBox_LongPress.Size = new System.Drawing.Size(330, 190);
+            this.groupBox_LongPress.Size = new System.Drawing.Size(330, 95);
             this.groupBox_LongPress.Text = "长按";
             this.groupBox_LongPress.TabStop = false;
             // 
@@ -2309,7 +2305,7 @@ namespace SyveTro
             // 
             // label_LongKeyTime
             // 
-            this.label_LongKeyTime.Location = new System.Drawing.Point(10, 208);
+            this.label_LongKeyTime.Location = new System.Drawing.Point(10, 116);
             this.label_LongKeyTime.Name = "label_LongKeyTime";
             this.label_LongKeyTime.Size = new System.Drawing.Size(125, 17);
             this.label_LongKeyTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2328,7 +2324,7 @@ namespace SyveTro
             "4.0",
             "4.5",
             "5.0"});
-            this.comboBox_LongKeyTime.Location = new System.Drawing.Point(140, 205);
+            this.comboBox_LongKeyTime.Location = new System.Drawing.Point(140, 113);
             this.comboBox_LongKeyTime.Name = "comboBox_LongKeyTime";
             this.comboBox_LongKeyTime.Size = new System.Drawing.Size(200, 21);
             // 
@@ -2379,7 +2375,7 @@ namespace SyveTro
             // 
             // label_OneKeySet
             // 
-            this.label_OneKeySet.Location = new System.Drawing.Point(10, 272);
+            this.label_OneKeySet.Location = new System.Drawing.Point(10, 150);
             this.label_OneKeySet.Name = "label_OneKeySet";
             this.label_OneKeySet.Size = new System.Drawing.Size(200, 17);
             this.label_OneKeySet.Text = "一键呼叫";
@@ -2391,7 +2387,7 @@ namespace SyveTro
             this.dataGridView_OneKeySet.Controls.Add(this.comboBox_CallType);
             this.dataGridView_OneKeySet.Controls.Add(this.comboBox_SMS);
             this.dataGridView_OneKeySet.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView_OneKeySet.Location = new System.Drawing.Point(10, 292);
+            this.dataGridView_OneKeySet.Location = new System.Drawing.Point(10, 170);
             this.dataGridView_OneKeySet.Name = "dataGridView_OneKeySet";
             this.dataGridView_OneKeySet.Size = new System.Drawing.Size(690, 180);
             // 

@@ -273,6 +273,23 @@ namespace SyveTro.Tests
         }
 
         [Fact]
+        public void AOneTouchRowTakesACallModeAContactAndACallType()
+        {
+            Ui.Run(() =>
+            {
+                A9DAForm f = Open();
+                MainForm main = (MainForm)f.MdiParent;
+                Page(f, "ProgramKey");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView_OneKeySet");
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                Ui.Get<ComboBox>(f, "comboBox_CallMode").SelectedIndex = 1;
+                Assert.Equal("GRP-123", grid.Rows[1].Cells[1].Value);
+                Ui.Get<ComboBox>(f, "comboBox_CallType").SelectedIndex = 1;
+                Assert.Equal(new[] { "1", "0", "1", "0" }, main.MF_GetParaLines(f).Where(l => l.StartsWith("call") || l.StartsWith("sms")).Skip(4).Take(4).Select(l => l.Split('_')[1]));
+            });
+        }
+
+        [Fact]
         public void DigitalBasicSettingsCheckTheIds()
         {
             Ui.Run(() =>
@@ -328,6 +345,28 @@ namespace SyveTro.Tests
         }
 
         [Fact]
+        public void ChangingAContactTypeIsCheckedAndLeavesTheGroups()
+        {
+            Ui.Run(() =>
+            {
+                A9DAForm f = Open();
+                MainForm main = (MainForm)f.MdiParent;
+                Page(f, "DigitalContact");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView_DigitalContact");
+                ComboBox type = Ui.Get<ComboBox>(f, "comboBox_ContactType");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                type.SelectedIndex = 2;
+                Assert.Single(Ui.Messages);
+                Assert.Equal(1, f.A9DA_DigitalContact_Ext[0].int_ContactType);
+
+                type.SelectedIndex = 0;
+                Assert.Equal(0, f.A9DA_DigitalContact_Ext[0].int_ContactType);
+                Assert.Empty(f.A9DA_CFRXGRPList_Ext[0].str_GroupMember);
+                Assert.Contains("ContactType_0", main.MF_GetParaLines(f));
+            });
+        }
+
+        [Fact]
         public void RxGroupListsAddDeleteAndMoveMembers()
         {
             Ui.Run(() =>
@@ -374,6 +413,28 @@ namespace SyveTro.Tests
                 Click(f, "button_SMSClear");
                 Assert.Empty(f.A9DA_SMS_OutBox_Ext);
                 Assert.Equal(0, Table(f, "dt_OutBox").Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void AMessageOverTheByteLimitIsCutBack()
+        {
+            Ui.Run(() =>
+            {
+                A9DAForm f = Open(Lan_Select.LanguageCN);
+                Page(f, "SMSSetting");
+                Click(f, "button_SMSAdd");
+                DataGridView outbox = Ui.Get<DataGridView>(f, "dataGridView_OutBox");
+                outbox.CurrentCell = outbox.Rows[0].Cells[0];
+                outbox.BeginEdit(true);
+                Control edit = outbox.EditingControl;
+                edit.Text = new string('a', 126);
+                Raise(edit, "OnKeyUp", new KeyEventArgs(Keys.A));
+                edit.Text = new string('a', 130);
+                Raise(edit, "OnKeyUp", new KeyEventArgs(Keys.V));
+
+                Assert.Equal("系统允许的最大字节数是：127！", Ui.Messages.Single());
+                Assert.Equal(new string('a', 126), outbox.Rows[0].Cells[0].Value);
             });
         }
 
