@@ -27,6 +27,7 @@ namespace SyveTro
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
         public List<A1DForm> A1DFormArry = new List<A1DForm>();
         public List<A9DForm> A9DFormArry = new List<A9DForm>();
+        public List<A9DAForm> A9DAFormArry = new List<A9DAForm>();
 
         public MainForm()
         {
@@ -134,6 +135,11 @@ namespace SyveTro
                     A9DFormArry.Add(a9d);
                     child = a9d;
                     break;
+                case "A9D+ UHF":
+                    A9DAForm a9da = new A9DAForm();
+                    A9DAFormArry.Add(a9da);
+                    child = a9da;
+                    break;
                 default:
                     break;
             }
@@ -189,6 +195,13 @@ namespace SyveTro
                 a9dLines.A9D_Get_DefPara();
                 string[] lines = new string[a9dLines.A9D_DataTotal_Ext];
                 Array.Copy(a9dLines.A9D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A9DAForm a9daLines)
+            {
+                a9daLines.A9DA_Get_DefPara();
+                string[] lines = new string[a9daLines.A9DA_DataTotal_Ext];
+                Array.Copy(a9daLines.A9DA_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -257,6 +270,16 @@ namespace SyveTro
                 a9dValues.A9D_CFRXGRPList_ComponentInit();
                 a9dValues.A9D_ChInfo_ComponentInit();
                 a9dValues.A9D_DLDPL_ComponentInit();
+            }
+            if (child is A9DAForm a9daValues)
+            {
+                a9daValues.A9DA_Set_DefPara(values);
+                a9daValues.UpdataCallTableContact();
+                a9daValues.A9DA_BasicPara_ComponentInit();
+                a9daValues.A9DA_CFRXGRPList_ComponentInit();
+                a9daValues.A9DA_ChInfo_ComponentInit();
+                a9daValues.A9DA_DLDPL_ComponentInit();
+                a9daValues.A9DA_ZoneUIDis();
             }
         }
 
