@@ -201,7 +201,7 @@ namespace SyveTro
             // Moving straight from the verify box to the password box skips the check, so the user
             // can finish both fields before they are compared. The check runs once focus goes
             // anywhere else.
-            if (!(textBox_CodePlugPWd.Focused)) //移出了验证码到密码,不显示
+            if (splitContainer2.ActiveControl != textBox_CodePlugPWd) //移出了验证码到密码,不显示
             {
                 if (A10D_BasicPara.str_VerifyPW != A10D_BasicPara.str_CodeplugPW)
                 {
@@ -232,7 +232,7 @@ namespace SyveTro
             A10D_BasicPara.str_CodeplugPW = textBox_CodePlugPWd.Text;
             // This mirrors the verify box's Leave handler. Moving from here to the verify box is
             // not checked yet.
-            if (!(textBox_VerifyPWd.Focused)) //移出了密码到验证码,不显示
+            if (splitContainer2.ActiveControl != textBox_VerifyPWd) //移出了密码到验证码,不显示
             {
                 if (A10D_BasicPara.str_VerifyPW != A10D_BasicPara.str_CodeplugPW)
                 {
@@ -781,10 +781,10 @@ namespace SyveTro
                             //默认都加入指定扫描列表
                             A10D_ScanList[i].int_SpecifiedCH_List.Add(CHNO + 1);
                             A10D_ScanList[i].int_SpecifiedCH_List.Sort();
-                            // After sorting, 0 is moved to the front of the specified list. This
-                            // keeps it first no matter which channel numbers follow.
-                            A10D_ScanList[i].int_SpecifiedCH_List.Remove(0);
-                            A10D_ScanList[i].int_SpecifiedCH_List.Insert(0, 0);
+                            // After sorting, 255 (none) is moved to the front of the specified
+                            // list, the three-digit head its reader expects.
+                            A10D_ScanList[i].int_SpecifiedCH_List.Remove(255);
+                            A10D_ScanList[i].int_SpecifiedCH_List.Insert(0, 255);
                         }
                     }
                 }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SyveTro
 {
-    unsafe public partial class A10DForm : System.Windows.Forms.Form
+    public partial class A10DForm : System.Windows.Forms.Form
     {
         /// <summary>
         /// Fills A10D_GetPara from slot 0 upward with one "label + value" string per setting and

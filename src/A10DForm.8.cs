@@ -174,6 +174,7 @@ namespace SyveTro
 				string channelDigits = A10D_SetPara[index];
 				index++;
 				int k = 0;
+				this.A10D_ScanList[i].int_AvailableCH_List.Clear();
 				// Each character becomes one list entry, so "1011" adds 1, 0, 1 and 1; any
 				// non-digit character makes Convert.ToInt32 throw.
 				while (k < channelDigits.Length)
@@ -184,6 +185,7 @@ namespace SyveTro
 				channelDigits = A10D_SetPara[index];
 				index++;
 				k = 0;
+				this.A10D_ScanList[i].int_CHMember_List.Clear();
 				while (k < channelDigits.Length)
 				{
 					this.A10D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(channelDigits.Substring(k, 1)));
@@ -192,6 +194,7 @@ namespace SyveTro
 				channelDigits = A10D_SetPara[index];
 				index++;
 				k = 0;
+				this.A10D_ScanList[i].int_SpecifiedCH_List.Clear();
 				// Reads a three-character head first, then one digit per later position, starting
 				// two places further on. For "12345" this adds 123, 4 and 5; a string shorter than
 				// three characters adds nothing.
@@ -332,17 +335,18 @@ namespace SyveTro
 			index++;
 			skipped = A10D_SetPara[index];
 			index++;
-			// The contact count comes from the data, and the arrays are indexed by it directly, so
-			// a count larger than A10D_DigitalContact can hold throws. A count of zero leaves the
+			// The contact list is rebuilt from the count the data gives. A count of zero leaves the
 			// grid empty.
 			int contactCount = Convert.ToInt32(A10D_SetPara[index]);
 			index++;
 			this.dt_DigitalContact.Rows.Clear();
+			this.A10D_DigitalContact.Clear();
 			for (int j = 0; j < contactCount; j++)
 			{
 				// An empty row is added first so that the row at index j exists before its cells
 				// are set.
 				this.dt_DigitalContact.Rows.Add(new object[0]);
+				this.A10D_DigitalContact.Add(new PublicClass.DigitalContact());
 				this.A10D_DigitalContact[j].str_ContactName = A10D_SetPara[index];
 				index++;
 				this.A10D_DigitalContact[j].int_ContactType = Convert.ToInt32(A10D_SetPara[index]);
@@ -379,17 +383,17 @@ namespace SyveTro
 			this.comboBox_RxGroName.Items.Clear();
 			if (groupCount > 0)
 			{
+				this.A10D_CFRXGRPList.Clear();
 				for (int j = 0; j < groupCount; j++)
 				{
+					this.A10D_CFRXGRPList_Add(j, 0);
 					this.A10D_CFRXGRPList[j].int_RxGroNameIndex = Convert.ToInt32(A10D_SetPara[index]);
 					index++;
 					this.A10D_CFRXGRPList[j].str_RxGroName = A10D_SetPara[index];
 					index++;
 					this.comboBox_RxGroName.Items.Add(this.A10D_CFRXGRPList[j].str_RxGroName);
 					// Each receive group holds two counted lists, available contacts then members,
-					// each a count followed by that many strings. Entries are appended to the
-					// existing lists, so loading twice without clearing them duplicates the
-					// contacts.
+					// each a count followed by that many strings.
 					availableCount = Convert.ToInt32(A10D_SetPara[index]);
 					index++;
 					int k = 0;
@@ -423,28 +427,33 @@ namespace SyveTro
 			index++;
 			skipped = A10D_SetPara[index];
 			index++;
-			// A placeholder entry is appended to SMS_Content on every call without clearing it
-			// first, so repeated loads add it again.
-			this.A10D_ProgramKey.SMS_Content.Add("无");
+			// The message list starts with the "none" entry, then takes the outbox texts.
+			this.A10D_ProgramKey.SMS_Content.Clear();
+			this.A10D_ProgramKey.SMS_Content.Add(this.A10D_LanValue_Array[0]);
 			// The outbox holds one string per message; the inbox holds three per message: content,
 			// sender ID and status.
 			outBoxCount = Convert.ToInt32(A10D_SetPara[index]);
 			index++;
 			this.dt_OutBox.Rows.Clear();
+			this.A10D_SMS_OutBox.Clear();
 			for (int j = 0; j < outBoxCount; j++)
 			{
 				this.dt_OutBox.Rows.Add(new object[0]);
+				this.A10D_SMS_OutBox.Add(new PublicClass.OutBox());
 				this.A10D_SMS_OutBox[j].str_OutSMSContent = A10D_SetPara[index];
 				index++;
+				this.A10D_ProgramKey.SMS_Content.Add(this.A10D_SMS_OutBox[j].str_OutSMSContent);
 				this.dt_OutBox.Rows[j][0] = this.A10D_SMS_OutBox[j].str_OutSMSContent;
 			}
 			this.dt_OutBox.AcceptChanges();
 			inBoxCount = Convert.ToInt32(A10D_SetPara[index]);
 			index++;
 			this.dt_InBox.Rows.Clear();
+			this.A10D_SMS_InBox.Clear();
 			for (int j = 0; j < inBoxCount; j++)
 			{
 				this.dt_InBox.Rows.Add(new object[0]);
+				this.A10D_SMS_InBox.Add(new PublicClass.InBox());
 				this.A10D_SMS_InBox[j].str_InSMSContent = A10D_SetPara[index];
 				index++;
 				this.A10D_SMS_InBox[j].str_InSenderID = A10D_SetPara[index];

@@ -10,7 +10,6 @@ namespace SyveTro
 {
     public partial class A10DForm : Form
     {
-        private const string ProgramKey = "ProgramKey";
         private const int Tree_ChannelInfo = 10;
         private const int Tree_UserDefPL = 11;
         private const int Tree_UserDefDPL = 12;
@@ -38,29 +37,12 @@ namespace SyveTro
         private ComboBox comboBox_HomeKey;
         private ComboBox comboBox_SetKeyOne;
         private MyDataGridView dataGridView_DigitalContact;
-        public PublicClass.ProgramKey A10D_ProgramKey;
-        public List<PublicClass.OneTouch> A10D_OneKeySet;
-        private bool g_CallTableComEnable;
-        private bool g_CallTypeComEnable;
-        private bool g_SMSComEnable;
-        private bool g_CallTableComSel;
-        private bool g_SMSComSel;
-        private string RecSelKeyMSG;
-        private string Hint;
-        private string CancelFnMSG;
 
-        private int g_A10D_CurrentChIndex = 0;
-        public List<PublicClass.ChannelInfo> A10D_Chinfo;
 
         /*Program Key CH*/
-        private int AvailCH_MAX_NUM = 0;
 
         /*One-Key**/
-        private DataTable dt_OneKeySet;
 
-          private string[] A10D_LanValue_Array;
-        private PublicClass.CpsControl A10D_CpsControl;
-        public List<PublicClass.DigitalContact> A10D_DigitalContact; 
 
         public PublicClass.ProgramKey A10D_ProgramKey_Ext
         {
@@ -470,7 +452,7 @@ namespace SyveTro
             }
         }
 
-        private void UpdataCallTableContact()
+        public void UpdataCallTableContact()
         {
             A10D_ProgramKey.CallTable_Contact.Clear();
 

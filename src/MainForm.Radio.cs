@@ -348,6 +348,7 @@ namespace SyveTro
             if (editor is A2DForm) { ((A2DForm)editor).button_DelRecord_Resume(); }
             if (editor is A2DAForm) { ((A2DAForm)editor).button_DelRecord_Resume(); }
             if (editor is A12DForm) { ((A12DForm)editor).button_DelRecord_Resume(); }
+            if (editor is A10DForm) { ((A10DForm)editor).button_DelRecord_Resume(); }
         }
         #endregion
     }

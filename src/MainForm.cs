@@ -21,6 +21,7 @@ namespace SyveTro
         public static bool isMainFormExits = false;
 
         public LanguageClass MF_Lan = new LanguageClass();
+        public List<A10DForm> A10DFormArry = new List<A10DForm>();
         public List<A2DForm> A2DFormArry = new List<A2DForm>();
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
@@ -115,6 +116,11 @@ namespace SyveTro
                     A12DFormArry.Add(a12d);
                     child = a12d;
                     break;
+                case "A10D UHF":
+                    A10DForm a10d = new A10DForm();
+                    A10DFormArry.Add(a10d);
+                    child = a10d;
+                    break;
                 default:
                     break;
             }
@@ -149,6 +155,13 @@ namespace SyveTro
                 a12dLines.A12D_Get_DefPara();
                 string[] lines = new string[a12dLines.A12D_DataTotal_Ext];
                 Array.Copy(a12dLines.A12D_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A10DForm a10dLines)
+            {
+                a10dLines.A10D_Get_DefPara();
+                string[] lines = new string[a10dLines.A10D_DataTotal_Ext];
+                Array.Copy(a10dLines.A10D_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -189,6 +202,15 @@ namespace SyveTro
                 a12dValues.A12D_ChInfo_ComponentInit();
                 a12dValues.A12D_DLDPL_ComponentInit();
                 a12dValues.A12D_ZoneUIDis();
+            }
+            if (child is A10DForm a10dValues)
+            {
+                a10dValues.A10D_Set_DefPara(values);
+                a10dValues.UpdataCallTableContact();
+                a10dValues.A10D_BasicPara_ComponentInit();
+                a10dValues.A10D_CFRXGRPList_ComponentInit();
+                a10dValues.A10D_ChInfo_ComponentInit();
+                a10dValues.A10D_DLDPL_ComponentInit();
             }
         }
 

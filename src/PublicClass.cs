@@ -182,6 +182,26 @@ namespace SyveTro
         public const string SpecifiedCHlist = "SpecifiedCHlist_";
         #endregion
 
+        #region //联系人类型与A10D提示信息
+        /// <summary>
+        /// Contact types as a contact's int_ContactType holds them.
+        /// </summary>
+        public enum enum_ContactType
+        {
+            CallAllType = 2,
+        }
+        /// <summary>
+        /// Positions in the A10D editor's language table of its alias and ID prompts.
+        /// </summary>
+        public enum A10D_LanType
+        {
+            typ_Notice = 27,
+            typ_IDFailed = 31,
+            typ_IDCalled = 32,
+            typ_LenghtOutRang = 37,
+        }
+        #endregion
+
         #region //cps事件处理函数
         /// <summary>
         /// Raises change notifications between forms; each raise method builds the event args and
