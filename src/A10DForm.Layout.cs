@@ -4020,6 +4020,5 @@ namespace SyveTro
         private System.Windows.Forms.TextBox textBox_DPL218;
         private System.Windows.Forms.Label label_DPL219;
         private System.Windows.Forms.TextBox textBox_DPL219;
-        private System.Drawing.Size ClientSize;
     }
 }
