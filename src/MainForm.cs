@@ -22,6 +22,7 @@ namespace SyveTro
 
         public LanguageClass MF_Lan = new LanguageClass();
         public List<A5DForm> A5DFormArry = new List<A5DForm>();
+        public List<A10DForm> A10DFormArry = new List<A10DForm>();
         public List<A2DForm> A2DFormArry = new List<A2DForm>();
         public List<A2DAForm> A2DAFormArry = new List<A2DAForm>();
         public List<A12DForm> A12DFormArry = new List<A12DForm>();
@@ -140,6 +141,11 @@ namespace SyveTro
                     A9DAFormArry.Add(a9da);
                     child = a9da;
                     break;
+                case "A10D UHF":
+                    A10DForm a10d = new A10DForm();
+                    A10DFormArry.Add(a10d);
+                    child = a10d;
+                    break;
                 default:
                     break;
             }
@@ -202,6 +208,13 @@ namespace SyveTro
                 a9daLines.A9DA_Get_DefPara();
                 string[] lines = new string[a9daLines.A9DA_DataTotal_Ext];
                 Array.Copy(a9daLines.A9DA_GetPara_Ext, lines, lines.Length);
+                return lines;
+            }
+            if (child is A10DForm a10dLines)
+            {
+                a10dLines.A10D_Get_DefPara();
+                string[] lines = new string[a10dLines.A10D_DataTotal_Ext];
+                Array.Copy(a10dLines.A10D_GetPara_Ext, lines, lines.Length);
                 return lines;
             }
             return null;
@@ -280,6 +293,15 @@ namespace SyveTro
                 a9daValues.A9DA_ChInfo_ComponentInit();
                 a9daValues.A9DA_DLDPL_ComponentInit();
                 a9daValues.A9DA_ZoneUIDis();
+            }
+            if (child is A10DForm a10dValues)
+            {
+                a10dValues.A10D_Set_DefPara(values);
+                a10dValues.UpdataCallTableContact();
+                a10dValues.A10D_BasicPara_ComponentInit();
+                a10dValues.A10D_CFRXGRPList_ComponentInit();
+                a10dValues.A10D_ChInfo_ComponentInit();
+                a10dValues.A10D_DLDPL_ComponentInit();
             }
         }
 
