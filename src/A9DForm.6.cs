@@ -468,6 +468,8 @@ namespace SyveTro
                     }
                 }
             }
+            // The form's own resources are applied last, under the resource key "$this".
+            resources.ApplyResources(this, "$this");
         }
     }
 }
