@@ -394,17 +394,12 @@ namespace SyveTro
         {
             string[] lines = File.ReadAllLines(path);
             string[] values = new string[lines.Length];
-            string model = null;
             for (int i = 0; i < lines.Length; i++)
             {
-                string[] parts = lines[i].Split('_');
-                values[i] = parts.Length > 1 ? parts[1] : "";
-                if (model == null && lines[i].StartsWith(PublicClass.ModeName))
-                {
-                    model = values[i] + " UHF";
-                }
+                values[i] = MF_LineValue(lines[i]);
             }
-            Form child = (model == null) ? null : MF_CreateModelForm(model);
+            string model = MF_LineValueOf(lines, PublicClass.ModeName);
+            Form child = (model == null) ? null : MF_CreateModelForm(model + " UHF");
             if (child == null)
             {
                 MessageBox.Show(MF_Lan.SetLan_CN_EN[120], MF_Lan.SetLan_CN_EN[119], MessageBoxButtons.OK, MessageBoxIcon.Warning);
