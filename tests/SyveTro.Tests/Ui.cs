@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -30,6 +31,7 @@ namespace SyveTro.Tests
             {
                 return;
             }
+            KeepMonoSettings();
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(delegate ()
             {
@@ -45,6 +47,23 @@ namespace SyveTro.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+        }
+
+        /// <summary>
+        /// Mono's file and folder dialogs start in the folder its settings file (~/.mono/mwf_config)
+        /// names and write the folder they end in back into it. The tests' dialogs read and write a
+        /// new settings file of their own instead, so that the user's file neither steers nor is
+        /// changed by them.
+        /// </summary>
+        static void KeepMonoSettings()
+        {
+            FieldInfo instance = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetField("Instance", BindingFlags.NonPublic | BindingFlags.Static);
+            if (instance == null)
+            {
+                return;
+            }
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            instance.SetValue(null, Activator.CreateInstance(instance.FieldType, Path.Combine(folder, "mwf_config")));
         }
 
         /// <summary>Runs the action on the UI thread, after closing what the last test left open.</summary>
