@@ -178,10 +178,12 @@ namespace SyveTro
 
         private void MF_PasswordAsk(int psw_mode)
         {
-            MF_PswForm = new SetPasswordForm(psw_mode);
-            MF_PswForm.SetPswParent = this;
-            g_SetPasswordFormOn = true;
-            MF_PswForm.ShowDialog(this);
+            using (MF_PswForm = new SetPasswordForm(psw_mode))
+            {
+                MF_PswForm.SetPswParent = this;
+                g_SetPasswordFormOn = true;
+                MF_PswForm.ShowDialog(this);
+            }
             MF_PswForm = null;
         }
 

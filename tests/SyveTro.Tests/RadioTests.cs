@@ -97,9 +97,11 @@ namespace SyveTro.Tests
                 Directory.CreateDirectory(Radio(""));
                 File.WriteAllLines(Radio("state.txt"), new[] { "1234", "0" });
                 bool keptOpen = false;
+                Form asked = null;
                 // Posted, so that the message box the wrong password gives is answered meanwhile.
                 Ui.OnDialog = dialog => dialog.BeginInvoke((MethodInvoker)delegate
                 {
+                    asked = dialog;
                     Password(dialog, "9999");
                     keptOpen = dialog.Visible;
                     Password(dialog, "1234");
@@ -107,6 +109,9 @@ namespace SyveTro.Tests
 
                 Assert.True(main.MF_RadioWrite(editor));
                 Assert.True(keptOpen);
+                // Disposed once it is closed, not left to the finalizer, which cannot detach it
+                // from its owner.
+                Assert.True(asked.IsDisposed);
                 Assert.Equal("Password is not correct, please check。", Ui.Messages.Single());
                 Assert.Equal(main.MF_GetParaLines(editor), File.ReadAllLines(Radio("lines.txt")));
             });
