@@ -247,7 +247,7 @@ using System.Resources;
             this.A1D_BasicPara.str_VerifyPW = this.textBox_VerifyPWd.Text;
             // If focus went straight to the other password box, the comparison waits until that
             // box is left, so a user can type both before being warned.
-            if (!this.textBox_CodePlugPWd.Focused) //只确保两处密码的准确性
+            if (splitContainer2.ActiveControl != textBox_CodePlugPWd) //只确保两处密码的准确性
             {
                 if (!(A1D_BasicPara.str_VerifyPW == A1D_BasicPara.str_CodeplugPW))
                 {
@@ -291,7 +291,7 @@ using System.Resources;
             ///验证**要点也是要确保Codeplug的密码是一致的，通过比较两次输入的Codeplug密码和验证密码确保验证密码的准确性
             A1D_BasicPara.str_CodeplugPW = textBox_CodePlugPWd.Text;
             // Mirror of the verify box check, skipped while focus is in the verify box.
-            if (!this.textBox_VerifyPWd.Focused)  //只确保两处密码的准确性
+            if (splitContainer2.ActiveControl != textBox_VerifyPWd)  //只确保两处密码的准确性
             {
                 if (!(A1D_BasicPara.str_VerifyPW == A1D_BasicPara.str_CodeplugPW))
                 {

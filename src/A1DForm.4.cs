@@ -71,6 +71,9 @@ namespace SyveTro
             {
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+            // The file has no custom DCS lines: the DCS codes keep their defaults, the CTCSS
+            // values are read over theirs.
+            A1D_CustomPLDPL_DefaultValue();
             A1D_Set_DefPara(A1D_SetPara);
         }
     }

@@ -242,6 +242,9 @@ namespace SyveTro.Tests
                 A1DForm second = New(main);
                 Assert.Equal(main.MF_GetParaLines(first), main.MF_GetParaLines(second));
                 Assert.Empty(Ui.Messages);
+                // The file has no custom DCS lines: the second editor's DCS page shows the defaults.
+                Page(second, "UserDefDPL");
+                Assert.Equal("023", Ui.Get<TextBox>(second, "textBox_DPL219").Text);
             });
         }
         #endregion
@@ -286,6 +289,26 @@ namespace SyveTro.Tests
                 Raise(note, "Leave", EventArgs.Empty);
                 Assert.Equal("checked", a1d.A1D_RadioInfo_Ext.str_ServiceInfo);
                 Assert.Equal(1, a1d.A1D_RadioInfo_Ext.int_ServInfoStatus);
+            });
+        }
+
+        [Fact]
+        public void TheCodeplugPasswordIsTakenWhenFocusGoesFromOneBoxToTheOther()
+        {
+            Ui.Run(() =>
+            {
+                A1DForm a1d = New(Main());
+                Page(a1d, "BasicPara");
+                TextBox codeplug = Ui.Get<TextBox>(a1d, "textBox_CodePlugPWd");
+                TextBox verify = Ui.Get<TextBox>(a1d, "textBox_VerifyPWd");
+                codeplug.Focus();
+                codeplug.Text = "1234";
+                verify.Focus();
+                verify.Text = "1234";
+                Ui.Get<TextBox>(a1d, "textBox_VoxDelayTime").Focus();
+
+                Assert.Empty(Ui.Messages);
+                Assert.Equal("1234", a1d.A1D_BasicPara_Ext.str_CodeplugPW);
             });
         }
 
