@@ -446,8 +446,33 @@ namespace SyveTro
             about.ShowDialog();
         }
 
+        private const int WM_CLOSE = 0x0010;
+
+        /// <summary>
+        /// WinForms raises FormClosing on the editors before the main window's own, so the exit
+        /// question is asked here, when the main window is told to close: on Yes the editors then
+        /// close without asking to save, on No nothing closes.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_CLOSE && !isMainFormExits)
+            {
+                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                MainForm_FormClosing(this, closing);
+                if (closing.Cancel)
+                {
+                    return;
+                }
+            }
+            base.WndProc(ref m);
+        }
+
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (isMainFormExits)
+            {
+                return;
+            }
             if (MessageBox.Show(MF_Lan.SetLan_CN_EN[121], MF_Lan.SetLan_CN_EN[123], MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 e.Cancel = true;

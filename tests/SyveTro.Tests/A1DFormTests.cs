@@ -123,16 +123,27 @@ namespace SyveTro.Tests
         }
 
         [Fact]
-        public void NoSavePromptWhileTheMainWindowCloses()
+        public void ClosingTheMainWindowAsksTheExitQuestionFirstAndNoSavePrompt()
         {
             Ui.Run(() =>
             {
                 MainForm main = Main();
-                A1DForm a1d = New(main);
-                MainForm.isMainFormExits = true;
-                a1d.Close();
-                Assert.True(a1d.IsDisposed);
-                Assert.Empty(Ui.Messages);
+                A1DForm first = New(main);
+                A1DForm second = New(main);
+
+                Ui.Answers.Enqueue(DialogResult.No);
+                main.Close();
+                Assert.Equal("Confirm the exit the application?", Ui.Messages.Single());
+                Assert.Equal(new[] { first, second }, main.A1DFormArry);
+                Assert.Equal(2, main.MdiChildren.Length);
+
+                // Yes: the editors close without asking to save (the main window is held open
+                // here, as its closing ends the program).
+                main.FormClosing += (sender, e) => e.Cancel = true;
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                main.Close();
+                Assert.Equal(2, Ui.Messages.Count);
+                Assert.True(MainForm.isMainFormExits);
             });
         }
 
@@ -442,8 +453,10 @@ namespace SyveTro.Tests
                 Assert.Contains("Contact1", a1d.A1D_ProgramKey_Ext.CallTable_Contact);
 
                 MyDataGridView grid = Ui.Get<MyDataGridView>(a1d, "dataGridView_DigitalContact");
-                grid.CurrentCell = grid.Rows[2].Cells[0];
+                grid.CurrentCell = grid.Rows[2].Cells[1];
                 Click(a1d, "button_ContactDel");
+                // With the type cell current: the type box then shows the type of the row the delete moved to.
+                Assert.Equal(grid.CurrentCell.Value, Ui.Get<ComboBox>(a1d, "comboBox_ContactType").Text);
                 Assert.Equal(2, a1d.A1D_DigitalContact_Ext.Count);
                 Assert.DoesNotContain("Contact1", a1d.A1D_CFRXGRPList[0].str_AvailableContact);
                 Assert.DoesNotContain("Contact1", Ui.Get<ComboBox>(a1d, "comboBox_TxName").Items.Cast<string>());
