@@ -700,10 +700,14 @@ namespace SyveTro
                     // Rows are deleted from the last index down, so the indexes still to be
                     // visited do not shift. The loop stops above index 0, so the first contact row
                     // is always kept. With one row or fewer nothing is removed.
+                    A10D_DeleteContact_FLAG = true;
                     for (int nsi = dt_DigitalContact.Rows.Count - 1; nsi > 0; nsi--)
                     {
                         DeleteContact(nsi);
                     }
+                    A10D_DeleteContact_FLAG = false;
+                    // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
                 }
             }
         }

@@ -337,6 +337,11 @@ namespace SyveTro
 
         private void dataGridView_DigitalContact_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
+            // Skipped while a delete runs, as CellEnter is: the row it leaves is being removed.
+            if (A10D_DeleteContact_FLAG)
+            {
+                return;
+            }
             DataGridViewCell cell;
             if (e.ColumnIndex == 1)
             {
@@ -743,6 +748,8 @@ namespace SyveTro
                 A10D_DeleteContact_FLAG = true;
                 DeleteContact(curIndex);
                 A10D_DeleteContact_FLAG = false;
+                // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
             }
             else
             {

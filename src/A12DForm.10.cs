@@ -256,6 +256,8 @@ namespace SyveTro
         /// </summary>
         private void dataGridView_DigitalContact_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
+            // Skipped while a delete runs, as CellEnter is: the row it leaves is being removed.
+            if (A12D_DeleteContact_FLAG) return;
             DataGridViewCell dgvCell;
             if (e.ColumnIndex == 1)
             {
@@ -732,6 +734,8 @@ namespace SyveTro
                 A12D_DeleteContact_FLAG = true;
                 DeleteContact(index);
                 A12D_DeleteContact_FLAG = false;
+                // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
             }
             else
             {
@@ -747,10 +751,14 @@ namespace SyveTro
                 {
                     // Deletes from the end down to index 1, so indexes stay valid and the first
                     // contact is kept.
+                    A12D_DeleteContact_FLAG = true;
                     for (int i = dt_DigitalContact.Rows.Count - 1; i > 0; i--)
                     {
                         DeleteContact(i);
                     }
+                    A12D_DeleteContact_FLAG = false;
+                    // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                    dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
                 }
             }
         }

@@ -337,6 +337,9 @@ namespace SyveTro
         }
         private void dataGridView_DigitalContact_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
+            // Skipped while a delete runs, as CellEnter is: the row it leaves is being removed.
+            if (A1D_DeleteContact_FLAG)
+                return;
             if (e.ColumnIndex == 1)
             {
                 DataGridViewCell dgvCell = (DataGridViewCell)this.dataGridView_DigitalContact.Rows[e.RowIndex].Cells[e.ColumnIndex];
@@ -845,6 +848,8 @@ namespace SyveTro
                 A1D_DeleteContact_FLAG = true;
                 DeleteContact(index);
                 A1D_DeleteContact_FLAG = false;
+                // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
             }
             else
             {
@@ -867,10 +872,14 @@ namespace SyveTro
                 {
                     // Rows are deleted from the end down to index 1, so lower indexes stay valid
                     // and row 0 is always kept.
+                    A1D_DeleteContact_FLAG = true;
                     for (int i = dt_DigitalContact.Rows.Count - 1; i > 0; i--)
                     {
                         DeleteContact(i);
                     }
+                    A1D_DeleteContact_FLAG = false;
+                    // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                    dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
                 }
             }
         }

@@ -222,6 +222,8 @@ namespace SyveTro
             A2DA_DeleteContact_FLAG = true;
             DeleteContact(rowindex);
             A2DA_DeleteContact_FLAG = false;
+            // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+            dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
         }
 
         private void button_ContactClear_Click(object sender, EventArgs e)
@@ -235,10 +237,14 @@ namespace SyveTro
 
                 // Deletes from the last row down to index 1, so the first contact always survives
                 // and later indices never shift under the loop.
+                A2DA_DeleteContact_FLAG = true;
                 for (int i = dt_DigitalContact.Rows.Count - 1; i > 0; i--)
                 {
                     DeleteContact(i);
                 }
+                A2DA_DeleteContact_FLAG = false;
+                // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
             }
         }
 

@@ -577,6 +577,9 @@ namespace SyveTro
         /// </summary>
         private void dataGridView_DigitalContact_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
+            // Skipped while a delete runs, as CellEnter is: the row it leaves is being removed.
+            if (A2DA_DeleteContact_FLAG)
+                return;
             if (e.ColumnIndex == 1)
             {
                 DataGridViewCell cell = dataGridView_DigitalContact.Rows[e.RowIndex].Cells[e.ColumnIndex];

@@ -102,6 +102,11 @@ namespace SyveTro
 
         private void dataGridView_DigitalContact_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
+            // Skipped while a delete runs, as CellEnter is: the row it leaves is being removed.
+            if (A2D_DeleteContact_FLAG)
+            {
+                return;
+            }
             if (e.ColumnIndex == 1)
             {
                 DataGridViewCell cell = dataGridView_DigitalContact.Rows[e.RowIndex].Cells[e.ColumnIndex];
@@ -590,6 +595,8 @@ namespace SyveTro
             A2D_DeleteContact_FLAG = true;
             DeleteContact(rowindex);
             A2D_DeleteContact_FLAG = false;
+            // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+            dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
         }
 
         private void button_ContactClear_Click(object sender, EventArgs e)
@@ -603,10 +610,14 @@ namespace SyveTro
 
                 // Deletes from the last row down to index 1, so the first contact always survives
                 // and later indices never shift under the loop.
+                A2D_DeleteContact_FLAG = true;
                 for (int i = dt_DigitalContact.Rows.Count - 1; i > 0; i--)
                 {
                     DeleteContact(i);
                 }
+                A2D_DeleteContact_FLAG = false;
+                // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
             }
         }
 

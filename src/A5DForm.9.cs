@@ -392,6 +392,9 @@ namespace SyveTro
         /// <param name="e"></param>
         private void dataGridView_DigitalContact_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
+            // Skipped while a delete runs, as CellEnter is: the row it leaves is being removed.
+            if (A5D_DeleteContact_FLAG)
+                return;
             if (e.ColumnIndex == 1)
             {
                 DataGridViewCell Current_Cell = dataGridView_DigitalContact.Rows[e.RowIndex].Cells[e.ColumnIndex];
@@ -930,6 +933,8 @@ namespace SyveTro
                 A5D_DeleteContact_FLAG = true;
                 this.DeleteContact(delindex);
                 A5D_DeleteContact_FLAG = false;
+                // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
             }
             else
             {
@@ -951,10 +956,14 @@ namespace SyveTro
                 {
                     // This walks from the last row down to row 1 so that the indexes still to
                     // delete do not shift; row 0 is always kept, so the list never becomes empty.
+                    A5D_DeleteContact_FLAG = true;
                     for (int contact_call_row = dt_DigitalContact.Rows.Count - 1; contact_call_row > 0; contact_call_row--)
                     {
                         this.DeleteContact(contact_call_row);
                     }
+                    A5D_DeleteContact_FLAG = false;
+                    // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
                 }
             }
    

@@ -383,6 +383,8 @@ namespace SyveTro
 
         private void dataGridView_DigitalContact_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
+            // Skipped while a delete runs, as CellEnter is: the row it leaves is being removed.
+            if (A9DA_DeleteContact_FLAG) return;
             if (e.ColumnIndex == 1)
             {
                 DataGridViewCell cell = this.dataGridView_DigitalContact.Rows[e.RowIndex].Cells[e.ColumnIndex];
@@ -825,6 +827,8 @@ namespace SyveTro
                 A9DA_DeleteContact_FLAG = true;
                 DeleteContact(row_index);
                 A9DA_DeleteContact_FLAG = false;
+                // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
             }
             else
             {
@@ -841,10 +845,14 @@ namespace SyveTro
                 {
                     // Walks down from the last row so removal does not shift rows still to visit;
                     // row 0 is kept.
+                    A9DA_DeleteContact_FLAG = true;
                     for (int i = dt_DigitalContact.Rows.Count - 1; i > 0; i--)
                     {
                         DeleteContact(i);
                     }
+                    A9DA_DeleteContact_FLAG = false;
+                    // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
                 }
             }
         }

@@ -308,6 +308,8 @@ namespace SyveTro
         /// </summary>
         private void dataGridView_DigitalContact_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
+            // Skipped while a delete runs, as CellEnter is: the row it leaves is being removed.
+            if (A9D_DeleteContact_FLAG) return;
             if (e.ColumnIndex == 1)
             {
                 DataGridViewCell cell = dataGridView_DigitalContact.Rows[e.RowIndex].Cells[e.ColumnIndex];
@@ -739,6 +741,8 @@ namespace SyveTro
                 A9D_DeleteContact_FLAG = true;
                 DeleteContact(row_index);
                 A9D_DeleteContact_FLAG = false;
+                // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
             }
             else
             {
@@ -757,10 +761,14 @@ namespace SyveTro
                 {
                     // Deleting from the end keeps the lower indices valid while rows are removed.
                     // The loop stops at index 1, so row 0 survives.
+                    A9D_DeleteContact_FLAG = true;
                     for (int i = dt_DigitalContact.Rows.Count - 1; i > 0; i--)  //从最后一个开始删，最后剩余一个
                     {
                         DeleteContact(i);
                     }
+                    A9D_DeleteContact_FLAG = false;
+                    // CellEnter skipped the cell the removal moved to: the overlay follows it now.
+                    dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
                 }
             }
         }

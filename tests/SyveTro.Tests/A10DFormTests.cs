@@ -386,8 +386,10 @@ namespace SyveTro.Tests
                 Assert.Contains("Team", f.A10D_ProgramKey_Ext.CallTable_Contact);
 
                 DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView_DigitalContact");
-                grid.CurrentCell = grid.Rows[2].Cells[0];
+                grid.CurrentCell = grid.Rows[2].Cells[1];
                 Click(f, "button_ContactDel");
+                // With the type cell current: the type box then shows the type of the row the delete moved to.
+                Assert.Equal(grid.CurrentCell.Value, Ui.Get<ComboBox>(f, "comboBox_ContactType").Text);
                 Assert.DoesNotContain("Team", f.A10D_CFRXGRPList_Ext[0].str_AvailableContact);
                 Assert.DoesNotContain("Team", Items(f, "comboBox_TxName"));
                 Assert.DoesNotContain("Team", f.A10D_ProgramKey_Ext.CallTable_Contact);

@@ -326,8 +326,10 @@ namespace SyveTro.Tests
                 Assert.Equal(Text(138), Ui.Messages.Single());
                 Assert.Equal(128, f.A2DA_DigitalContact_Ext.Count);
 
-                grid.CurrentCell = grid.Rows[127].Cells[0];
+                grid.CurrentCell = grid.Rows[127].Cells[1];
                 Click(f, "button_ContactDel");
+                // With the type cell current: the type box then shows the type of the row the delete moved to.
+                Assert.Equal(grid.CurrentCell.Value, Ui.Get<ComboBox>(f, "comboBox_ContactType").Text);
                 Assert.Equal(127, grid.Rows.Count);
                 Ui.Answers.Enqueue(DialogResult.Yes);
                 Click(f, "button_ContactClear");

@@ -306,8 +306,10 @@ namespace SyveTro.Tests
                 Assert.Contains("Contact1", Items(a5d, "comboBox_TxName"));
                 Assert.Contains("Contact1", Items(a5d, "comboBox_CallTable"));
 
-                Cell(grid, 2, 0);
+                Cell(grid, 2, 1);
                 Get<Button>(a5d, "button_ContactDel").PerformClick();
+                // With the type cell current: the type box then shows the type of the row the delete moved to.
+                Assert.Equal(grid.CurrentCell.Value, Ui.Get<ComboBox>(a5d, "comboBox_ContactType").Text);
                 Assert.Equal(2, grid.RowCount);
                 Assert.DoesNotContain("Contact1", Items(a5d, "listBox_ContactAvaila"));
                 Assert.DoesNotContain("Contact1", Items(a5d, "comboBox_TxName"));

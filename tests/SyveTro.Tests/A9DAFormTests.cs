@@ -330,8 +330,11 @@ namespace SyveTro.Tests
                 Assert.Contains("Team", Items(f, "comboBox_TxName"));
                 Assert.Contains("Team", f.A9DA_ProgramKey_Ext.CallTable_Contact);
 
-                Ui.Get<DataGridView>(f, "dataGridView_DigitalContact").CurrentCell = Ui.Get<DataGridView>(f, "dataGridView_DigitalContact").Rows[2].Cells[0];
+                DataGridView contacts = Ui.Get<DataGridView>(f, "dataGridView_DigitalContact");
+                contacts.CurrentCell = contacts.Rows[2].Cells[1];
                 Click(f, "button_ContactDel");
+                // With the type cell current: the type box then shows the type of the row the delete moved to.
+                Assert.Equal(contacts.CurrentCell.Value, Ui.Get<ComboBox>(f, "comboBox_ContactType").Text);
                 Assert.DoesNotContain("Team", f.A9DA_CFRXGRPList_Ext[0].str_AvailableContact);
                 Assert.DoesNotContain("Team", Items(f, "comboBox_TxName"));
                 Assert.DoesNotContain("Team", f.A9DA_ProgramKey_Ext.CallTable_Contact);

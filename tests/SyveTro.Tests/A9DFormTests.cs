@@ -362,8 +362,10 @@ namespace SyveTro.Tests
                 Ui.Get<ComboBox>(f, "comboBox_ContactType").SelectedIndex = 2;
                 Assert.Equal(0, f.A9D_DigitalContact_Ext[2].int_ContactType);
 
-                grid.CurrentCell = grid.Rows[2].Cells[0];
+                grid.CurrentCell = grid.Rows[2].Cells[1];
                 Click(f, "button_ContactDel");
+                // With the type cell current: the type box then shows the type of the row the delete moved to.
+                Assert.Equal(grid.CurrentCell.Value, Ui.Get<ComboBox>(f, "comboBox_ContactType").Text);
                 Assert.DoesNotContain("Team", Items(f, "comboBox_TxName"));
                 Assert.DoesNotContain("Team", f.A9D_ProgramKey_Ext.CallTable_Contact);
 
