@@ -393,6 +393,12 @@ namespace SyveTro
                     comboBox_SMS.Text = A10D_ProgramKey.SMS_Content[int_SMS];
                 }
             }
+            // The grid entered its current cell when the page was shown, before these rows were
+            // filled: the Call Mode box laid over that cell takes the cell's text now.
+            if (this.comboBox_CallMode.Visible)
+            {
+                this.ChangeComboBoxValue(this.comboBox_CallMode, (string)this.dataGridView_OneKeySet.CurrentCell.Value);
+            }
         }
 
         private void ChangeComHomeKeyCH()

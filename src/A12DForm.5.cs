@@ -838,6 +838,12 @@ namespace SyveTro
                 }
 
             }
+            // The grid entered its current cell when the page was shown, before these rows were
+            // filled: the Call Mode box laid over that cell takes the cell's text now.
+            if (comboBox_CallMode.Visible)
+            {
+                ChangeComboBoxValue(comboBox_CallMode, (string)dataGridView_OneKeySet.CurrentCell.Value);
+            }
         }
         /// <summary>
         /// comboBox_HomeKey中信道选择与logicalchannellist对应

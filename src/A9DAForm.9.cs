@@ -173,6 +173,12 @@ namespace SyveTro
                     comboBox_SMS.Text = A9DA_ProgramKey.SMS_Content[SMS];
                 }
             }
+            // The grid entered its current cell when the page was shown, before these rows were
+            // filled: the Call Mode box laid over that cell takes the cell's text now.
+            if (comboBox_CallMode.Visible)
+            {
+                ChangeComboBoxValue(comboBox_CallMode, (string)dataGridView_OneKeySet.CurrentCell.Value);
+            }
             #endregion
         }
         #endregion

@@ -510,6 +510,8 @@ namespace SyveTro.Tests
 
                 A12DForm opened = (A12DForm)main.MF_OpenFile(path);
                 Page(opened, "ProgramKey");
+                // Row 1's Call Mode box shows the row's mode when the page opens.
+                Assert.Equal(Ui.Get<DataGridView>(opened, "dataGridView_OneKeySet").Rows[0].Cells[0].Value, Ui.Get<ComboBox>(opened, "comboBox_CallMode").Text);
                 Page(opened, "RecGroup");
 
                 Assert.Empty(Ui.Messages);

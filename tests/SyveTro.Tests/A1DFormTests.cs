@@ -407,6 +407,8 @@ namespace SyveTro.Tests
                 A1DForm a1d = New(Main());
                 Page(a1d, "ProgKey");
                 DataGridView grid = Ui.Get<DataGridView>(a1d, "dataGridView_OneKeySet");
+                // Row 1's Call Mode box shows the row's mode when the page opens.
+                Assert.Equal(grid.Rows[0].Cells[0].Value, Ui.Get<ComboBox>(a1d, "comboBox_CallMode").Text);
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 ComboBox mode = Ui.Get<ComboBox>(a1d, "comboBox_CallMode");
                 Assert.True(mode.Visible);

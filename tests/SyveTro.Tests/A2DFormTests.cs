@@ -232,6 +232,8 @@ namespace SyveTro.Tests
                 A2DForm a2d = New(out MainForm main);
                 Page(a2d, "ProgKey");
                 DataGridView grid = Get<DataGridView>(a2d, "dataGridView_OneKeySet");
+                // Row 1's Call Mode box shows the row's mode when the page opens.
+                Assert.Equal(grid.Rows[0].Cells[0].Value, Get<ComboBox>(a2d, "comboBox_CallMode").Text);
                 grid.Focus();
                 grid.CurrentCell = grid.Rows[2].Cells[0];
                 Get<ComboBox>(a2d, "comboBox_CallMode").SelectedIndex = 1;

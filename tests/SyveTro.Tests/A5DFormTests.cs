@@ -249,6 +249,8 @@ namespace SyveTro.Tests
                 A5DForm a5d = New(out MainForm main);
                 Page(a5d, "ProgramKey");
                 DataGridView grid = Get<DataGridView>(a5d, "dataGridView_OneKeySet");
+                // Row 1's Call Mode box shows the row's mode when the page opens.
+                Assert.Equal(grid.Rows[0].Cells[0].Value, Get<ComboBox>(a5d, "comboBox_CallMode").Text);
                 grid.Focus();
                 grid.CurrentCell = grid.Rows[2].Cells[0];
                 Get<ComboBox>(a5d, "comboBox_CallMode").SelectedIndex = 1;

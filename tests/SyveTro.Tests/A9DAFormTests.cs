@@ -281,6 +281,8 @@ namespace SyveTro.Tests
                 MainForm main = (MainForm)f.MdiParent;
                 Page(f, "ProgramKey");
                 DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView_OneKeySet");
+                // Row 1's Call Mode box shows the row's mode when the page opens.
+                Assert.Equal(grid.Rows[0].Cells[0].Value, Ui.Get<ComboBox>(f, "comboBox_CallMode").Text);
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 Ui.Get<ComboBox>(f, "comboBox_CallMode").SelectedIndex = 1;
                 Assert.Equal("GRP-123", grid.Rows[1].Cells[1].Value);
