@@ -1571,7 +1571,7 @@ namespace SyveTro
             // 
             this.label_RemoteMonitor.Location = new System.Drawing.Point(5, 242);
             this.label_RemoteMonitor.Name = "label_RemoteMonitor";
-            this.label_RemoteMonitor.Size = new System.Drawing.Size(200, 17);
+            this.label_RemoteMonitor.Size = new System.Drawing.Size(160, 17);
             this.label_RemoteMonitor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.label_RemoteMonitor.Text = "远程监听时间(秒):";
             // 
@@ -1644,7 +1644,7 @@ namespace SyveTro
             // 
             this.label_ESCAlert.Location = new System.Drawing.Point(5, 274);
             this.label_ESCAlert.Name = "label_ESCAlert";
-            this.label_ESCAlert.Size = new System.Drawing.Size(200, 17);
+            this.label_ESCAlert.Size = new System.Drawing.Size(160, 17);
             this.label_ESCAlert.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.label_ESCAlert.Text = "ESC告警:";
             // 
@@ -1659,7 +1659,7 @@ namespace SyveTro
             // 
             this.label_Interfer.Location = new System.Drawing.Point(5, 306);
             this.label_Interfer.Name = "label_Interfer";
-            this.label_Interfer.Size = new System.Drawing.Size(200, 17);
+            this.label_Interfer.Size = new System.Drawing.Size(160, 17);
             this.label_Interfer.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.label_Interfer.Text = "干扰抑制:";
             // 
@@ -2849,6 +2849,7 @@ namespace SyveTro
             this.checkBox_DisConnect.Size = new System.Drawing.Size(180, 22);
             this.checkBox_DisConnect.Text = "断开连接";
             this.checkBox_DisConnect.UseVisualStyleBackColor = true;
+            this.checkBox_DisConnect.Visible = false;
             // 
             // dataGridView_DigitalContact
             // 

@@ -117,6 +117,13 @@ namespace SyveTro.Tests
                 }
                 Assert.Equal("信道 20", Ui.Get<TextBox>(f, "textBox_CHName").Text);
                 Assert.Equal(channels, Ui.Get<TreeView>(f, "treeView1").Nodes[5].Text);
+                // No label of Basic Parameters lies over a value box, and CF12.5 Service offers no
+                // Disconnect box (nothing keeps it).
+                Page(f, "BasicPara");
+                Control[] basic = Ui.Get<Panel>(f, "panel_BasicPara").Controls.Cast<Control>().Where(c => c.Visible).ToArray();
+                Assert.DoesNotContain(basic.OfType<Label>(), l => basic.Any(c => (c is ComboBox || c is TextBox) && c.Bounds.IntersectsWith(l.Bounds)));
+                Page(f, "CFBasicSetting");
+                Assert.False(Ui.Get<CheckBox>(f, "checkBox_DisConnect").Visible);
                 Assert.Equal(add, Ui.Get<Button>(f, "button_ContactAdd").Text);
                 if (language == Lan_Select.LanguageEN)
                 {
