@@ -707,7 +707,7 @@ namespace SyveTro
                     }
                     A10D_DeleteContact_FLAG = false;
                     // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
+                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCell.ColumnIndex, this.dataGridView_DigitalContact.CurrentCell.RowIndex));
                 }
             }
         }

@@ -735,7 +735,7 @@ namespace SyveTro
                 DeleteContact(index);
                 A12D_DeleteContact_FLAG = false;
                 // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
+                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCell.ColumnIndex, dataGridView_DigitalContact.CurrentCell.RowIndex));
             }
             else
             {
@@ -758,7 +758,7 @@ namespace SyveTro
                     }
                     A12D_DeleteContact_FLAG = false;
                     // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                    dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
+                    dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCell.ColumnIndex, dataGridView_DigitalContact.CurrentCell.RowIndex));
                 }
             }
         }

@@ -849,7 +849,7 @@ namespace SyveTro
                 DeleteContact(index);
                 A1D_DeleteContact_FLAG = false;
                 // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
+                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCell.ColumnIndex, dataGridView_DigitalContact.CurrentCell.RowIndex));
             }
             else
             {
@@ -879,7 +879,7 @@ namespace SyveTro
                     }
                     A1D_DeleteContact_FLAG = false;
                     // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                    dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
+                    dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCell.ColumnIndex, dataGridView_DigitalContact.CurrentCell.RowIndex));
                 }
             }
         }

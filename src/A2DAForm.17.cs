@@ -223,7 +223,7 @@ namespace SyveTro
             DeleteContact(rowindex);
             A2DA_DeleteContact_FLAG = false;
             // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-            dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
+            dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCell.ColumnIndex, dataGridView_DigitalContact.CurrentCell.RowIndex));
         }
 
         private void button_ContactClear_Click(object sender, EventArgs e)
@@ -244,7 +244,7 @@ namespace SyveTro
                 }
                 A2DA_DeleteContact_FLAG = false;
                 // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCellAddress.X, dataGridView_DigitalContact.CurrentCellAddress.Y));
+                dataGridView_DigitalContact_CellEnter(dataGridView_DigitalContact, new DataGridViewCellEventArgs(dataGridView_DigitalContact.CurrentCell.ColumnIndex, dataGridView_DigitalContact.CurrentCell.RowIndex));
             }
         }
 

@@ -934,7 +934,7 @@ namespace SyveTro
                 this.DeleteContact(delindex);
                 A5D_DeleteContact_FLAG = false;
                 // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
+                this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCell.ColumnIndex, this.dataGridView_DigitalContact.CurrentCell.RowIndex));
             }
             else
             {
@@ -963,7 +963,7 @@ namespace SyveTro
                     }
                     A5D_DeleteContact_FLAG = false;
                     // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
+                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCell.ColumnIndex, this.dataGridView_DigitalContact.CurrentCell.RowIndex));
                 }
             }
    

@@ -828,7 +828,7 @@ namespace SyveTro
                 DeleteContact(row_index);
                 A9DA_DeleteContact_FLAG = false;
                 // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
+                this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCell.ColumnIndex, this.dataGridView_DigitalContact.CurrentCell.RowIndex));
             }
             else
             {
@@ -852,7 +852,7 @@ namespace SyveTro
                     }
                     A9DA_DeleteContact_FLAG = false;
                     // CellEnter skipped the cell the removal moved to: the overlay follows it now.
-                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCellAddress.X, this.dataGridView_DigitalContact.CurrentCellAddress.Y));
+                    this.dataGridView_DigitalContact_CellEnter(this.dataGridView_DigitalContact, new DataGridViewCellEventArgs(this.dataGridView_DigitalContact.CurrentCell.ColumnIndex, this.dataGridView_DigitalContact.CurrentCell.RowIndex));
                 }
             }
         }

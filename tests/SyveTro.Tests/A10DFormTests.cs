@@ -388,6 +388,17 @@ namespace SyveTro.Tests
                 Assert.Contains("Team", f.A10D_ProgramKey_Ext.CallTable_Contact);
 
                 DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView_DigitalContact");
+                // A middle row first: the row that moves up keeps its Private Call, shown and stored.
+                Click(f, "button_ContactAdd");
+                ComboBox type = Ui.Get<ComboBox>(f, "comboBox_ContactType");
+                grid.CurrentCell = grid.Rows[3].Cells[1];
+                type.SelectedIndex = 0;
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Click(f, "button_ContactDel");
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                Assert.Equal(type.Items[0], grid.Rows[2].Cells[1].Value);
+                Assert.Equal(0, f.A10D_DigitalContact_Ext[2].int_ContactType);
+
                 grid.CurrentCell = grid.Rows[2].Cells[1];
                 Click(f, "button_ContactDel");
                 // With the type cell current: the type box then shows the type of the row the delete moved to.

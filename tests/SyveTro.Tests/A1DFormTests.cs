@@ -455,6 +455,17 @@ namespace SyveTro.Tests
                 Assert.Contains("Contact1", a1d.A1D_ProgramKey_Ext.CallTable_Contact);
 
                 MyDataGridView grid = Ui.Get<MyDataGridView>(a1d, "dataGridView_DigitalContact");
+                // A middle row first: the row that moves up keeps its Private Call, shown and stored.
+                Click(a1d, "button_ContactAdd");
+                ComboBox type = Ui.Get<ComboBox>(a1d, "comboBox_ContactType");
+                grid.CurrentCell = grid.Rows[3].Cells[1];
+                type.SelectedIndex = 0;
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Click(a1d, "button_ContactDel");
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                Assert.Equal(type.Items[0], grid.Rows[2].Cells[1].Value);
+                Assert.Equal(0, a1d.A1D_DigitalContact_Ext[2].int_ContactType);
+
                 grid.CurrentCell = grid.Rows[2].Cells[1];
                 Click(a1d, "button_ContactDel");
                 // With the type cell current: the type box then shows the type of the row the delete moved to.

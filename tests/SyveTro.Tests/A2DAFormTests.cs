@@ -320,6 +320,17 @@ namespace SyveTro.Tests
                 Assert.Equal("0000001", grid.Rows[2].Cells[2].Value);
                 Assert.Contains("Contact1", f.A2DA_CFRXGRPList_Ext[0].str_AvailableContact);
                 Assert.Contains("Contact1", Ui.Get<ComboBox>(f, "comboBox_TxName").Items.Cast<string>());
+                // A middle row first: the row that moves up keeps its Private Call, shown and stored.
+                Click(f, "button_ContactAdd");
+                ComboBox type = Ui.Get<ComboBox>(f, "comboBox_ContactType");
+                grid.CurrentCell = grid.Rows[3].Cells[1];
+                type.SelectedIndex = 0;
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Click(f, "button_ContactDel");
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                Assert.Equal(type.Items[0], grid.Rows[2].Cells[1].Value);
+                Assert.Equal(0, f.A2DA_DigitalContact_Ext[2].int_ContactType);
+
                 while (grid.Rows.Count < 128)
                 {
                     Click(f, "button_ContactAdd");

@@ -308,6 +308,17 @@ namespace SyveTro.Tests
                 Assert.Contains("Contact1", Items(a5d, "comboBox_TxName"));
                 Assert.Contains("Contact1", Items(a5d, "comboBox_CallTable"));
 
+                // A middle row first: the row that moves up keeps its Private Call, shown and stored.
+                Get<Button>(a5d, "button_ContactAdd").PerformClick();
+                ComboBox type = Ui.Get<ComboBox>(a5d, "comboBox_ContactType");
+                Cell(grid, 3, 1);
+                type.SelectedIndex = 0;
+                Cell(grid, 2, 1);
+                Get<Button>(a5d, "button_ContactDel").PerformClick();
+                Cell(grid, 2, 0);
+                Assert.Equal(type.Items[0], grid.Rows[2].Cells[1].Value);
+                Assert.Equal(0, Ui.Field<List<PublicClass.DigitalContact>>(a5d, "A5D_DigitalContact")[2].int_ContactType);
+
                 Cell(grid, 2, 1);
                 Get<Button>(a5d, "button_ContactDel").PerformClick();
                 // With the type cell current: the type box then shows the type of the row the delete moved to.
