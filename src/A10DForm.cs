@@ -399,6 +399,13 @@ namespace SyveTro
             {
                 this.ChangeComboBoxValue(this.comboBox_CallMode, (string)this.dataGridView_OneKeySet.CurrentCell.Value);
             }
+            // A removed contact may have switched the current row off: no Call Table box is left
+            // over it, as when such a cell is entered.
+            if (this.comboBox_CallTable.Visible && this.A10D_OneKeySet[this.dataGridView_OneKeySet.CurrentCell.RowIndex].int_CallMode == 0)
+            {
+                this.dataGridView_OneKeySet.CurrentCell.Style.SelectionBackColor = Color.Empty;
+                this.comboBox_CallTable.Visible = false;
+            }
         }
 
         private void ChangeComHomeKeyCH()

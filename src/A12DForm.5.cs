@@ -844,6 +844,13 @@ namespace SyveTro
             {
                 ChangeComboBoxValue(comboBox_CallMode, (string)dataGridView_OneKeySet.CurrentCell.Value);
             }
+            // A removed contact may have switched the current row off: no Call Table box is left
+            // over it, as when such a cell is entered.
+            if (comboBox_CallTable.Visible && A12D_OneKeySet[dataGridView_OneKeySet.CurrentCell.RowIndex].int_CallMode == 0)
+            {
+                dataGridView_OneKeySet.CurrentCell.Style.SelectionBackColor = Color.Empty;
+                comboBox_CallTable.Visible = false;
+            }
         }
         /// <summary>
         /// comboBox_HomeKey中信道选择与logicalchannellist对应

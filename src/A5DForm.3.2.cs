@@ -327,6 +327,13 @@ namespace SyveTro
             {
                 ChangeComboBoxValue(comboBox_CallMode, (string)dataGridView_OneKeySet.CurrentCell.Value);
             }
+            // A removed contact may have switched the current row off: no Call Table box is left
+            // over it, as when such a cell is entered.
+            if (comboBox_CallTable.Visible && A5D_OneKeySet[dataGridView_OneKeySet.CurrentCell.RowIndex].int_CallMode == 0)
+            {
+                dataGridView_OneKeySet.CurrentCell.Style.SelectionBackColor = Color.Empty;
+                comboBox_CallTable.Visible = false;
+            }
         }
         #endregion
 

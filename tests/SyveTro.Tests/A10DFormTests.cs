@@ -338,6 +338,30 @@ namespace SyveTro.Tests
         }
 
         [Fact]
+        public void DeletingAOneTouchRowsContactLeavesNoCallTableBoxOverTheRow()
+        {
+            Ui.Run(() =>
+            {
+                A10DForm f = Open();
+                Page(f, "ProgramKey");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView_OneKeySet");
+                grid.Focus();
+                Ui.Get<ComboBox>(f, "comboBox_CallMode").SelectedIndex = 1;
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                ComboBox table = Ui.Get<ComboBox>(f, "comboBox_CallTable");
+                Assert.True(table.Visible);
+
+                Page(f, "DigitalContact");
+                DataGridView contacts = Ui.Get<DataGridView>(f, "dataGridView_DigitalContact");
+                contacts.CurrentCell = contacts.Rows[0].Cells[0];
+                Ui.Get<Button>(f, "button_ContactDel").PerformClick();
+                Page(f, "ProgramKey");
+                Assert.Equal(0, f.A10D_OneKeySet_Ext[0].int_CallMode);
+                Assert.False(table.Visible);
+            });
+        }
+
+        [Fact]
         public void DigitalBasicSettingsCheckTheIdsAndAlias()
         {
             Ui.Run(() =>

@@ -420,6 +420,30 @@ namespace SyveTro.Tests
         }
 
         [Fact]
+        public void DeletingAOneTouchRowsContactLeavesNoCallTableBoxOverTheRow()
+        {
+            Ui.Run(() =>
+            {
+                A1DForm a1d = New(Main());
+                Page(a1d, "ProgKey");
+                DataGridView grid = Ui.Get<DataGridView>(a1d, "dataGridView_OneKeySet");
+                grid.Focus();
+                Ui.Get<ComboBox>(a1d, "comboBox_CallMode").SelectedIndex = 1;
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                ComboBox table = Ui.Get<ComboBox>(a1d, "comboBox_CallTable");
+                Assert.True(table.Visible);
+
+                Page(a1d, "DigitalContact");
+                DataGridView contacts = Ui.Get<DataGridView>(a1d, "dataGridView_DigitalContact");
+                contacts.CurrentCell = contacts.Rows[0].Cells[0];
+                Click(a1d, "button_ContactDel");
+                Page(a1d, "ProgKey");
+                Assert.Equal(0, a1d.A1D_OneKeySet_Ext[0].int_CallMode);
+                Assert.False(table.Visible);
+            });
+        }
+
+        [Fact]
         public void RadioIdsArePaddedAndInvalidOrRepeatedIdsRestored()
         {
             Ui.Run(() =>

@@ -288,6 +288,30 @@ namespace SyveTro.Tests
         }
 
         [Fact]
+        public void DeletingAOneTouchRowsContactLeavesNoCallTableBoxOverTheRow()
+        {
+            Ui.Run(() =>
+            {
+                A2DAForm f = New(Main());
+                Page(f, "ProgKey");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView_OneKeySet");
+                grid.Focus();
+                Ui.Get<ComboBox>(f, "comboBox_CallMode").SelectedIndex = 1;
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                ComboBox table = Ui.Get<ComboBox>(f, "comboBox_CallTable");
+                Assert.True(table.Visible);
+
+                Page(f, "DigitalContact");
+                DataGridView contacts = Ui.Get<DataGridView>(f, "dataGridView_DigitalContact");
+                contacts.CurrentCell = contacts.Rows[0].Cells[0];
+                Ui.Get<Button>(f, "button_ContactDel").PerformClick();
+                Page(f, "ProgKey");
+                Assert.Equal(0, f.A2DA_OneKeySet_Ext[0].int_CallMode);
+                Assert.False(table.Visible);
+            });
+        }
+
+        [Fact]
         public void RadioAndAllCallIdsAreCheckedAndPadded()
         {
             Ui.Run(() =>
