@@ -76,6 +76,7 @@ namespace SyveTro.Tests
                 Messages.Clear();
                 Answers.Clear();
                 OnDialog = null;
+                Gate.Shut();
                 try { action(); }
                 catch (Exception e) { error = e; }
                 finally { CloseAll(); }
@@ -83,6 +84,47 @@ namespace SyveTro.Tests
             if (error != null)
             {
                 throw new Exception(error.Message, error);
+            }
+        }
+
+        /// <summary>
+        /// Mono's libgdiplus, fontconfig and pango are not safe when the finalizer thread frees the
+        /// fonts and graphics a test left while this thread draws: such runs crashed or hung now and
+        /// then. While a test runs the finalizer thread waits in a Gate; CloseAll lets it finalize
+        /// what the test left while this thread waits.
+        /// </summary>
+        sealed class Gate
+        {
+            static readonly ManualResetEvent open = new ManualResetEvent(true);
+            static readonly ManualResetEvent shut = new ManualResetEvent(false);
+
+            ~Gate()
+            {
+                if (!open.WaitOne(0))
+                {
+                    shut.Set();
+                    open.WaitOne();
+                }
+            }
+
+            /// <summary>Mono scans stacks conservatively and may keep a gate alive: another is made until one waits.</summary>
+            public static void Shut()
+            {
+                shut.Reset();
+                open.Reset();
+                do
+                {
+                    new Gate();
+                    GC.Collect();
+                }
+                while (!shut.WaitOne(100));
+            }
+
+            public static void Open()
+            {
+                open.Set();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
         }
 
@@ -94,6 +136,7 @@ namespace SyveTro.Tests
                 f.Dispose();
             }
             seen.Clear();
+            Gate.Open();
         }
 
         static void Answer()
