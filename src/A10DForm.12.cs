@@ -288,7 +288,7 @@ namespace SyveTro
                 PowOnContent_Temp = GetString(str_temp, PANEL_MAX_NUM);
             }
 
-            if (len == 15)
+            if (len >= 15)
             {
                 MessageBox.Show(A10D_LanValue_Array[37], A10D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textBox_PwOnContent.Text = PowOnContent_Temp;
