@@ -47,6 +47,8 @@ namespace SyveTro
                 catch
                 {
                     MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    A10D_default_parameters();
+                    return;
                 }
 
                 FileInfo myFile = new FileInfo(CpsFile);
@@ -72,9 +74,11 @@ namespace SyveTro
                 if (checkSUM != Rd_FileCheckSUM)
                 {
                     MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    A10D_default_parameters();
+                    return;
                 }
 
-                // The settings are applied even after either warning is shown.
+                // The file's settings are applied only when no warning is shown; otherwise the defaults are.
                 A10D_Set_DefPara(A10D_SetPara);
             }
 
