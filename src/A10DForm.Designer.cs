@@ -456,6 +456,9 @@ namespace SyveTro
         {
             this.A10D_DigitalContactEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
             this.A10D_DigitalContactEditingControl.ContextMenuStrip = new ContextMenuStrip();
+            A10D_DigitalContactEditingControl.KeyPress -= new KeyPressEventHandler(this.EditingControl_KeyPress);
+            A10D_DigitalContactEditingControl.KeyUp -= new KeyEventHandler(this.EditingControl_KeyUp);
+            A10D_DigitalContactEditingControl.KeyDown -= new KeyEventHandler(this.EditingControl_KeyDown);
             A10D_DigitalContactEditingControl.KeyPress += new KeyPressEventHandler(this.EditingControl_KeyPress);
             A10D_DigitalContactEditingControl.KeyUp += new KeyEventHandler(this.EditingControl_KeyUp);
             A10D_DigitalContactEditingControl.KeyDown += new KeyEventHandler(this.EditingControl_KeyDown);
