@@ -389,14 +389,17 @@ namespace SyveTro
         }
 
         /// <summary>
-        /// Each time an editor shows, the grid hands back the same reused text box, and these +=
-        /// lines add one more handler set each time. An empty ContextMenuStrip replaces the default
+        /// Each time an editor shows, the grid hands back the same reused text box, so the handlers
+        /// are removed before they are added again. An empty ContextMenuStrip replaces the default
         /// cut/copy/paste menu.
         /// </summary>
         private void dgvDetails_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             A12D_DigitalContactEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
             A12D_DigitalContactEditingControl.ContextMenuStrip = new ContextMenuStrip();
+            A12D_DigitalContactEditingControl.KeyPress -= new KeyPressEventHandler(EditingControl_KeyPress);
+            A12D_DigitalContactEditingControl.KeyUp -= new KeyEventHandler(EditingControl_KeyUp);
+            A12D_DigitalContactEditingControl.KeyDown -= new KeyEventHandler(EditingControl_KeyDown);
             A12D_DigitalContactEditingControl.KeyPress += new KeyPressEventHandler(EditingControl_KeyPress);
             A12D_DigitalContactEditingControl.KeyUp += new KeyEventHandler(EditingControl_KeyUp);
             A12D_DigitalContactEditingControl.KeyDown += new KeyEventHandler(EditingControl_KeyDown);
