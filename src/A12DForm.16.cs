@@ -109,7 +109,7 @@ namespace SyveTro
                       {
                         A12D_ScanList[i].int_AvailableCH_List.Remove(CHNO+1);   //从可用列表中移除该信道
                         A12D_ScanList[i].int_CHMember_List.Remove(CHNO+1);      //从成员列表中移除该信道
-                        A12D_ScanList[i].int_PriorityCH_List.Remove(CHNO+2);    //从优先信道列表中移除该信道
+                        A12D_ScanList[i].int_PriorityCH_List.Remove(CHNO+1);    //从优先信道列表中移除该信道
                         A12D_ScanList[i].int_SpecifiedCH_List.Remove(CHNO+1);   //从选定成员表移除该信道
                        }
                     }         
