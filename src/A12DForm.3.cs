@@ -37,14 +37,15 @@ namespace SyveTro
                 sr.Close();
                 try
                 {
-                    // On a parse failure the user is warned, but loading continues with whatever
-                    // Bytelength and Rd_FileCheckSUM held before.
+                    // On a parse failure the user is warned and the built-in defaults are applied.
                     Bytelength = int.Parse(A12D_SetPara[SetIndex - 2]);
                     Rd_FileCheckSUM = int.Parse(A12D_SetPara[SetIndex - 1]);
                 }
                 catch
                 {
                     MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    A12D_default_parameters();
+                    return;
                 }
                 FileInfo fi = new FileInfo(str_path);
                 byte[] bar_checkSUM = new byte[Bytelength];
@@ -67,8 +68,10 @@ namespace SyveTro
                 if (checkSUM != Rd_FileCheckSUM)
                 {
                     MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    A12D_default_parameters();
+                    return;
                 }
-                // Settings are applied even after a checksum mismatch warning.
+                // Settings from the file are applied only when the checksum matches.
                 A12D_Set_DefPara(A12D_SetPara);
             }
         }
