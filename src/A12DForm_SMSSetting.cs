@@ -138,9 +138,8 @@ namespace SyveTro
 
         private void A12D_SMSSetting_UIDis()
         {
-            // Count-1 leaves the last outbox row unrefreshed. The loops also assume the grid
-            // tables already have at least as many rows as the lists.
-            for (int i = 0; i < A12D_SMS_OutBox.Count-1; i++)
+            // The loops assume the grid tables already have at least as many rows as the lists.
+            for (int i = 0; i < A12D_SMS_OutBox.Count; i++)
             {
                 string str = A12D_SMS_OutBox[i].str_OutSMSContent;
                 dt_OutBox.Rows[i][0] = str;
@@ -155,9 +154,13 @@ namespace SyveTro
 
         private void dataGridView_OutBox_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            // This is called each time editing starts. The handlers are added again on every call
-            // and are never removed.
+            // This is called each time editing starts. The handlers are removed first so each is
+            // attached only once, and the roll-back text starts as the cell's current content.
             A12D_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            MSG_Temp = Convert.ToString(dt_OutBox.Rows[dataGridView_OutBox.CurrentCell.RowIndex][0]);
+            A12D_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
+            A12D_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
+            A12D_SMSContentEditingControl.MouseUp -= new MouseEventHandler(SMSEditControl_KeyUp);
             A12D_SMSContentEditingControl.KeyPress += new KeyPressEventHandler(SMSEditControl_KeyPress);
             A12D_SMSContentEditingControl.KeyUp += new KeyEventHandler(SMSEditControl_KeyUp);
             A12D_SMSContentEditingControl.MouseUp += new MouseEventHandler(SMSEditControl_KeyUp);
@@ -229,8 +232,8 @@ namespace SyveTro
             {
                 MSG_Temp = GetString(szSMSContent, A12D_SMS_MAXBYTE - 1);
             }
-            // Overruns set the table cell back to MSG_Temp. If the last snapshot is stale or was
-            // never taken, the roll-back uses that value instead.
+            // Overruns set the table cell back to MSG_Temp. If no snapshot was taken in this edit,
+            // the roll-back uses the cell's content from when editing started.
             if (iLength == A12D_SMS_MAXBYTE + 1)
             {
                 MessageBox.Show(A12D_LanValue_Array[37], A12D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
