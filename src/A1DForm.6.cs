@@ -472,8 +472,11 @@ namespace SyveTro
             A1D_DigitalContactEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
             // An empty context menu takes away the right-click paste.
             A1D_DigitalContactEditingControl.ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
-            // The key handlers are added each time an editing control is shown; if the grid reuses
-            // that control, the same handler runs more than once.
+            // The key handlers are removed and added again each time an editing control is shown,
+            // so a reused control keeps only one copy of each handler.
+            A1D_DigitalContactEditingControl.KeyPress -= new KeyPressEventHandler(EditingControl_KeyPress);
+            A1D_DigitalContactEditingControl.KeyUp -= new KeyEventHandler(EditingControl_KeyUp);
+            A1D_DigitalContactEditingControl.KeyDown -= new KeyEventHandler(EditingControl_KeyDown);
             A1D_DigitalContactEditingControl.KeyPress += new KeyPressEventHandler(EditingControl_KeyPress);
             A1D_DigitalContactEditingControl.KeyUp += new KeyEventHandler(EditingControl_KeyUp);
             A1D_DigitalContactEditingControl.KeyDown += new KeyEventHandler(EditingControl_KeyDown);
