@@ -57,11 +57,11 @@ using System.Resources;
                 {
                     AvaildCH_SelNo = 0;
                 }
-                else if (AvaildCH_SelNo >= AvailCH_MAX_NUM)
+                else if (AvaildCH_SelNo >= listBox_AvaildCH.Items.Count)
                 {
-                    // The clamp uses the data count, not the list box count, so with zero entries
-                    // skipped the index can still exceed the items shown.
-                    AvaildCH_SelNo = AvailCH_MAX_NUM - 1;
+                    // The clamp uses the list box count, since zero entries are skipped when the
+                    // items are shown.
+                    AvaildCH_SelNo = listBox_AvaildCH.Items.Count - 1;
                 }
                 listBox_AvaildCH.SelectedIndex = AvaildCH_SelNo;
             }
@@ -627,9 +627,19 @@ using System.Resources;
                     {
                         AvaildCH_SelNo = index;
                     }
-                    // The list box index is used directly as an index into the data list. This
-                    // holds only while no zero entries were skipped during display.
-                    CH_NO = A1D_ScanList[g_A1D_CurrentScanIndex].int_AvailableCH_List[index]; //选中当前项
+                    // The list box index is mapped to the data list by counting only the non-zero
+                    // entries, matching how the items were shown.
+                    int dataIndex = -1;
+                    int shown = -1;
+                    while (shown < index)
+                    {
+                        dataIndex++;
+                        if (A1D_ScanList[g_A1D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
+                        {
+                            shown++;
+                        }
+                    }
+                    CH_NO = A1D_ScanList[g_A1D_CurrentScanIndex].int_AvailableCH_List[dataIndex]; //选中当前项
                     // Remove deletes the first equal value. Sorting keeps both lists in ascending
                     // channel order, which the display follows.
                     A1D_ScanList[g_A1D_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);//从可用列表删除
