@@ -508,7 +508,7 @@ namespace SyveTro
         /// </summary>
         private void A1D_SMSSetting_UIDis()
         {
-            for (int i = 0; i < (A1D_SMS_OutBox.Count) - 1; i++)
+            for (int i = 0; i < A1D_SMS_OutBox.Count; i++)
             {
                 string temp = A1D_SMS_OutBox[i].str_OutSMSContent;
                 dt_OutBox.Rows[i][0] = temp;
