@@ -27,9 +27,9 @@ namespace SyveTro
                     PowOnContent_Temp = GetString(s, PANEL_MAX_NUM);
                 }
 
-            // At 0x0F bytes the user is warned and the box goes back to the last saved value.
+            // At 0x0F bytes or more the user is warned and the box goes back to the last saved value.
             // Assigning Text raises this handler again with the shorter text.
-            if (k == 0x0F)
+            if (k >= 0x0F)
             {
                 System.Windows.Forms.MessageBox.Show(A2DA_LanValue_Array[37], A2DA_LanValue_Array[27],
                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
