@@ -51,6 +51,8 @@ namespace SyveTro
             catch
             {
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                A2DA_default_parameters();
+                return;
             }
 
             //加载整个文件 计算文件真实的字节长度
@@ -79,8 +81,10 @@ namespace SyveTro
             if (checkSUM != Rd_FileCheckSUM)                 //从参数文件中提取出的校验码,要与计算出的校验码相同
             {
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                A2DA_default_parameters();
+                return;
             }
-            // Settings are applied even after a checksum-mismatch warning.
+            // Settings from the file are applied only when the checksum matches.
             A2DA_Set_DefPara(A2DA_SetPara);
         }
         #endregion
