@@ -554,7 +554,7 @@ namespace SyveTro
 
         private void A2DA_SMSSetting_UIDis()
         {
-            for (int i = 0; i < A2DA_SMS_OutBox.Count - 1; i++)
+            for (int i = 0; i < A2DA_SMS_OutBox.Count; i++)
             {
                 string strTemp = A2DA_SMS_OutBox[i].str_OutSMSContent;
                 dt_OutBox.Rows[i][0] = strTemp;
@@ -708,7 +708,7 @@ namespace SyveTro
             string result = string.Empty;// 最终返回的结果            
             int byteLen = str.Length;
             int count = 0;// 单字节字符长度计数器
-            int index = 0;
+            int index = str.Length;
             for (int i = 0; i < byteLen; i++)
             {
                 if (Convert.ToInt32(str.ToCharArray()[i]) > 255)// 按中文字符计算加2
