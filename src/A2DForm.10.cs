@@ -235,8 +235,11 @@ namespace SyveTro
             // An empty context menu hides the default Cut, Copy and Paste menu, so the paste rules
             // also apply to the mouse.
             A2D_DigitalContactEditingControl.ContextMenuStrip = new ContextMenuStrip();
-            // The grid reuses its editing control, so these handlers are added again each time
-            // editing starts.
+            // The grid reuses its editing control, so these handlers are removed before being
+            // added each time editing starts.
+            A2D_DigitalContactEditingControl.KeyPress -= new KeyPressEventHandler(EditingControl_KeyPress);
+            A2D_DigitalContactEditingControl.KeyUp -= new KeyEventHandler(EditingControl_KeyUp);
+            A2D_DigitalContactEditingControl.KeyDown -= new KeyEventHandler(EditingControl_KeyDown);
             A2D_DigitalContactEditingControl.KeyPress += new KeyPressEventHandler(EditingControl_KeyPress);
             A2D_DigitalContactEditingControl.KeyUp += new KeyEventHandler(EditingControl_KeyUp);
             A2D_DigitalContactEditingControl.KeyDown += new KeyEventHandler(EditingControl_KeyDown);
