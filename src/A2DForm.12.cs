@@ -392,10 +392,9 @@ namespace SyveTro
                         {
                             this.A2D_ScanList[i].int_AvailableCH_List.Remove(CHNO + 1);
                             this.A2D_ScanList[i].int_CHMember_List.Remove(CHNO + 1);
-                            // The priority list is searched for CHNO + 2, not CHNO + 1, so it
-                            // stores numbers offset by one more than the other lists. For channel
-                            // index 4 it removes 6, while the other lists remove 5.
-                            this.A2D_ScanList[i].int_PriorityCH_List.Remove(CHNO + 2);
+                            // The priority list uses the same one-based numbers as the other
+                            // lists, so for channel index 4 every list removes 5.
+                            this.A2D_ScanList[i].int_PriorityCH_List.Remove(CHNO + 1);
                             this.A2D_ScanList[i].int_SpecifiedCH_List.Remove(CHNO + 1);
                         }
                     }
