@@ -104,8 +104,8 @@ namespace SyveTro
             if (len == A2D_CUSTOM_CTCSS_129)
             {
                 MessageBox.Show(A2D_LanValue_Array[37], A2D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				// Restores the copy saved at the lower length instead of cutting the new text.
-				richTextBox_ServiceInfo.Text = Rich_Temp;
+				// Cuts the new text back to the lower length.
+				richTextBox_ServiceInfo.Text = GetString(text, A2D_CUSTOM_CTCSS_127);
 			}
 
             if (len > A2D_CUSTOM_CTCSS_129)
