@@ -631,7 +631,7 @@ namespace SyveTro
         {
             // Unlike UIReUpdate, this only writes into rows that already exist, so the tables must
             // already hold enough rows.
-            for (int i = 0; i < A2D_SMS_OutBox.Count - 1; i++)
+            for (int i = 0; i < A2D_SMS_OutBox.Count; i++)
             {
                 string content = A2D_SMS_OutBox[i].str_OutSMSContent;
                 dt_OutBox.Rows[i][0] = content;
