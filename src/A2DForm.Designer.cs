@@ -48,8 +48,12 @@ namespace SyveTro
                 if (this.checkSUM != Rd_FileCheckSUM)
                 {
                     System.Windows.Forms.MessageBox.Show("启动的参数文件可能被修改，打开失败！", "警告", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    this.A2D_default_parameters();
                 }
-                this.A2D_Set_DefPara(this.A2D_SetPara);
+                else
+                {
+                    this.A2D_Set_DefPara(this.A2D_SetPara);
+                }
             }
             else
             {
