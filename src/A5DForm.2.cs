@@ -53,6 +53,8 @@ namespace SyveTro
             catch
             {
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);//The startup parameter file may have been modified, the open failed! // The startup parameter file may have been modified, the open failed!
+                A5D_default_parameters();
+                return;
             }
             
             FileInfo fi = new FileInfo(file1);
@@ -75,9 +77,11 @@ namespace SyveTro
             if (checkSUM != (Rd_FileCheckSUM))
             {
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);//Start the parameter file may have been modified, open failed!
+                A5D_default_parameters();
+                return;
             }
 
-            // The settings are applied even after a checksum warning.
+            // The settings are applied only when the checksum matches.
             A5D_Set_DefPara(A5D_SetPara);
         }
         #endregion
