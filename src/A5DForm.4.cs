@@ -24,14 +24,14 @@ namespace SyveTro
             {
                 PowOnContent_Temp = GetString(str_PowOnContent, PANEL_MAX_NUM);
             }
-            // The rollback fires only when the byte count equals 15 exactly; an edit that jumps
-            // past 15 in one step, such as a paste or a double-byte character, does not trigger
+            // The rollback fires when the byte count reaches 15 or more, so an edit that jumps
+            // past 15 in one step, such as a paste or a double-byte character, also triggers
             // it.
-            if (i_PowOnContentByte == 15)
+            if (i_PowOnContentByte >= 15)
             {
                 MessageBox.Show(A5D_LanValue_Array[37], A5D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // Assigning Text raises this handler again; it then sees the byte count of the
-                // restored text, so the message shows only once as long as that text is not 15
+                // restored text, so the message shows only once as long as that text is under 15
                 // bytes.
                 textBox_PwOnContent.Text = PowOnContent_Temp;
                 return;
