@@ -535,6 +535,9 @@ namespace SyveTro
             // cut, copy and paste menu. Handlers are added each time editing starts.
             A5D_DigitalContactEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
             A5D_DigitalContactEditingControl.ContextMenuStrip = new ContextMenuStrip();
+            A5D_DigitalContactEditingControl.KeyPress -= new KeyPressEventHandler(EditingControl_KeyPress);
+            A5D_DigitalContactEditingControl.KeyUp -= new KeyEventHandler(EditingControl_KeyUp);
+            A5D_DigitalContactEditingControl.KeyDown -= new KeyEventHandler(EditingControl_KeyDown);
             A5D_DigitalContactEditingControl.KeyPress += new KeyPressEventHandler(EditingControl_KeyPress);
             A5D_DigitalContactEditingControl.KeyUp += new KeyEventHandler(EditingControl_KeyUp);
             A5D_DigitalContactEditingControl.KeyDown += new KeyEventHandler(EditingControl_KeyDown);
