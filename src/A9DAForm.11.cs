@@ -499,10 +499,14 @@ namespace SyveTro
         private void dgvDetails_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             // The cast assumes every editing control here is a text box; an empty context menu
-            // blocks right-click paste. Handlers are added on each edit session.
+            // blocks right-click paste. Handlers are attached once per editing control.
             this.A9DA_DigitalContactEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
-            this.A9DA_DigitalContactEditingControl.ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
+            if (this.A9DA_DigitalContactEditingControl.ContextMenuStrip == null)
+                this.A9DA_DigitalContactEditingControl.ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
 
+            this.A9DA_DigitalContactEditingControl.KeyPress -= new KeyPressEventHandler(EditingControl_KeyPress);
+            this.A9DA_DigitalContactEditingControl.KeyUp -= new KeyEventHandler(EditingControl_KeyUp);
+            this.A9DA_DigitalContactEditingControl.KeyDown -= new KeyEventHandler(EditingControl_KeyDown);
             this.A9DA_DigitalContactEditingControl.KeyPress += new KeyPressEventHandler(EditingControl_KeyPress);
             this.A9DA_DigitalContactEditingControl.KeyUp += new KeyEventHandler(EditingControl_KeyUp);
             this.A9DA_DigitalContactEditingControl.KeyDown += new KeyEventHandler(EditingControl_KeyDown);
