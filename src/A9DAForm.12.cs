@@ -529,9 +529,8 @@ namespace SyveTro
         private void A9DA_SMSSetting_UIDis()
         {
             int i = 0;
-            // The loop stops one short of the outbox count, so the last message is not rewritten
-            // here.
-            for (; i < A9DA_SMS_OutBox.Count-1; i++)
+            // The loop covers every outbox message, the last one included.
+            for (; i < A9DA_SMS_OutBox.Count; i++)
             {
                 string str_OutBoxInfo = A9DA_SMS_OutBox[i].str_OutSMSContent;
                 dt_OutBox.Rows[i][0] = str_OutBoxInfo;
@@ -549,8 +548,11 @@ namespace SyveTro
         private void dataGridView_OutBox_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             // This runs every time an editing control is shown, and the grid can reuse the same
-            // control. The handlers are added again each time.
+            // control. Earlier subscriptions are removed before the handlers are added.
             A9DA_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            A9DA_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
+            A9DA_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
+            A9DA_SMSContentEditingControl.MouseUp -= new MouseEventHandler(SMSEditControl_KeyUp);
             A9DA_SMSContentEditingControl.KeyPress += new KeyPressEventHandler(SMSEditControl_KeyPress);
             A9DA_SMSContentEditingControl.KeyUp += new KeyEventHandler(SMSEditControl_KeyUp);
             // MouseUp goes to the same handler so that mouse edits, such as a paste from the
@@ -1072,12 +1074,12 @@ namespace SyveTro
             string str_CurRadioAlias = textBox_RadioAlias.Text;
             int i_StrByteCount = Encoding.Default.GetByteCount(str_CurRadioAlias);
             // As in the SMS editor, the text is snapshotted at one byte below the limit. At limit
-            // + 1 the snapshot is restored.
+            // + 1 or more the snapshot is restored.
             if (i_StrByteCount == 15)
             {
                 Alias_Temp = GetString(str_CurRadioAlias, 15);
             }
-            if (i_StrByteCount == 17)
+            if (i_StrByteCount >= 17)
             {
                 MessageBox.Show(A9DA_LanValue_Array[37], A9DA_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textBox_RadioAlias.Text = Alias_Temp;
