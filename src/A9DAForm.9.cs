@@ -255,11 +255,18 @@ namespace SyveTro
             string NewName = e.Text2;
             for (int i = 0; i < this.A9DA_ProgramKey.CallTable_Contact.Count; i++)
             {
-                // Only the first entry with the old name is renamed. Keys store indexes, so they
-                // follow the rename without being updated.
+                // Only the first entry with the old name is renamed. Keys store indexes, so only
+                // the grid text of enabled keys using that index is updated.
                 if (this.A9DA_ProgramKey.CallTable_Contact[i] == OldName)
                 {
                     this.A9DA_ProgramKey.CallTable_Contact[i] = NewName;
+                    for (int k = 0; k < 6; k++)
+                    {
+                        if (A9DA_OneKeySet[k].int_CallMode != 0 && A9DA_OneKeySet[k].int_CallTable == i)
+                        {
+                            dataGridView_OneKeySet.Rows[k].Cells[1].Value = NewName;
+                        }
+                    }
                     this.comboBox_CallTable.Items.Clear();
                     this.comboBox_CallTable.Items.AddRange(A9DA_ProgramKey.CallTable_Contact.ToArray());
                     return;
