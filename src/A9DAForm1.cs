@@ -47,6 +47,8 @@ namespace SyveTro
             catch
             {                
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                A9DA_default_parameters();
+                return;
             }
             FileInfo fi = new FileInfo(DataFile);          
             Byte[] filebyte = new Byte[Bytelength];
@@ -69,10 +71,11 @@ namespace SyveTro
             if (checkSUM != Rd_FileCheckSUM)
             {
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                
+                A9DA_default_parameters();
+                return;
             }
            
-            // Settings are applied even after a warning, since neither message returns.
+            // The file's settings are applied only when no warning was shown; otherwise the defaults are.
             A9DA_Set_DefPara(A9DA_SetPara);       
 
         }
