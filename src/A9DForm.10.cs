@@ -102,8 +102,8 @@ namespace SyveTro
                 // SelectedIndex out of range would throw.
                 if (AvaildCH_SelNo < 0)
                     AvaildCH_SelNo = 0;
-                else if (AvaildCH_SelNo >= AvailCH_MAX_NUM)
-                    AvaildCH_SelNo = AvailCH_MAX_NUM - 1;
+                else if (AvaildCH_SelNo >= listBox_AvaildCH.Items.Count)
+                    AvaildCH_SelNo = listBox_AvaildCH.Items.Count - 1;
 
                 listBox_AvaildCH.SelectedIndex = AvaildCH_SelNo;
 
@@ -190,10 +190,19 @@ namespace SyveTro
             }
 
 
-                // The selected list-box index is used directly as an index into the available
-                // list. This holds only while every entry is nonzero, because zero entries are not
-                // shown in the list box.
-                CH_NO = A9D_ScanList[g_A9D_CurrentScanIndex].int_AvailableCH_List[SelectIndex];
+                // The list box index is mapped to the data list by counting only the non-zero
+                // entries, matching how the items were shown.
+                int dataIndex = -1;
+                int shown = -1;
+                while (shown < SelectIndex)
+                {
+                    dataIndex++;
+                    if (A9D_ScanList[g_A9D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
+                    {
+                        shown++;
+                    }
+                }
+                CH_NO = A9D_ScanList[g_A9D_CurrentScanIndex].int_AvailableCH_List[dataIndex];
                 // Remove deletes the first entry equal to this channel number. If the list holds
                 // the number twice, only one copy moves.
                 A9D_ScanList[g_A9D_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);
