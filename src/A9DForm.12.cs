@@ -47,6 +47,8 @@ namespace SyveTro
                 catch
                 {
                     MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    A9D_default_parameters();
+                    return;
                 }
 
                 FileInfo file = new FileInfo(fileName);
@@ -69,8 +71,10 @@ namespace SyveTro
                 if (checkSUM != Rd_FileCheckSUM)
                 {
                     MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    A9D_default_parameters();
+                    return;
                 }
-                // The values are applied even when a warning was shown.
+                // The values are applied only when the checksum matches.
                 A9D_Set_DefPara(A9D_SetPara);
             }
         }
