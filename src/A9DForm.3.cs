@@ -13,7 +13,7 @@ namespace SyveTro
         {
             // Index 0 is never treated as a duplicate, so any number of keys may share it.
             if (Index == 0)
-            { }
+            { A9D_ProgramKey.int_SP_C = comboBox_SPC.SelectedIndex; }
             else if (A9D_ProgramKey.int_SP_SB1 == Index || A9D_ProgramKey.int_SP_SB2 == Index ||
                      A9D_ProgramKey.int_SP_A == Index || A9D_ProgramKey.int_SP_B == Index ||
                      A9D_ProgramKey.int_LP_SB1 == Index || A9D_ProgramKey.int_LP_SB2 == Index ||
@@ -38,7 +38,7 @@ namespace SyveTro
         void Check_Lsb1_RecSel_KeyValue(int Index)
         {
             if (Index == 0)
-            { }
+            { A9D_ProgramKey.int_LP_SB1 = comboBox_LPSB1.SelectedIndex; }
             else if (A9D_ProgramKey.int_SP_SB1 == Index || A9D_ProgramKey.int_SP_SB2 == Index ||
                 A9D_ProgramKey.int_SP_A == Index || A9D_ProgramKey.int_SP_B == Index || A9D_ProgramKey.int_SP_C == Index ||
                 A9D_ProgramKey.int_LP_SB2 == Index || A9D_ProgramKey.int_LP_A == Index ||A9D_ProgramKey.int_LP_B == Index || A9D_ProgramKey.int_LP_C == Index)
@@ -57,7 +57,7 @@ namespace SyveTro
         void Check_Lsb2_RecSel_KeyValue(int Index)
         {
             if (Index == 0)
-            { }
+            { A9D_ProgramKey.int_LP_SB2 = comboBox_LPSB2.SelectedIndex; }
             else if (A9D_ProgramKey.int_SP_SB1 == Index || A9D_ProgramKey.int_SP_SB2 == Index ||
                 A9D_ProgramKey.int_SP_A == Index || A9D_ProgramKey.int_SP_B == Index || A9D_ProgramKey.int_SP_C == Index ||
                 A9D_ProgramKey.int_LP_SB1 == Index || A9D_ProgramKey.int_LP_A == Index ||A9D_ProgramKey.int_LP_B == Index || A9D_ProgramKey.int_LP_C == Index)
@@ -76,7 +76,7 @@ namespace SyveTro
         void Check_La_RecSel_KeyValue(int Index)
         {
             if (Index == 0)
-            { }
+            { A9D_ProgramKey.int_LP_A = comboBox_LPA.SelectedIndex; }
             else if (A9D_ProgramKey.int_SP_SB1 == Index || A9D_ProgramKey.int_SP_SB2 == Index ||
                 A9D_ProgramKey.int_SP_A == Index || A9D_ProgramKey.int_SP_B == Index || A9D_ProgramKey.int_SP_C == Index ||
                 A9D_ProgramKey.int_LP_SB1 == Index || A9D_ProgramKey.int_LP_SB2 == Index ||A9D_ProgramKey.int_LP_B == Index || A9D_ProgramKey.int_LP_C == Index)
@@ -95,7 +95,7 @@ namespace SyveTro
         void Check_Lb_RecSel_KeyValue(int Index)
         {
             if (Index == 0)
-            { }
+            { A9D_ProgramKey.int_LP_B = comboBox_LPB.SelectedIndex; }
             else if (A9D_ProgramKey.int_SP_SB1 == Index || A9D_ProgramKey.int_SP_SB2 == Index ||
                 A9D_ProgramKey.int_SP_A == Index || A9D_ProgramKey.int_SP_B == Index || A9D_ProgramKey.int_SP_C == Index ||
                 A9D_ProgramKey.int_LP_SB1 == Index || A9D_ProgramKey.int_LP_SB2 == Index ||
@@ -115,7 +115,7 @@ namespace SyveTro
         void Check_Lc_RecSel_KeyValue(int Index)
         {
             if (Index == 0)
-            { }
+            { A9D_ProgramKey.int_LP_C = comboBox_LPC.SelectedIndex; }
             else if (A9D_ProgramKey.int_SP_SB1 == Index || A9D_ProgramKey.int_SP_SB2 == Index ||
                 A9D_ProgramKey.int_SP_A == Index || A9D_ProgramKey.int_SP_B == Index || A9D_ProgramKey.int_SP_C == Index ||
                 A9D_ProgramKey.int_LP_SB1 == Index || A9D_ProgramKey.int_LP_SB2 == Index ||
