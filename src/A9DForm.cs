@@ -116,7 +116,7 @@ namespace SyveTro
         //短信界面datatable重新刷新
         private void A9D_SMSSetting_UIDis()//datagridview 画第一次，不需要更新数据，
         {
-            for (int i = 0; i < A9D_SMS_OutBox.Count - 1; i++) 
+            for (int i = 0; i < A9D_SMS_OutBox.Count; i++) 
             {
                 string SMScontent = A9D_SMS_OutBox[i].str_OutSMSContent;
 
@@ -135,6 +135,9 @@ namespace SyveTro
         private void dataGridView_OutBox_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             A9D_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            A9D_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
+            A9D_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
+            A9D_SMSContentEditingControl.MouseUp -= new MouseEventHandler(SMSEditControl_KeyUp);
             A9D_SMSContentEditingControl.KeyPress += new KeyPressEventHandler(SMSEditControl_KeyPress);
             A9D_SMSContentEditingControl.KeyUp += new KeyEventHandler(SMSEditControl_KeyUp);
             A9D_SMSContentEditingControl.MouseUp += new MouseEventHandler(SMSEditControl_KeyUp);
