@@ -863,13 +863,14 @@ namespace SyveTro
         }
 
         /// <summary>
-        /// Throws FormatException if the text is not a number. When the value is in range, it is
+        /// Returns false if the text is not a number. When the value is in range, it is
         /// rewritten with one decimal, e.g. "2" becomes "2.0".
         /// </summary>
         private Boolean Time_Range(ref string v_time, float v_MinTime, float v_MaxTime)
         {
             float temp_time = 0;
-            temp_time = float.Parse(v_time);
+            if (!float.TryParse(v_time, out temp_time))
+                return false;
 
             if ((temp_time < v_MinTime) || (temp_time > v_MaxTime))
                 return false;

@@ -436,7 +436,7 @@ namespace SyveTro
         /// <summary>
         /// Accepts 60.0 to 260.0 and truncates to one decimal, not rounds, so "88.57" becomes
         /// "88.5". Returns false for empty, zero or out-of-range input and leaves s_ctcss unchanged
-        /// in those cases. A non-numeric string throws from double.Parse.
+        /// in those cases. A non-numeric string, such as a lone ".", gives false.
         /// </summary>
         private bool ctcss_valid_assert(ref string s_ctcss)
         {
@@ -449,7 +449,11 @@ namespace SyveTro
                 ret = false;
                 return ret;
             }
-            input_ctcss = double.Parse(s_ctcss);
+            if (!double.TryParse(s_ctcss, out input_ctcss))
+            {
+                ret = false;
+                return ret;
+            }
             if (input_ctcss == 0)
             {
                 ret = false;
@@ -471,8 +475,8 @@ namespace SyveTro
         /// <summary>
         /// Returns 0 when the frequency is accepted and snapped into s_freq, 1 when it is empty or
         /// zero, and 2 when it lies outside the band limits in A12D_RadioInfo. s_freq is rewritten
-        /// only when the result is 0. A text that double.Parse cannot read, such as a lone ".",
-        /// throws here.
+        /// only when the result is 0. A text that cannot be read as a number, such as a lone ".",
+        /// is treated as empty and gives 1.
         /// </summary>
         private int freq_valid_assert(ref string s_freq)
         {
@@ -490,7 +494,11 @@ namespace SyveTro
 
             fq_low = double.Parse(A12D_RadioInfo.str_FreqLow);
             fq_up = double.Parse(A12D_RadioInfo.str_FreqUp);
-            input_freq = double.Parse(s_freq);
+            if (!double.TryParse(s_freq, out input_freq))
+            {
+                ret = 1;
+                return ret;
+            }
             if (input_freq == 0)
             {
                 ret = 1;

@@ -562,7 +562,10 @@ namespace SyveTro
             }
             else
             {
-                value = double.Parse(s_ctcss);
+                if (!double.TryParse(s_ctcss, out value))
+                {
+                    value = 0;
+                }
                 if (value == 0)
                 {
                     result = false;
@@ -606,7 +609,10 @@ namespace SyveTro
                 // radio info.
                 int_freqlow = double.Parse(A1D_RadioInfo.str_FreqLow);
                 int_frequp = double.Parse(A1D_RadioInfo.str_FreqUp);
-                value = double.Parse(s_freq);
+                if (!double.TryParse(s_freq, out value))
+                {
+                    value = 0;
+                }
                 if (value == 0)
                 {
                     result = 1;

@@ -216,9 +216,11 @@ namespace SyveTro
         private bool Time_Range(ref string v_time, float v_MinTime, float v_MaxTime)
         {
             float Time = 0;
-            // float.Parse uses the current culture and throws on empty or non-numeric text; it is
-            // not guarded here.
-            Time = float.Parse(v_time);
+            // Text that is not a number, such as a lone ".", is out of range.
+            if (!float.TryParse(v_time, out Time))
+            {
+                return false;
+            }
             if (Time < v_MinTime || Time > v_MaxTime)
             {
                 return false;
