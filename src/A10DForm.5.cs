@@ -265,8 +265,8 @@ namespace SyveTro
 			Alias_Temp = GetString(temp, (MC_info.ALIAS_SIZE - 1));//15
 		}
 		// Text can get past the KeyPress limit, for example when a double-byte character is typed
-		// at ALIAS_SIZE-1 bytes. In that case the saved text is put back.
-		if (byteCount == (MC_info.ALIAS_SIZE + 1))
+		// at ALIAS_SIZE-1 bytes, or by a paste. In that case the saved text is put back.
+		if (byteCount >= (MC_info.ALIAS_SIZE + 1))
 		{
 			MessageBox.Show(A10D_LanValue_Array[(int)PublicClass.A10D_LanType.typ_LenghtOutRang], A10D_LanValue_Array[(int)PublicClass.A10D_LanType.typ_Notice], MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			textBox_RadioAlias.Text = Alias_Temp;

@@ -177,7 +177,7 @@ namespace SyveTro
                 PowOnContent_Temp = GetString(CurrString, 13);
             }
 
-            if (hanzi_len == 15)
+            if (hanzi_len >= 15)
             {
                 MessageBox.Show(A12D_LanValue_Array[37], A12D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textBox_PwOnContent.Text = PowOnContent_Temp;

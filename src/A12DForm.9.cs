@@ -288,8 +288,8 @@ namespace SyveTro
             }
             // Seventeen bytes can be reached when a double-byte character is typed at 15 bytes,
             // since KeyPress checks the length before the new character. The text then falls back
-            // to the saved 15-byte copy.
-            if (TxtBytes == 17)
+            // to the saved 15-byte copy, as it does after a longer paste.
+            if (TxtBytes >= 17)
             {
                 MessageBox.Show(A12D_LanValue_Array[37], A12D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textBox_RadioAlias.Text = Alias_Temp;   

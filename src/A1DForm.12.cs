@@ -1003,7 +1003,7 @@ namespace SyveTro
             }
             // Setting Text raises TextChanged again. The restored alias is 15 bytes, so that
             // second call only refreshes Alias_Temp and does not show the message again.
-            if (int_len == 17)
+            if (int_len >= 17)
             {
                 MessageBox.Show(A1D_LanValue_Array[37], A1D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 textBox_RadioAlias.Text = Alias_Temp;

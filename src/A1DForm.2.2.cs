@@ -375,9 +375,8 @@ using System.Resources;
                 PowOnContent_Temp = GetString(str_Temp, PANEL_MAX_NUM);//为保存字符串的长度。
             }
 
-            // Reacts only when the byte count is exactly 15; other lengths past the limit do not
-            // trigger this warning.
-            if (int_MaxByte == 15)
+            // Reacts when the byte count reaches 15 or more, as a paste can give.
+            if (int_MaxByte >= 15)
             {
                 MessageBox.Show(A1D_LanValue_Array[37],
                     A1D_LanValue_Array[27], MessageBoxButtons.OK,

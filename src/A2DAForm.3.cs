@@ -803,14 +803,14 @@ namespace SyveTro
         {
             string str_RadioAlias = textBox_RadioAlias.Text;
             int n_Length = System.Text.Encoding.Default.GetByteCount(str_RadioAlias);
-            // A snapshot is kept at exactly 15 bytes. When the text jumps to 17 bytes, for example
+            // A snapshot is kept at exactly 15 bytes. When the text jumps to 17 bytes or more, for example
             // when a two-byte character is added at 15, a warning is shown and the text is put
             // back to that snapshot.
             if (n_Length == 15)
             {
                 Alias_Temp = GetString(str_RadioAlias, 15);
             }
-            if (n_Length == 17)
+            if (n_Length >= 17)
             {
                 System.Windows.Forms.MessageBox.Show(A2DA_LanValue_Array[ 37 ],
                                                      A2DA_LanValue_Array[ 27 ],

@@ -341,9 +341,8 @@ namespace SyveTro
             {
                 Alias_Temp = GetString(s_radio_alias, 15);
             }
-            // Only an exact count of 17 triggers the warning and the restore. A pasted text of
-            // another length is not caught here.
-            if (n_byte == 17)// 14个英文字母，15个汉字换行开始第8位（第16位）输入
+            // A count of 17 or more, as a paste can give, triggers the warning and the restore.
+            if (n_byte >= 17)// 14个英文字母，15个汉字换行开始第8位（第16位）输入
             {
                 MessageBox.Show(A2D_LanValue_Array[37], A2D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textBox_RadioAlias.Text = Alias_Temp;

@@ -305,9 +305,9 @@ namespace SyveTro
                 PowOnContent_Temp = GetString(cur_str, PANEL_MAX_NUM);//临时存储
             }
             // Typing is already blocked once the text reaches A9D_PowOnContent_MAXBYTE bytes, so
-            // going exactly one byte over is what a paste or a multi-byte character produces; the
+            // going one byte or more over is what a paste or a multi-byte character produces; the
             // warning is shown and the text falls back to the last saved copy.
-            if (byteCount == A9D_PowOnContent_MAXBYTE + 1)
+            if (byteCount >= A9D_PowOnContent_MAXBYTE + 1)
             {
                 MessageBox.Show(A9D_LanValue_Array[37], A9D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textBox_PwOnContent.Text = PowOnContent_Temp;

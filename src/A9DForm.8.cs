@@ -322,13 +322,13 @@ namespace SyveTro
         {
             string sText = textBox_RadioAlias.Text;
             int count = System.Text.Encoding.Default.GetByteCount(sText);
-            // At 15 bytes a snapshot is kept in Alias_Temp. If the text then reaches 17 bytes, the
+            // At 15 bytes a snapshot is kept in Alias_Temp. If the text then reaches 17 bytes or more, the
             // user is warned and the box is restored from that snapshot.
             if (count == 15)
             {
                 Alias_Temp = GetString(sText, 15);
             }
-            if (count == 17)//超长(已经删除)
+            if (count >= 17)//超长(已经删除)
             {
                 MessageBox.Show(A9D_LanValue_Array[37], A9D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.textBox_RadioAlias.Text = Alias_Temp;
