@@ -43,6 +43,8 @@ namespace SyveTro
             catch
             {
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                A1D_default_parameters();
+                return;
             }
             FileInfo fileInfo = new FileInfo(fileName);
 
@@ -66,10 +68,12 @@ namespace SyveTro
             }
             //异或校验结果
             str_checkSUM = checkSUM.ToString(CultureInfo.InvariantCulture);
-            // On a mismatch this only warns; the settings are still applied below.
+            // On a mismatch the user is warned and the built-in defaults are applied instead.
             if (checkSUM != Rd_FileCheckSUM)
             {
                 MessageBox.Show("启动的参数文件可能被修改，打开失败！", Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                A1D_default_parameters();
+                return;
             }
             // The file has no custom DCS lines: the DCS codes keep their defaults, the CTCSS
             // values are read over theirs.
