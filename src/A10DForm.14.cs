@@ -947,6 +947,10 @@ namespace SyveTro
         private void dataGridView_OutBox_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             A10D_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            MSG_Temp = Convert.ToString(dt_OutBox.Rows[dataGridView_OutBox.CurrentCell.RowIndex][0]);
+            A10D_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
+            A10D_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
+            A10D_SMSContentEditingControl.MouseUp -= new MouseEventHandler(SMSEditControl_KeyUp);
             A10D_SMSContentEditingControl.KeyPress += new KeyPressEventHandler(SMSEditControl_KeyPress);
             A10D_SMSContentEditingControl.KeyUp += new KeyEventHandler(SMSEditControl_KeyUp);
             A10D_SMSContentEditingControl.MouseUp += new MouseEventHandler(SMSEditControl_KeyUp);

@@ -530,6 +530,7 @@ namespace SyveTro
             // being added; otherwise every edit would attach another copy and each keystroke would
             // run the handlers several times.
             A1D_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            MSG_Temp = Convert.ToString(dt_OutBox.Rows[dataGridView_OutBox.CurrentCell.RowIndex][0]);
             A1D_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
             A1D_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
             A1D_SMSContentEditingControl.MouseUp -= new MouseEventHandler(SMSEditControl_KeyUp);

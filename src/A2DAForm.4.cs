@@ -577,6 +577,7 @@ namespace SyveTro
         private void dataGridView_OutBox_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             A2DA_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            MSG_Temp = Convert.ToString(dt_OutBox.Rows[dataGridView_OutBox.CurrentCell.RowIndex][0]);
             A2DA_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
             A2DA_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
             A2DA_SMSContentEditingControl.MouseUp -= new MouseEventHandler(SMSEditControl_KeyUp);

@@ -652,6 +652,7 @@ namespace SyveTro
         private void dataGridView_OutBox_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             A2D_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            MSG_Temp = Convert.ToString(dt_OutBox.Rows[dataGridView_OutBox.CurrentCell.RowIndex][0]);
             A2D_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
             A2D_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
             // A mouse click can move the caret or paste, so the same length check as KeyUp runs on

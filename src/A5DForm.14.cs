@@ -95,7 +95,7 @@ namespace SyveTro
         {
             // Unlike UIReUpdate, this only writes into rows that already exist, so the tables must
             // already hold enough rows.
-            for (int i = 0; i < A5D_SMS_OutBox.Count - 1; i++)
+            for (int i = 0; i < A5D_SMS_OutBox.Count; i++)
             {
                 string content = A5D_SMS_OutBox[i].str_OutSMSContent;
                 dt_OutBox.Rows[i][0] = content;
@@ -116,6 +116,7 @@ namespace SyveTro
         private void dataGridView_OutBox_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             A5D_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            MSG_Temp = Convert.ToString(dt_OutBox.Rows[dataGridView_OutBox.CurrentCell.RowIndex][0]);
             A5D_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
             A5D_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
             // A mouse click can move the caret or paste, so the same length check as KeyUp runs on

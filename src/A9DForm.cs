@@ -135,6 +135,7 @@ namespace SyveTro
         private void dataGridView_OutBox_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             A9D_SMSContentEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            MSG_Temp = Convert.ToString(dt_OutBox.Rows[dataGridView_OutBox.CurrentCell.RowIndex][0]);
             A9D_SMSContentEditingControl.KeyPress -= new KeyPressEventHandler(SMSEditControl_KeyPress);
             A9D_SMSContentEditingControl.KeyUp -= new KeyEventHandler(SMSEditControl_KeyUp);
             A9D_SMSContentEditingControl.MouseUp -= new MouseEventHandler(SMSEditControl_KeyUp);
@@ -213,8 +214,8 @@ namespace SyveTro
             //取编辑框中的字符的字节数
             Int32 ByteCount = System.Text.Encoding.Default.GetByteCount(Str);            
 
-            // The snapshot is taken only at exactly MAXBYTE-1 bytes, so MSG_Temp holds whatever
-            // text last stood at that length, even text from an earlier row.
+            // The snapshot is taken when editing starts and again at exactly MAXBYTE-1 bytes, so
+            // MSG_Temp holds this row's text.
             if (ByteCount == A9D_SMS_MAXBYTE - 1)
             {
                 MSG_Temp = GetString(Str, (A9D_SMS_MAXBYTE - 1));                        
