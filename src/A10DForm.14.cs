@@ -82,9 +82,9 @@ namespace SyveTro
                 {
                     AvaildCH_SelNo = 0;
                 }
-                else if (AvaildCH_SelNo >= AvailCH_MAX_NUM)
+                else if (AvaildCH_SelNo >= listBox_AvaildCH.Items.Count)
                 {
-                    AvaildCH_SelNo = AvailCH_MAX_NUM - 1;
+                    AvaildCH_SelNo = listBox_AvaildCH.Items.Count - 1;
                 }
                 listBox_AvaildCH.SelectedIndex = AvaildCH_SelNo;
             }
@@ -176,7 +176,19 @@ namespace SyveTro
                     {
                         AvaildCH_SelNo = iIndex;
                     }
-                    CH_NO = A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List[iIndex];
+                    // The list box index is mapped to the data list by counting only the non-zero
+                    // entries, matching how the items were shown.
+                    int dataIndex = -1;
+                    int shown = -1;
+                    while (shown < iIndex)
+                    {
+                        dataIndex++;
+                        if (A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
+                        {
+                            shown++;
+                        }
+                    }
+                    CH_NO = A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List[dataIndex];
                     A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);
                     A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List.Sort();
                     A10D_ScanList[g_A10D_CurrentScanIndex].int_CHMember_List.Add(CH_NO);

@@ -449,9 +449,9 @@ namespace SyveTro
                 {
                     AvaildCH_SelNo = 0;
                 }
-                else if (AvaildCH_SelNo >= AvailCH_MAX_NUM)
+                else if (AvaildCH_SelNo >= listBox_AvaildCH.Items.Count)
                 {
-                    AvaildCH_SelNo = AvailCH_MAX_NUM - 1;
+                    AvaildCH_SelNo = listBox_AvaildCH.Items.Count - 1;
                 }
                 listBox_AvaildCH.SelectedIndex = AvaildCH_SelNo;
             }
@@ -549,7 +549,19 @@ namespace SyveTro
                     {
                         AvaildCH_SelNo = iIndex;
                     }
-                    CH_NO = A12D_ScanList[g_A12D_CurrentScanIndex].int_AvailableCH_List[iIndex];
+                    // The list box index is mapped to the data list by counting only the non-zero
+                    // entries, matching how the items were shown.
+                    int dataIndex = -1;
+                    int shown = -1;
+                    while (shown < iIndex)
+                    {
+                        dataIndex++;
+                        if (A12D_ScanList[g_A12D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
+                        {
+                            shown++;
+                        }
+                    }
+                    CH_NO = A12D_ScanList[g_A12D_CurrentScanIndex].int_AvailableCH_List[dataIndex];
                     // Remove works by value, so it takes out the first entry with this channel
                     // number. Both lists are sorted again to keep channel order.
                     A12D_ScanList[g_A12D_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);

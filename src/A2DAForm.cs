@@ -122,9 +122,9 @@ namespace SyveTro
                 {
                     AvaildCH_SelNo = 0;
                 }
-                else if (AvaildCH_SelNo >= AvailCH_MAX_NUM)
+                else if (AvaildCH_SelNo >= listBox_AvaildCH.Items.Count)
                 {
-                    AvaildCH_SelNo = AvailCH_MAX_NUM - 1;
+                    AvaildCH_SelNo = listBox_AvaildCH.Items.Count - 1;
                 }
 
                 listBox_AvaildCH.SelectedIndex = AvaildCH_SelNo;//同步selectindex成员
@@ -238,7 +238,19 @@ namespace SyveTro
                         AvaildCH_SelNo = Sel_Num;
                     }
 
-                    CH_NO = A2DA_ScanList[g_A2DA_CurrentScanIndex].int_AvailableCH_List[Sel_Num];
+                    // The list box index is mapped to the data list by counting only the non-zero
+                    // entries, matching how the items were shown.
+                    int dataIndex = -1;
+                    int shown = -1;
+                    while (shown < Sel_Num)
+                    {
+                        dataIndex++;
+                        if (A2DA_ScanList[g_A2DA_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
+                        {
+                            shown++;
+                        }
+                    }
+                    CH_NO = A2DA_ScanList[g_A2DA_CurrentScanIndex].int_AvailableCH_List[dataIndex];
                     // Remove deletes the first element with this value. This matches the selected
                     // one only while the list holds no duplicates.
                     A2DA_ScanList[g_A2DA_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);

@@ -93,9 +93,9 @@ namespace SyveTro
                 {
                     AvaildCH_SelNo = 0;
                 }
-                else if (AvaildCH_SelNo >= AvailCH_MAX_NUM)
+                else if (AvaildCH_SelNo >= listBox_AvaildCH.Items.Count)
                 {
-                    AvaildCH_SelNo = AvailCH_MAX_NUM - 1;
+                    AvaildCH_SelNo = listBox_AvaildCH.Items.Count - 1;
                 }
                 listBox_AvaildCH.SelectedIndex = AvaildCH_SelNo;
             }
@@ -190,7 +190,19 @@ namespace SyveTro
                     {
                         AvaildCH_SelNo = selIndex;
                     }
-                    CH_NO = A5D_ScanList[g_A5D_CurrentScanIndex].int_AvailableCH_List[selIndex];
+                    // The list box index is mapped to the data list by counting only the non-zero
+                    // entries, matching how the items were shown.
+                    int dataIndex = -1;
+                    int shown = -1;
+                    while (shown < selIndex)
+                    {
+                        dataIndex++;
+                        if (A5D_ScanList[g_A5D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
+                        {
+                            shown++;
+                        }
+                    }
+                    CH_NO = A5D_ScanList[g_A5D_CurrentScanIndex].int_AvailableCH_List[dataIndex];
                     // Remove drops the first matching value. Channel numbers are unique across the
                     // two lists, so that is the one that was selected. Both lists are kept sorted
                     // so the display order follows channel number.
