@@ -262,6 +262,10 @@ namespace SyveTro.Tests
                 Type(f, "textBox_RxFreq", "");
                 Assert.Equal(new[] { "All the channel receive frequency can't for empty!" }, Ui.Messages);
                 Assert.Equal("403.525000", f.A10D_Chinfo_Ext[0].str_RxFreq);
+                // A lone "." is no number: it counts as empty.
+                Type(f, "textBox_RxFreq", ".");
+                Assert.Equal(2, Ui.Messages.Count);
+                Assert.Equal("403.525000", f.A10D_Chinfo_Ext[0].str_RxFreq);
             });
         }
 

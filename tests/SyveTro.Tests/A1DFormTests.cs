@@ -256,6 +256,14 @@ namespace SyveTro.Tests
                 // The file has no custom DCS lines: the second editor's DCS page shows the defaults.
                 Page(second, "UserDefDPL");
                 Assert.Equal("023", Ui.Get<TextBox>(second, "textBox_DPL219").Text);
+
+                // A changed file is refused with a warning, and the editor takes the built-in defaults.
+                File.SetAttributes(file, FileAttributes.Normal);
+                File.WriteAllText(file, File.ReadAllText(file).Replace("PwrOnContent_VELVEMEX", "PwrOnContent_VELVEMEY"));
+                A1DForm third = New(main);
+                File.Delete(file);
+                Assert.Equal("启动的参数文件可能被修改，打开失败！", Ui.Messages.Single());
+                Assert.Equal(main.MF_GetParaLines(first), main.MF_GetParaLines(third));
             });
         }
         #endregion
@@ -378,6 +386,23 @@ namespace SyveTro.Tests
                 Click(a1d, "button_ScanAdd");
                 Assert.Empty(available.Items);
                 Assert.Equal(new[] { 1, 2 }, a1d.A1D_ScanList_Ext[0].int_CHMember_List);
+
+                // Saved and opened, channels 10 and 11 come back as the digits 1, 0, 1, 1; the
+                // zero is not shown, and Add moves the channel that the selected item shows.
+                foreach (string ch in new[] { "CH10", "CH11" })
+                {
+                    Page(a1d, ch);
+                    Type(Ui.Get<TextBox>(a1d, "textBox_RxFreq"), "430.0125");
+                }
+                MainForm main = (MainForm)a1d.MdiParent;
+                main.MF_SaveFile(a1d, Path("scan"));
+                A1DForm opened = (A1DForm)main.MF_OpenFile(Path("scan"));
+                Page(opened, "Scan");
+                available = Ui.Get<ListBox>(opened, "listBox_AvaildCH");
+                Assert.Equal(new[] { 1, 0, 1, 1 }, opened.A1D_ScanList_Ext[0].int_AvailableCH_List);
+                available.SelectedIndex = 1;
+                Click(opened, "button_ScanAdd");
+                Assert.Equal(new[] { 0, 1, 1 }, opened.A1D_ScanList_Ext[0].int_AvailableCH_List);
             });
         }
 
