@@ -48,13 +48,13 @@ namespace SyveTro
 
             A10D_BasicPara.int_MenuReset                 = 6;
             A10D_BasicPara.int_Language                  = 1;
-            A10D_BasicPara.int_RemoteMonitor             = Tree_ChannelInfo;
+            A10D_BasicPara.int_RemoteMonitor             = 10;
             A10D_BasicPara.int_RecordingStandby          = 0;
             A10D_BasicPara.int_ESCAlert                  = 0;
             A10D_BasicPara.int_InterferenceSuppressor    = 0;
             A10D_BasicPara.int_OnDisplay                 = 2;
             A10D_BasicPara.int_TOT                       = 1;
-            A10D_BasicPara.int_TOTWaming                 = Tree_ChannelInfo;
+            A10D_BasicPara.int_TOTWaming                 = 10;
             A10D_BasicPara.int_TOTReKey                  = 2;
             A10D_BasicPara.int_TOTReset                  = 1;
             A10D_BasicPara.int_VOX                       = 1;
@@ -281,11 +281,11 @@ namespace SyveTro
             string str_temp = textBox_PwOnContent.Text;
             int len = Encoding.Default.GetByteCount(str_temp); //存储字节数
 
-            // When the byte count reaches PANEL_MAX_NUM, the text is saved to PowOnContent_Temp. A
+            // When the byte count reaches 13, the text is saved to PowOnContent_Temp. A
             // later rejected edit is rolled back to this text.
-            if (len == PANEL_MAX_NUM)
+            if (len == 13)
             {
-                PowOnContent_Temp = GetString(str_temp, PANEL_MAX_NUM);
+                PowOnContent_Temp = GetString(str_temp, 13);
             }
 
             if (len >= 15)

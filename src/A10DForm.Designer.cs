@@ -469,9 +469,9 @@ namespace SyveTro
             int cur_index = dataGridView_DigitalContact.CurrentRow.Index;
             string cur_value = this.A10D_DigitalContactEditingControl.Text;
             int count = System.Text.Encoding.Default.GetByteCount(cur_value);
-            if (count == PANEL_MAX_NUM)
+            if (count == 13)
             {
-                MSG_Temp = GetString(cur_value, PANEL_MAX_NUM);
+                MSG_Temp = GetString(cur_value, 13);
             }
 
             if (count == 0xf)
@@ -513,7 +513,7 @@ namespace SyveTro
                     {
                         string cur_value = this.A10D_DigitalContactEditingControl.Text;
                         int count = System.Text.Encoding.Default.GetByteCount(cur_value);
-                        if ((!g_CannelKeyPress && (count >= A10D_PowOnContent_MAXBYTE)))
+                        if ((!g_CannelKeyPress && (count >= 14)))
                         {
                             e.Handled = true;
                             if (!g_IsPromptOn)

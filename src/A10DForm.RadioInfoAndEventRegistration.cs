@@ -231,16 +231,16 @@ namespace SyveTro
         {
             string s_ServiceInfo = richTextBox_ServiceInfo.Text;
             int TxtBytes = Encoding.Default.GetByteCount(s_ServiceInfo);
-            if (TxtBytes == A10D_CUSTOM_CTCSS_127)
+            if (TxtBytes == 127)
             {
-                Rich_Temp = GetString(s_ServiceInfo, A10D_CUSTOM_CTCSS_127);
+                Rich_Temp = GetString(s_ServiceInfo, 127);
             }
-            if (TxtBytes == A10D_CUSTOM_CTCSS_129)
+            if (TxtBytes == 129)
             {
                 MessageBox.Show(A10D_LanValue_Array[37], A10D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = Rich_Temp;
             }
-            if (TxtBytes > A10D_CUSTOM_CTCSS_129)
+            if (TxtBytes > 129)
             {
                 MessageBox.Show(A10D_LanValue_Array[61], A10D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = GetString(s_ServiceInfo, 128);

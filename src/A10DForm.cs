@@ -643,21 +643,20 @@ namespace SyveTro
                     Type1 = A10D_LanValue_Array[9];
                     break;
                 case 2:
-                    // Type indexes 2 to 6 map to language strings 10 to 14, using constants whose
-                    // values are those positions.
-                    Type1 = A10D_LanValue_Array[Tree_ChannelInfo];
+                    // Type indexes 2 to 6 map to language strings 10 to 14.
+                    Type1 = A10D_LanValue_Array[10];
                     break;
                 case 3:
-                    Type1 = A10D_LanValue_Array[Tree_UserDefPL];
+                    Type1 = A10D_LanValue_Array[11];
                     break;
                 case 4:
-                    Type1 = A10D_LanValue_Array[Tree_UserDefDPL];
+                    Type1 = A10D_LanValue_Array[12];
                     break;
                 case 5:
-                    Type1 = A10D_LanValue_Array[PANEL_MAX_NUM];
+                    Type1 = A10D_LanValue_Array[13];
                     break;
                 case 6:
-                    Type1 = A10D_LanValue_Array[A10D_PowOnContent_MAXBYTE];
+                    Type1 = A10D_LanValue_Array[14];
                     break;
                 default:
                     Type1 = A10D_LanValue_Array[8];
@@ -759,11 +758,11 @@ namespace SyveTro
                 comboBox_CallType.Items.AddRange(new object[] { 
                 A10D_LanValue_Array[8],
                 A10D_LanValue_Array[9], 
-                A10D_LanValue_Array[Tree_ChannelInfo], 
-                A10D_LanValue_Array[Tree_UserDefPL],
-                A10D_LanValue_Array[Tree_UserDefDPL],
-                A10D_LanValue_Array[PANEL_MAX_NUM], 
-                A10D_LanValue_Array[A10D_PowOnContent_MAXBYTE]});
+                A10D_LanValue_Array[10], 
+                A10D_LanValue_Array[11],
+                A10D_LanValue_Array[12],
+                A10D_LanValue_Array[13], 
+                A10D_LanValue_Array[14]});
             }
 
         }
