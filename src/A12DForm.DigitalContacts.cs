@@ -412,13 +412,13 @@ namespace SyveTro
             // Byte counts use the system ANSI code page, so a double-byte character counts as 2
             // bytes.
             int countBytes = System.Text.Encoding.Default.GetByteCount(ctrl_str);
-            if (countBytes == PANEL_MAX_NUM)
+            if (countBytes == 13)
             {
-                MSG_Temp = GetString(ctrl_str, PANEL_MAX_NUM);
+                MSG_Temp = GetString(ctrl_str, 13);
             }
 
             // At exactly 15 bytes the user is warned and the name cell is reset to the text saved
-            // at PANEL_MAX_NUM bytes.
+            // at 13 bytes.
             if (countBytes == 15)
             {
                 MessageBox.Show(A12D_LanValue_Array[37], A12D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -460,10 +460,10 @@ namespace SyveTro
                     {
                         string content_str = A12D_DigitalContactEditingControl.Text;
                         int byteNum = System.Text.Encoding.Default.GetByteCount(content_str);
-                        // Blocks new characters once the name reaches A12D_PowOnContent_MAXBYTE
+                        // Blocks new characters once the name reaches 14
                         // bytes. g_IsPromptOn stops repeated key presses from stacking warning
                         // boxes until the timer clears it.
-                        if (!g_CannelKeyPress && byteNum >= A12D_PowOnContent_MAXBYTE)
+                        if (!g_CannelKeyPress && byteNum >= 14)
                         {
                             e.Handled = true;
                             if (!g_IsPromptOn)
@@ -808,14 +808,13 @@ namespace SyveTro
             A12D_BasicPara.int_ReverseBurst = 2;
             A12D_BasicPara.int_MenuReset = 6;
             A12D_BasicPara.int_Language = 1;
-            // The remote monitor default comes from Tree_ChannelInfo, not a fixed constant.
-            A12D_BasicPara.int_RemoteMonitor = Tree_ChannelInfo;
+            A12D_BasicPara.int_RemoteMonitor = 10;
             A12D_BasicPara.int_RecordingStandby = 0;
             A12D_BasicPara.int_ESCAlert = 0;
             A12D_BasicPara.int_InterferenceSuppressor = 0;
             A12D_BasicPara.int_OnDisplay = 2;
             A12D_BasicPara.int_TOT = 1;
-            A12D_BasicPara.int_TOTWaming = Tree_ChannelInfo;
+            A12D_BasicPara.int_TOTWaming = 10;
             A12D_BasicPara.int_TOTReKey = 2;
             A12D_BasicPara.int_TOTReset = 1;
             A12D_BasicPara.int_VOX = 1;

@@ -781,17 +781,17 @@ namespace SyveTro
             int TxtBytes = Encoding.Default.GetByteCount(s_ServiceInfo);
             // At the lower threshold a copy is kept to restore if the text grows past the limit by
             // one more character.
-            if (TxtBytes == A12D_CUSTOM_CTCSS_127)
+            if (TxtBytes == 127)
             {
-                Rich_Temp = GetString(s_ServiceInfo, A12D_CUSTOM_CTCSS_127);
+                Rich_Temp = GetString(s_ServiceInfo, 127);
             }
-            if (TxtBytes == A12D_CUSTOM_CTCSS_129)
+            if (TxtBytes == 129)
             {
                 MessageBox.Show(A12D_LanValue_Array[37], A12D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = Rich_Temp; 
             }
             // Anything larger, such as a paste, is cut down to 128 bytes with a different warning.
-            if (TxtBytes > A12D_CUSTOM_CTCSS_129)
+            if (TxtBytes > 129)
             {
                 MessageBox.Show(A12D_LanValue_Array[61], A12D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = GetString(s_ServiceInfo, 128); 
@@ -853,7 +853,7 @@ namespace SyveTro
             dt_DigitalContact.Columns.Add(A12D_LanValue_Array[19], System.Type.GetType("System.String"));
             dt_DigitalContact.Columns.Add(A12D_LanValue_Array[20], System.Type.GetType("System.String"));
             dt_DigitalContact.Columns.Add(A12D_LanValue_Array[21], System.Type.GetType("System.String"));
-            dt_DigitalContact.Columns.Add(A12D_LanValue_Array[HomeKey_Index], System.Type.GetType("System.String"));
+            dt_DigitalContact.Columns.Add(A12D_LanValue_Array[22], System.Type.GetType("System.String"));
             int i = 0;
             // Two rows match the two contacts that A12D_DigitalContact_Init creates.
             for (i = 0; i < 2; i++)

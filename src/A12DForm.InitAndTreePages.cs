@@ -157,10 +157,7 @@ namespace SyveTro
             panel_Show.Height = 515;
             label_TreeName.Width = 760;
             label_TreeName.Height = 38;
-            // Tree_ChannelInfo is used here as an x coordinate, and below as the frequency
-            // MaxLength and a panel index. Changing the constant moves this label and changes
-            // those limits too.
-            label_TreeName.Location = new Point(Tree_ChannelInfo, 8);
+            label_TreeName.Location = new Point(10, 8);
             panel_Show.BorderStyle = BorderStyle.None;
 
             //***************************************************************
@@ -174,8 +171,8 @@ namespace SyveTro
 
             // These limits come from the same constant that indexes the channel panel, so they are
             // not independent settings.
-            textBox_RxFreq.MaxLength = Tree_ChannelInfo;
-            textBox_TxFreq.MaxLength = Tree_ChannelInfo;
+            textBox_RxFreq.MaxLength = 10;
+            textBox_TxFreq.MaxLength = 10;
 
             //隐藏International ID TextBox
             textBox_FMID.Visible = false;

@@ -96,14 +96,11 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[6]});
 
             comboBox_ToneModel.Items.Clear();
-            // Named constants are used here as indexes into the language table. Changing the value
-            // of Tree_UserDefPL, Tree_UserDefDPL or PANEL_MAX_NUM also changes which text these
-            // items show.
             comboBox_ToneModel.Items.AddRange(new object[] {
                    A12D_Lan.SetLan_CN_EN[7],
-                   A12D_Lan.SetLan_CN_EN[Tree_UserDefPL],
-                   A12D_Lan.SetLan_CN_EN[Tree_UserDefDPL],
-                   A12D_Lan.SetLan_CN_EN[PANEL_MAX_NUM]});
+                   A12D_Lan.SetLan_CN_EN[11],
+                   A12D_Lan.SetLan_CN_EN[12],
+                   A12D_Lan.SetLan_CN_EN[13]});
 
             // Table indexes 15 to 17 fill three positions, in that order.
             comboBox_TxDesCH.Items.Clear();
@@ -125,9 +122,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -154,9 +151,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -182,9 +179,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -210,9 +207,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -238,9 +235,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -267,9 +264,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -295,9 +292,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -323,9 +320,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -351,9 +348,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -379,9 +376,9 @@ namespace SyveTro
                     A12D_Lan.SetLan_CN_EN[0],
                     A12D_Lan.SetLan_CN_EN[20],
                     A12D_Lan.SetLan_CN_EN[21],
-                    A12D_Lan.SetLan_CN_EN[HomeKey_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey1_Index],
-                    A12D_Lan.SetLan_CN_EN[SetKey2_Index],
+                    A12D_Lan.SetLan_CN_EN[22],
+                    A12D_Lan.SetLan_CN_EN[23],
+                    A12D_Lan.SetLan_CN_EN[24],
                     A12D_Lan.SetLan_CN_EN[25],
                     A12D_Lan.SetLan_CN_EN[26],
                     A12D_Lan.SetLan_CN_EN[27],
@@ -443,10 +440,8 @@ namespace SyveTro
             comboBox_TxPL.Items.Insert(0, A12D_Lan.SetLan_CN_EN[0]);
            
             comboBox_BandWidth.Items.Clear();
-            // A12D_MAX_CH_NUM is used as a table index for position 0, so its value decides the
-            // text shown there.
             comboBox_BandWidth.Items.AddRange(new object[]{
-                   A12D_Lan.SetLan_CN_EN[A12D_MAX_CH_NUM],
+                   A12D_Lan.SetLan_CN_EN[64],
                     A12D_Lan.SetLan_CN_EN[65]});
 
             //PTTID
@@ -492,9 +487,7 @@ namespace SyveTro
             // in SetLan_CN_EN; for example, slot 7 takes entry 44 and slot 26 takes entry 63. Code
             // that reads this array by slot gets the text mapped here.
             A12D_LanValue_Array[0] = A12D_Lan.SetLan_CN_EN[0];
-            // A12D_PowOnContent_MAXBYTE is used twice: here as an index into the language table,
-            // and below as a slot in this array.
-            A12D_LanValue_Array[1] = A12D_Lan.SetLan_CN_EN[A12D_PowOnContent_MAXBYTE];
+            A12D_LanValue_Array[1] = A12D_Lan.SetLan_CN_EN[14];
             A12D_LanValue_Array[2] = A12D_Lan.SetLan_CN_EN[72];
             A12D_LanValue_Array[3] = A12D_Lan.SetLan_CN_EN[73];
 
@@ -506,12 +499,12 @@ namespace SyveTro
             A12D_LanValue_Array[9] = A12D_Lan.SetLan_CN_EN[46];
             // Named constants act as slots here, so their values must match the numbered slots
             // they sit between, or one numbered slot will overwrite another.
-            A12D_LanValue_Array[Tree_ChannelInfo] = A12D_Lan.SetLan_CN_EN[47];
-            A12D_LanValue_Array[Tree_UserDefPL] = A12D_Lan.SetLan_CN_EN[48];
+            A12D_LanValue_Array[10] = A12D_Lan.SetLan_CN_EN[47];
+            A12D_LanValue_Array[11] = A12D_Lan.SetLan_CN_EN[48];
 
-            A12D_LanValue_Array[Tree_UserDefDPL] = A12D_Lan.SetLan_CN_EN[49];
-            A12D_LanValue_Array[PANEL_MAX_NUM] = A12D_Lan.SetLan_CN_EN[50];
-            A12D_LanValue_Array[A12D_PowOnContent_MAXBYTE] = A12D_Lan.SetLan_CN_EN[51];
+            A12D_LanValue_Array[12] = A12D_Lan.SetLan_CN_EN[49];
+            A12D_LanValue_Array[13] = A12D_Lan.SetLan_CN_EN[50];
+            A12D_LanValue_Array[14] = A12D_Lan.SetLan_CN_EN[51];
             A12D_LanValue_Array[15] = A12D_Lan.SetLan_CN_EN[56];
             A12D_LanValue_Array[16] = A12D_Lan.SetLan_CN_EN[57];
             A12D_LanValue_Array[17] = A12D_Lan.SetLan_CN_EN[58];
@@ -520,9 +513,9 @@ namespace SyveTro
 
             A12D_LanValue_Array[20] = A12D_Lan.SetLan_CN_EN[78];
             A12D_LanValue_Array[21] = A12D_Lan.SetLan_CN_EN[79];
-            A12D_LanValue_Array[HomeKey_Index] = A12D_Lan.SetLan_CN_EN[80];
-            A12D_LanValue_Array[SetKey1_Index] = A12D_Lan.SetLan_CN_EN[81];
-            A12D_LanValue_Array[SetKey2_Index] = A12D_Lan.SetLan_CN_EN[82];
+            A12D_LanValue_Array[22] = A12D_Lan.SetLan_CN_EN[80];
+            A12D_LanValue_Array[23] = A12D_Lan.SetLan_CN_EN[81];
+            A12D_LanValue_Array[24] = A12D_Lan.SetLan_CN_EN[82];
 
             A12D_LanValue_Array[25] = A12D_Lan.SetLan_CN_EN[83];
             A12D_LanValue_Array[26] = A12D_Lan.SetLan_CN_EN[63];
@@ -531,12 +524,12 @@ namespace SyveTro
             // indexes are given by the A12D_CUSTOM_CTCSS_ constants rather than literals.
             A12D_LanValue_Array[27] = A12D_Lan.SetLan_CN_EN[122];
             A12D_LanValue_Array[28] = A12D_Lan.SetLan_CN_EN[123];
-            A12D_LanValue_Array[29] = A12D_Lan.SetLan_CN_EN[A12D_CUSTOM_CTCSS_124];
-            A12D_LanValue_Array[30] = A12D_Lan.SetLan_CN_EN[A12D_CUSTOM_CTCSS_125];
-            A12D_LanValue_Array[31] = A12D_Lan.SetLan_CN_EN[A12D_CUSTOM_CTCSS_126];
-            A12D_LanValue_Array[32] = A12D_Lan.SetLan_CN_EN[A12D_CUSTOM_CTCSS_127];
+            A12D_LanValue_Array[29] = A12D_Lan.SetLan_CN_EN[124];
+            A12D_LanValue_Array[30] = A12D_Lan.SetLan_CN_EN[125];
+            A12D_LanValue_Array[31] = A12D_Lan.SetLan_CN_EN[126];
+            A12D_LanValue_Array[32] = A12D_Lan.SetLan_CN_EN[127];
             A12D_LanValue_Array[33] = A12D_Lan.SetLan_CN_EN[128];
-            A12D_LanValue_Array[34] = A12D_Lan.SetLan_CN_EN[A12D_CUSTOM_CTCSS_129];
+            A12D_LanValue_Array[34] = A12D_Lan.SetLan_CN_EN[129];
             A12D_LanValue_Array[35] = A12D_Lan.SetLan_CN_EN[130];
             A12D_LanValue_Array[36] = A12D_Lan.SetLan_CN_EN[131];
             A12D_LanValue_Array[37] = A12D_Lan.SetLan_CN_EN[132];
@@ -569,9 +562,8 @@ namespace SyveTro
             A12D_LanValue_Array[62] = A12D_Lan.SetLan_CN_EN[157];
             A12D_LanValue_Array[63] = A12D_Lan.SetLan_CN_EN[158];
 
-            // A12D_MAX_CH_NUM is the slot between 63 and 65. Slot 65 takes table entry 116, which
-            // breaks the run of ascending indexes.
-            A12D_LanValue_Array[A12D_MAX_CH_NUM] = A12D_Lan.SetLan_CN_EN[159];
+            // Slot 65 takes table entry 116, which breaks the run of ascending indexes.
+            A12D_LanValue_Array[64] = A12D_Lan.SetLan_CN_EN[159];
             A12D_LanValue_Array[65] = A12D_Lan.SetLan_CN_EN[116];
 
 

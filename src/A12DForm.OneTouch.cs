@@ -167,27 +167,27 @@ namespace SyveTro
                     }
                 case 2:
                     {
-                        OneKeySet_CallType = A12D_LanValue_Array[Tree_ChannelInfo];
+                        OneKeySet_CallType = A12D_LanValue_Array[10];
                         break;
                     }
                 case 3:
                     {
-                        OneKeySet_CallType = A12D_LanValue_Array[Tree_UserDefPL];
+                        OneKeySet_CallType = A12D_LanValue_Array[11];
                         break;
                     }
                 case 4:
                     {
-                        OneKeySet_CallType = A12D_LanValue_Array[Tree_UserDefDPL];
+                        OneKeySet_CallType = A12D_LanValue_Array[12];
                         break;
                     }
                 case 5:
                     {
-                        OneKeySet_CallType = A12D_LanValue_Array[PANEL_MAX_NUM];
+                        OneKeySet_CallType = A12D_LanValue_Array[13];
                         break;
                     }
                 case 6:
                     {
-                        OneKeySet_CallType = A12D_LanValue_Array[A12D_PowOnContent_MAXBYTE];
+                        OneKeySet_CallType = A12D_LanValue_Array[14];
                         break;
                     }
                 default:
@@ -303,11 +303,11 @@ namespace SyveTro
                 com_value = new string[] { 
                     A12D_LanValue_Array[8],
                     A12D_LanValue_Array[9],
-                    A12D_LanValue_Array[Tree_ChannelInfo],
-                    A12D_LanValue_Array[Tree_UserDefPL],
-                    A12D_LanValue_Array[Tree_UserDefDPL],
-                    A12D_LanValue_Array[PANEL_MAX_NUM],
-                    A12D_LanValue_Array[A12D_PowOnContent_MAXBYTE] };
+                    A12D_LanValue_Array[10],
+                    A12D_LanValue_Array[11],
+                    A12D_LanValue_Array[12],
+                    A12D_LanValue_Array[13],
+                    A12D_LanValue_Array[14] };
                 comboBox_CallType.Items.AddRange(com_value);
             }
         }

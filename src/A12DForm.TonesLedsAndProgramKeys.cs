@@ -732,7 +732,7 @@ namespace SyveTro
             A12D_ProgramKey.int_SP_SB2 = 18;
             A12D_ProgramKey.int_SP_A = SetKey1_Index;
             A12D_ProgramKey.int_SP_B = SetKey2_Index;
-            A12D_ProgramKey.int_SP_C = Tree_UserDefDPL;
+            A12D_ProgramKey.int_SP_C = 12;
             A12D_ProgramKey.int_LP_SB1 = 17;
             A12D_ProgramKey.int_LP_SB2 = 1;
             A12D_ProgramKey.int_LP_A = 0;

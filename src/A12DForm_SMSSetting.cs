@@ -34,9 +34,8 @@ namespace SyveTro
 
         private void A12D_CFSMS_InitComponent()
         {
-            // The column header texts come from the language table. SetKey1_Index and
-            // SetKey2_Index also serve as positions in that table here.
-            dt_OutBox.Columns.Add(A12D_LanValue_Array[SetKey1_Index], System.Type.GetType("System.String"));
+            // The column header texts come from the language table.
+            dt_OutBox.Columns.Add(A12D_LanValue_Array[23], System.Type.GetType("System.String"));
             dataGridView_OutBox.DataSource = dt_OutBox;
             dataGridView_OutBox.TopLeftHeaderCell.Value = A12D_LanValue_Array[2];
             dataGridView_OutBox.RowHeadersDefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
@@ -64,8 +63,8 @@ namespace SyveTro
             {
                 dataGridView_OutBox.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
-            dt_InBox.Columns.Add(A12D_LanValue_Array[SetKey1_Index], System.Type.GetType("System.String"));
-            dt_InBox.Columns.Add(A12D_LanValue_Array[SetKey2_Index], System.Type.GetType("System.String"));
+            dt_InBox.Columns.Add(A12D_LanValue_Array[23], System.Type.GetType("System.String"));
+            dt_InBox.Columns.Add(A12D_LanValue_Array[24], System.Type.GetType("System.String"));
             dt_InBox.Columns.Add(A12D_LanValue_Array[25], System.Type.GetType("System.String"));
             dataGridView_InBox.DataSource = dt_InBox;
             dataGridView_InBox.Columns[0].Width = 417;
