@@ -368,11 +368,11 @@ using System.Resources;
             int int_MaxByte = System.Text.Encoding.Default.GetByteCount(str_Temp);//获得字节数
             /// 这个程序是比较特殊的，但无前提确保字符串总长度为奇数，因为如果总字符长度为偶数，
             /// str_Temp会把汉字拆开。
-            if (int_MaxByte == PANEL_MAX_NUM)
+            if (int_MaxByte == 13)
             {
-                // Saves a copy cut to PANEL_MAX_NUM bytes, used to restore the box when the text
+                // Saves a copy cut to 13 bytes, used to restore the box when the text
                 // grows too long.
-                PowOnContent_Temp = GetString(str_Temp, PANEL_MAX_NUM);//为保存字符串的长度。
+                PowOnContent_Temp = GetString(str_Temp, 13);//为保存字符串的长度。
             }
 
             // Reacts when the byte count reaches 15 or more, as a paste can give.

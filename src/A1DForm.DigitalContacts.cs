@@ -490,13 +490,12 @@ namespace SyveTro
             // Length is counted in bytes of the system default encoding, so a wide character can
             // count as more than one byte.
             int nCharlength = Encoding.Default.GetByteCount(strInput);
-            if (nCharlength == PANEL_MAX_NUM)
+            if (nCharlength == 13)
             {
-                MSG_Temp = GetString(strInput, PANEL_MAX_NUM);
+                MSG_Temp = GetString(strInput, 13);
             }
 
-            // At 15 bytes the name is cut back to the text saved when the count equalled
-            // PANEL_MAX_NUM.
+            // At 15 bytes the name is cut back to the text saved when the count equalled 13.
             if (nCharlength == 15)
             {
                 MessageBox.Show(A1D_LanValue_Array[37],
@@ -553,7 +552,7 @@ namespace SyveTro
                         // A name longer than A1D_PowOnContent_MAXBYTE bytes is refused;
                         // g_IsPromptOn keeps the warning from showing again until the timer clears
                         // it.
-                        if ((g_CannelKeyPress == false) && (nCharlength >= A1D_PowOnContent_MAXBYTE))
+                        if ((g_CannelKeyPress == false) && (nCharlength >= 14))
                         {                           
                             e.Handled = true;
 

@@ -13,13 +13,10 @@ namespace SyveTro
         private const int Tree_UserDefDPL = 12;
         private const int PANEL_MAX_NUM = 13;
         private const int A1D_PowOnContent_MAXBYTE = 14;
-        /// <summary>
-        /// Language slots of the SMS content and sender columns.
-        /// </summary>
         private const int SetKey1_Index = 23;
         private const int SetKey2_Index = 24;
         /// <summary>
-        /// Positions of the custom tones in the Rx/Tx PL lists; 127 and 129 are also byte limits.
+        /// Positions of the custom tones in the Rx/Tx PL lists.
         /// </summary>
         private const int A1D_CUSTOM_CTCSS_124 = 124;
         private const int A1D_CUSTOM_CTCSS_125 = 125;
@@ -76,7 +73,7 @@ namespace SyveTro
             panel_Show.Height = 515;
             label_TreeName.Width = 760;
             label_TreeName.Height = 38;
-            label_TreeName.Location = new Point(Tree_ChannelInfo, 8);
+            label_TreeName.Location = new Point(10, 8);
             this.panel_Show.BorderStyle = BorderStyle.None;
 
             this.textBox_RadioAlias.MaxLength = 16;

@@ -213,8 +213,8 @@ namespace SyveTro
         {
             A1D_ProgramKey.int_LongKeyTime = 0;
             A1D_ProgramKey.int_SP_SB1 = 3;
-            A1D_ProgramKey.int_SP_SB2 = A1D_PowOnContent_MAXBYTE;
-            A1D_ProgramKey.int_LP_SB1 = PANEL_MAX_NUM; 
+            A1D_ProgramKey.int_SP_SB2 = 14;
+            A1D_ProgramKey.int_LP_SB1 = 13; 
             A1D_ProgramKey.int_LP_SB2 = 1;
             // These entries are appended, so calling this twice without clearing the lists
             // duplicates them.
@@ -479,11 +479,11 @@ namespace SyveTro
             {
                 case 0: CallType = A1D_LanValue_Array[8]; break;
                 case 1: CallType = A1D_LanValue_Array[9]; break;
-                case 2: CallType = A1D_LanValue_Array[Tree_ChannelInfo]; break;
-                case 3: CallType = A1D_LanValue_Array[Tree_UserDefPL]; break;
-                case 4: CallType = A1D_LanValue_Array[Tree_UserDefDPL]; break;
-                case 5: CallType = A1D_LanValue_Array[PANEL_MAX_NUM]; break;
-                case 6: CallType = A1D_LanValue_Array[A1D_PowOnContent_MAXBYTE]; break;
+                case 2: CallType = A1D_LanValue_Array[10]; break;
+                case 3: CallType = A1D_LanValue_Array[11]; break;
+                case 4: CallType = A1D_LanValue_Array[12]; break;
+                case 5: CallType = A1D_LanValue_Array[13]; break;
+                case 6: CallType = A1D_LanValue_Array[14]; break;
                 default:
                     CallType = A1D_LanValue_Array[8]; break;
             }

@@ -295,19 +295,19 @@ namespace SyveTro
             // At the exact threshold length, the text is truncated with GetString and saved in
             // Rich_Temp. This is the fallback restored below when the text reaches the next
             // threshold.
-            if (TotalTpeLen == A1D_CUSTOM_CTCSS_127)
+            if (TotalTpeLen == 127)
             {
-                Rich_Temp = GetString(temp_Do, A1D_CUSTOM_CTCSS_127);
+                Rich_Temp = GetString(temp_Do, 127);
             }
             // Input that gets past the KeyPress filter, such as a paste, can go over the limit.
             // Setting Text here raises TextChanged again, and the new length must fall under both
             // thresholds to end the loop.
-            if (TotalTpeLen == A1D_CUSTOM_CTCSS_129)
+            if (TotalTpeLen == 129)
             {
                 System.Windows.Forms.MessageBox.Show(A1D_LanValue_Array[37], A1D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = Rich_Temp;
             }
-            if (TotalTpeLen > A1D_CUSTOM_CTCSS_129)
+            if (TotalTpeLen > 129)
             {
                 System.Windows.Forms.MessageBox.Show(A1D_LanValue_Array[61], A1D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // Anything longer is cut back to 128 bytes with GetString.

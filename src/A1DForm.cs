@@ -398,7 +398,7 @@ namespace SyveTro
 
             // The outbox has a single text column; the inbox below adds sender and status columns
             // in that order, and the row-filling code depends on this column order.
-            dt_OutBox.Columns.Add(A1D_LanValue_Array[SetKey1_Index], Type.GetType("System.String"));
+            dt_OutBox.Columns.Add(A1D_LanValue_Array[23], Type.GetType("System.String"));
 
             dataGridView_OutBox.DataSource = dt_OutBox;
 
@@ -431,8 +431,8 @@ namespace SyveTro
             }
             #endregion
             #region  Inbox
-            dt_InBox.Columns.Add(A1D_LanValue_Array[SetKey1_Index], Type.GetType("System.String"));
-            dt_InBox.Columns.Add(A1D_LanValue_Array[SetKey2_Index], Type.GetType("System.String"));
+            dt_InBox.Columns.Add(A1D_LanValue_Array[23], Type.GetType("System.String"));
+            dt_InBox.Columns.Add(A1D_LanValue_Array[24], Type.GetType("System.String"));
             dt_InBox.Columns.Add(A1D_LanValue_Array[25], Type.GetType("System.String"));
 
             dataGridView_InBox.DataSource = dt_InBox;
