@@ -42,14 +42,13 @@ namespace SyveTro
             A2D_BasicPara.int_ReverseBurst = (int)BasicPara_CBoxRbIndex._2;
             A2D_BasicPara.int_MenuReset = (int)BasicPara_CBoxReTimeIndex._6;
             A2D_BasicPara.int_Language = (int)BasicPara_CBoxLangIndex._English;
-            // Set from Tree_ChannelInfo, not from an index enum.
-            A2D_BasicPara.int_RemoteMonitor = Tree_ChannelInfo;
+            A2D_BasicPara.int_RemoteMonitor = 10;
             A2D_BasicPara.int_RecordingStandby = (int)BasicPara_CBoxRecordIndex._0;
             A2D_BasicPara.int_ESCAlert = (int)BasicPara_CBoxESCIndex._0;
             A2D_BasicPara.int_InterferenceSuppressor = (int)BasicPara_CBoxInterferIndex._Off;
             A2D_BasicPara.int_OnDisplay = (int)BasicPara_CBoxOnDisIndex._2;
             A2D_BasicPara.int_TOT = (int)BasicPara_CBoxTOTIndex._On;
-            A2D_BasicPara.int_TOTWaming = Tree_ChannelInfo;
+            A2D_BasicPara.int_TOTWaming = 10;
             A2D_BasicPara.int_TOTReKey = (int)BasicPara_CBoxTOTKeyIndex._2;
             A2D_BasicPara.int_TOTReset = (int)BasicPara_CBoxTOTResetIndex._Immediately;
             A2D_BasicPara.int_VOX = (int)BasicPara_CBoxVOXIndex._On;

@@ -101,14 +101,14 @@ namespace SyveTro
 
             // Saves the text while it is at 13 bytes, the last length accepted, so an overflow can
             // be rolled back to it.
-            if (bytelength == PANEL_MAX_NUM) {
+            if (bytelength == 13) {
                 this.PowOnContent_Temp = GetString(text, 13);
             }
 
             // Reaching 15 bytes or more, for example by a paste, warns and restores the last 13-byte text.
             // A text that jumps straight past 13 restores whatever was saved before, which may be
             // null.
-            if (bytelength >= PANEL_MAX_NUM + 2) {
+            if (bytelength >= 13 + 2) {
                 MessageBox.Show(this.A2D_LanValue_Array[37], this.A2D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.textBox_PwOnContent.Text = this.PowOnContent_Temp;
             }//end if

@@ -277,8 +277,8 @@ namespace SyveTro
                 }
                  // The combo box entry is renamed in both lists so receive and transmit show the
                  // current value, even after a rejected entry.
-                 comboBox_RxPL.Items[(int)A2D_CUSTOM_CTCSS_124] = "124 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
-                 comboBox_TxPL.Items[(int)A2D_CUSTOM_CTCSS_124] = "124 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_RxPL.Items[A2D_CUSTOM_CTCSS_124] = "124 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_TxPL.Items[A2D_CUSTOM_CTCSS_124] = "124 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
                  g_KeyPress = false; 
             }
         }
@@ -345,8 +345,8 @@ namespace SyveTro
                     textBox_UDef125.Text = strCheck;
                     A2D_CustomDLDPL.str_UDef125 = textBox_UDef125.Text;
                 }
-                comboBox_RxPL.Items[(int)A2D_CUSTOM_CTCSS_125] = "125 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
-                comboBox_TxPL.Items[(int)A2D_CUSTOM_CTCSS_125] = "125 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_RxPL.Items[A2D_CUSTOM_CTCSS_125] = "125 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_TxPL.Items[A2D_CUSTOM_CTCSS_125] = "125 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
                 g_KeyPress = false; 
             }
         }
@@ -413,8 +413,8 @@ namespace SyveTro
                     textBox_UDef126.Text = strCheck;
                     A2D_CustomDLDPL.str_UDef126 = textBox_UDef126.Text;
                 }
-                comboBox_RxPL.Items[(int)A2D_CUSTOM_CTCSS_126] = "126 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
-                comboBox_TxPL.Items[(int)A2D_CUSTOM_CTCSS_126] = "126 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_RxPL.Items[A2D_CUSTOM_CTCSS_126] = "126 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_TxPL.Items[A2D_CUSTOM_CTCSS_126] = "126 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
                 g_KeyPress = false; 
             }
         }
@@ -481,8 +481,8 @@ namespace SyveTro
                     textBox_UDef127.Text = strCheck;
                     A2D_CustomDLDPL.str_UDef127 = textBox_UDef127.Text;
                 }
-                comboBox_RxPL.Items[(int)A2D_CUSTOM_CTCSS_127] = "127 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
-                comboBox_TxPL.Items[(int)A2D_CUSTOM_CTCSS_127] = "127 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_RxPL.Items[A2D_CUSTOM_CTCSS_127] = "127 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_TxPL.Items[A2D_CUSTOM_CTCSS_127] = "127 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
                 g_KeyPress = false; 
             }
         }
@@ -619,8 +619,8 @@ namespace SyveTro
                     textBox_UDef129.Text = strCheck;
                     A2D_CustomDLDPL.str_UDef129 = textBox_UDef129.Text;
                 }
-                comboBox_RxPL.Items[(int)A2D_CUSTOM_CTCSS_129] = "129 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
-                comboBox_TxPL.Items[(int)A2D_CUSTOM_CTCSS_129] = "129 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_RxPL.Items[A2D_CUSTOM_CTCSS_129] = "129 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_TxPL.Items[A2D_CUSTOM_CTCSS_129] = "129 - (" + A2D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
                 g_KeyPress = false; 
             }
         }

@@ -254,9 +254,9 @@ namespace SyveTro
             // is rolled back to that saved text.
             int len = System.Text.Encoding.Default.GetByteCount(tmp);
 
-            if (len == PANEL_MAX_NUM)
+            if (len == 13)
             {
-                MSG_Temp = GetString(tmp, PANEL_MAX_NUM);
+                MSG_Temp = GetString(tmp, 13);
             }
             if (len == 15)
             {
@@ -312,7 +312,7 @@ namespace SyveTro
                         int len = System.Text.Encoding.Default.GetByteCount(strlen);
                         // Names stop at 14 bytes in the default encoding; for example, 7
                         // double-byte characters already fill them.
-                        if (!g_CannelKeyPress && len >= A2D_PowOnContent_MAXBYTE)
+                        if (!g_CannelKeyPress && len >= 14)
                         {
                             e.Handled = true;
                             // g_IsPromptOn shows the warning only once until the timer clears it,

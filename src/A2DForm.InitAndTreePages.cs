@@ -23,7 +23,7 @@ namespace SyveTro
 
             label_TreeName.Width = 760;
             label_TreeName.Height = 38;
-            label_TreeName.Location = new Point(Tree_ChannelInfo, 8);
+            label_TreeName.Location = new Point(10, 8);
             panel_Show.BorderStyle = BorderStyle.None;
             //显示树节点复选框
             treeView1.CheckBoxes = true;

@@ -142,19 +142,19 @@ namespace SyveTro
                     temp = A2D_LanValue_Array[9];
                     break;
                 case 2:
-                    temp = A2D_LanValue_Array[Tree_ChannelInfo];//10
+                    temp = A2D_LanValue_Array[10];//10
                     break;
                 case 3:
-                    temp = A2D_LanValue_Array[Tree_UserDefPL];//11
+                    temp = A2D_LanValue_Array[11];//11
                     break;
                 case 4:
-                    temp = A2D_LanValue_Array[Tree_UserDefDPL];//12
+                    temp = A2D_LanValue_Array[12];//12
                     break;
                 case 5:
-                    temp = A2D_LanValue_Array[PANEL_MAX_NUM];
+                    temp = A2D_LanValue_Array[13];
                     break;
                 case 6:
-                    temp = A2D_LanValue_Array[A2D_PowOnContent_MAXBYTE];//14
+                    temp = A2D_LanValue_Array[14];//14
                     break;
                 default:
                     temp = A2D_LanValue_Array[8];

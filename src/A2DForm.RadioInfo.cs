@@ -96,19 +96,19 @@ namespace SyveTro
 
             // At this byte length, a truncated copy is saved in Rich_Temp so it can be restored if
             // a later edit overshoots.
-            if (len == A2D_CUSTOM_CTCSS_127)
+            if (len == 127)
             {
-				Rich_Temp = GetString(text, A2D_CUSTOM_CTCSS_127);
+				Rich_Temp = GetString(text, 127);
 			}
 
-            if (len == A2D_CUSTOM_CTCSS_129)
+            if (len == 129)
             {
                 MessageBox.Show(A2D_LanValue_Array[37], A2D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				// Cuts the new text back to the lower length.
-				richTextBox_ServiceInfo.Text = GetString(text, A2D_CUSTOM_CTCSS_127);
+				richTextBox_ServiceInfo.Text = GetString(text, 127);
 			}
 
-            if (len > A2D_CUSTOM_CTCSS_129)
+            if (len > 129)
             {
                 MessageBox.Show(A2D_LanValue_Array[61], A2D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				// Longer text, for example a paste, is cut down to 128 bytes.

@@ -742,10 +742,9 @@ using System;
                  A2D_ProgramKey.int_SP_A = 0;
                  A2D_ProgramKey.int_SP_B = 0;
                  A2D_ProgramKey.int_SP_C = 0;
-                 // The default long-press value for side button 1 is the item at index
-                 // A2D_PowOnContent_MAXBYTE. The LPSB1 combo must have more items than that
-                 // number.
-                 A2D_ProgramKey.int_LP_SB1 = A2D_PowOnContent_MAXBYTE;
+                 // The default long-press value for side button 1 is the item at index 14. The
+                 // LPSB1 combo must have more items than that number.
+                 A2D_ProgramKey.int_LP_SB1 = 14;
                  A2D_ProgramKey.int_LP_SB2 = 1;
                  A2D_ProgramKey.int_LP_A = 0;
                  A2D_ProgramKey.int_LP_B = 0;

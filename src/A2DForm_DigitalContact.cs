@@ -47,9 +47,9 @@ namespace SyveTro
             comboBox_gCallPriority.AutoCompleteSource = AutoCompleteSource.ListItems;
             comboBox_gCallPriority.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox_gCallPriority.Visible = false;
-            dt_DigitalContact.Columns.Add(A2D_LanValue_Array[HomeKey_Index], System.Type.GetType("System.String"));
-            dt_DigitalContact.Columns.Add(A2D_LanValue_Array[SetKey1_Index], System.Type.GetType("System.String"));
-            dt_DigitalContact.Columns.Add(A2D_LanValue_Array[SetKey2_Index], System.Type.GetType("System.String"));
+            dt_DigitalContact.Columns.Add(A2D_LanValue_Array[19], System.Type.GetType("System.String"));
+            dt_DigitalContact.Columns.Add(A2D_LanValue_Array[20], System.Type.GetType("System.String"));
+            dt_DigitalContact.Columns.Add(A2D_LanValue_Array[21], System.Type.GetType("System.String"));
             // 创建2 个DataGridviewrRow
             for (int i = 0; i < 2; i++)
             {
