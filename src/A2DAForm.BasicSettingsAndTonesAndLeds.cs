@@ -20,11 +20,11 @@ namespace SyveTro
 
             int k = System.Text.Encoding.Default.GetByteCount(s);
 
-            // When the text reaches exactly PANEL_MAX_NUM bytes, it is saved as the last accepted
+            // When the text reaches exactly 13 bytes, it is saved as the last accepted
             // value for the rollback below.
-            if (k == PANEL_MAX_NUM)
+            if (k == 13)
                 { 
-                    PowOnContent_Temp = GetString(s, PANEL_MAX_NUM);
+                    PowOnContent_Temp = GetString(s, 13);
                 }
 
             // At 0x0F bytes or more the user is warned and the box goes back to the last saved value.

@@ -279,10 +279,7 @@ namespace SyveTro
             panel_Show.Height = 515;
             label_TreeName.Width = 760;
             label_TreeName.Height = 38;
-            // Tree_ChannelInfo is also a panel index further down. Changing that constant moves
-            // this label and changes the frequency box lengths and the group box padding in
-            // HideItem as well.
-            label_TreeName.Location = new Point(Tree_ChannelInfo, 8);
+            label_TreeName.Location = new Point(10, 8);
             panel_Show.BorderStyle = BorderStyle.None;
             
             treeView1.CheckBoxes = true;
@@ -296,10 +293,8 @@ namespace SyveTro
             textBox_RadioID.MaxLength = 7;
             textBox_AllCallID.MaxLength = 7;
             textBox_CHName.MaxLength = 8;
-            // The RX and TX frequency boxes share Tree_ChannelInfo as their length, so both limits
-            // move together when that constant changes.
-            textBox_RxFreq.MaxLength = Tree_ChannelInfo;
-            textBox_TxFreq.MaxLength = Tree_ChannelInfo;
+            textBox_RxFreq.MaxLength = 10;
+            textBox_TxFreq.MaxLength = 10;
 
             textBox_FMID.Visible = false;
             // With ShortcutsEnabled off, the clipboard shortcuts and the context menu are gone.
@@ -444,16 +439,16 @@ namespace SyveTro
             comboBox_ESCAlert.Top = comboBox_RecordingStandby.Top;
 
             // Adjust Short 2 Long Press Size
-            groupBox_ShortPress.Height = comboBox_SPSB2.Top + comboBox_SPSB2.Height + Tree_ChannelInfo;
-            groupBox_LongPress.Height = comboBox_LPSB2.Top + comboBox_LPSB2.Height + Tree_ChannelInfo;
+            groupBox_ShortPress.Height = comboBox_SPSB2.Top + comboBox_SPSB2.Height + 10;
+            groupBox_LongPress.Height = comboBox_LPSB2.Top + comboBox_LPSB2.Height + 10;
 
             // Other_parameters
-            label_HomeKey.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + Tree_ChannelInfo;
-            comboBox_HomeKey.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + Tree_ChannelInfo;
-            label_SetKeyOne.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + Tree_ChannelInfo;
-            comboBox_SetKeyOne.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + Tree_ChannelInfo;
-            label_SetKeyTwo.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + Tree_ChannelInfo;
-            comboBox_SetKeyTwo.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + Tree_ChannelInfo;
+            label_HomeKey.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + 10;
+            comboBox_HomeKey.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + 10;
+            label_SetKeyOne.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + 10;
+            comboBox_SetKeyOne.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + 10;
+            label_SetKeyTwo.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + 10;
+            comboBox_SetKeyTwo.Top = groupBox_ShortPress.Top + groupBox_ShortPress.Height + 10;
             // The one-touch label sits 16 pixels under the key row, and the grid sits 4 pixels
             // under the label. Each step depends on the one before it.
             label_OneTouch.Top = label_HomeKey.Top + label_HomeKey.Height + 16;

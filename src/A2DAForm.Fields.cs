@@ -7,8 +7,7 @@ namespace SyveTro
     public partial class A2DAForm : Form
     {
         #region 常量
-        // Page indexes of panels[]; the key, contact-column and text-limit code also reads them as
-        // plain numbers.
+        // Page indexes of panels[].
         private const int Tree_ChannelInfo = 10;
         private const int Tree_UserDefPL = 11;
         private const int Tree_UserDefDPL = 12;

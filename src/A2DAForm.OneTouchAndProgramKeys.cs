@@ -364,8 +364,8 @@ namespace SyveTro
             return str_1;
         }
         /// <summary>
-        /// Types 0 and 1 use fixed language entries. Types 2 to 6 index the language array through
-        /// the named constants shown. Unknown values show as group call.
+        /// Types 0 and 1 use fixed language entries, types 2 to 6 entries 10 to 14. Unknown values
+        /// show as group call.
         /// </summary>
         string GetOneKeySet_CallType( int Type )
         {
@@ -379,19 +379,19 @@ namespace SyveTro
                     str_1 = A2DA_LanValue_Array[9];//Private Call
                     break;
                 case 2:
-                    str_1 = A2DA_LanValue_Array[Tree_ChannelInfo];//ACD
+                    str_1 = A2DA_LanValue_Array[10];//ACD
                     break;
                 case 3:
-                    str_1 = A2DA_LanValue_Array[Tree_UserDefPL];//Send SMS
+                    str_1 = A2DA_LanValue_Array[11];//Send SMS
                     break;
                 case 4:
-                    str_1 = A2DA_LanValue_Array[Tree_UserDefDPL];//Private + Send SMS
+                    str_1 = A2DA_LanValue_Array[12];//Private + Send SMS
                     break;
                 case 5:
-                    str_1 = A2DA_LanValue_Array[PANEL_MAX_NUM];//Group + Send SMS
+                    str_1 = A2DA_LanValue_Array[13];//Group + Send SMS
                     break;
                 case 6:
-                    str_1 = A2DA_LanValue_Array[A2DA_PowOnContent_MAXBYTE];//ACD + Send SMS
+                    str_1 = A2DA_LanValue_Array[14];//ACD + Send SMS
                     break;
                 default:
                     str_1 = A2DA_LanValue_Array[8];//Group Call

@@ -126,21 +126,21 @@ namespace SyveTro
             string str = richTextBox_ServiceInfo.Text;
             int len = System.Text.Encoding.Default.GetByteCount(str);
 
-            // Snapshot the text at the A2DA_CUSTOM_CTCSS_127 byte count, so it can be restored if
-            // the next edit lands exactly on A2DA_CUSTOM_CTCSS_129.
-            if (len == A2DA_CUSTOM_CTCSS_127)
+            // Snapshot the text at 127 bytes, so it can be restored if the next edit lands exactly
+            // on 129.
+            if (len == 127)
             {
-                Rich_Temp = GetString(str, A2DA_CUSTOM_CTCSS_127);
+                Rich_Temp = GetString(str, 127);
             }
 
-            if (len == A2DA_CUSTOM_CTCSS_129)
+            if (len == 129)
             {
                 MessageBox.Show(A2DA_LanValue_Array[37], A2DA_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = Rich_Temp;
             }
 
             // A larger overflow, for example from a paste, is cut to 128 bytes with GetString.
-            if (len > A2DA_CUSTOM_CTCSS_129)
+            if (len > 129)
             {
                 MessageBox.Show(A2DA_LanValue_Array[61], A2DA_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = GetString(str, 128);
@@ -194,8 +194,8 @@ namespace SyveTro
 
             //联系人列表DT
             dt_DigitalContact.Columns.Add(A2DA_LanValue_Array[19], System.Type.GetType("System.String"));
-            dt_DigitalContact.Columns.Add(A2DA_LanValue_Array[HomeKey_Index], System.Type.GetType("System.String"));
-            dt_DigitalContact.Columns.Add(A2DA_LanValue_Array[SetKey1_Index], System.Type.GetType("System.String"));
+            dt_DigitalContact.Columns.Add(A2DA_LanValue_Array[20], System.Type.GetType("System.String"));
+            dt_DigitalContact.Columns.Add(A2DA_LanValue_Array[21], System.Type.GetType("System.String"));
             // Two empty placeholder rows match the two default contacts created in
             // A2DA_DigitalContact_Init.
             for (int i = 0; i < 2; i++)
@@ -740,10 +740,10 @@ namespace SyveTro
             int len = System.Text.Encoding.Default.GetByteCount(str);
 
             // Snapshot the text while it is still at the allowed byte count, so it can be restored
-            // when a later key pushes it over. GetString is given PANEL_MAX_NUM as its byte limit.
-            if (len == PANEL_MAX_NUM)
+            // when a later key pushes it over.
+            if (len == 13)
             {
-                MSG_Temp = GetString(str, PANEL_MAX_NUM);
+                MSG_Temp = GetString(str, 13);
             }
 
             // A byte count of exactly 15 counts as over the limit here. The grid name cell is then
@@ -798,9 +798,8 @@ namespace SyveTro
                         string str = A2DA_DigitalContactEditingControl.Text;
                         int len = System.Text.Encoding.Default.GetByteCount(str);
                         // Counting is in bytes of the system default code page, not in characters.
-                        // A double-byte character therefore uses two of the
-                        // A2DA_PowOnContent_MAXBYTE bytes.
-                        if ((!g_CannelKeyPress) && (len >= A2DA_PowOnContent_MAXBYTE))
+                        // A double-byte character therefore uses two of the 14 bytes.
+                        if ((!g_CannelKeyPress) && (len >= 14))
                         {
                             e.Handled = true;
                             // g_IsPromptOn stops a held key from stacking warning boxes. It is

@@ -827,15 +827,13 @@ namespace SyveTro
             A2DA_BasicPara.int_ReverseBurst = 2;					//ON_2PL
             A2DA_BasicPara.int_MenuReset = 6;						//30s
             A2DA_BasicPara.int_Language = 1;						//english
-            // The remote monitor and TOT warning defaults use the Tree_ChannelInfo constant rather
-            // than a literal.
-            A2DA_BasicPara.int_RemoteMonitor = Tree_ChannelInfo;
+            A2DA_BasicPara.int_RemoteMonitor = 10;
             A2DA_BasicPara.int_RecordingStandby = 0;                //on
             A2DA_BasicPara.int_ESCAlert = 0;                        //off
             A2DA_BasicPara.int_InterferenceSuppressor = 0;          //off
             A2DA_BasicPara.int_OnDisplay = 2;						//last channel
             A2DA_BasicPara.int_TOT = 1;							    //on
-            A2DA_BasicPara.int_TOTWaming = Tree_ChannelInfo;
+            A2DA_BasicPara.int_TOTWaming = 10;
             A2DA_BasicPara.int_TOTReKey = 2;						//3s
             A2DA_BasicPara.int_TOTReset = 1;						//10s
             A2DA_BasicPara.int_VOX = 1;							    //on
