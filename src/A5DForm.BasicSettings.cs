@@ -18,11 +18,11 @@ namespace SyveTro
         {
             string str_PowOnContent = textBox_PwOnContent.Text;
             int i_PowOnContentByte = Encoding.Default.GetByteCount(str_PowOnContent);
-            // When the text lands exactly on PANEL_MAX_NUM bytes it is saved as the fallback value
+            // When the text lands exactly on 13 bytes it is saved as the fallback value
             // that an overlong edit is rolled back to.
-            if (i_PowOnContentByte == PANEL_MAX_NUM)
+            if (i_PowOnContentByte == 13)
             {
-                PowOnContent_Temp = GetString(str_PowOnContent, PANEL_MAX_NUM);
+                PowOnContent_Temp = GetString(str_PowOnContent, 13);
             }
             // The rollback fires when the byte count reaches 15 or more, so an edit that jumps
             // past 15 in one step, such as a paste or a double-byte character, also triggers

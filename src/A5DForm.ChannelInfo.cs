@@ -1037,8 +1037,8 @@ namespace SyveTro
                 }
                  // The combo box entry is renamed in both lists so receive and transmit show the
                  // current value, even after a rejected entry.
-                 comboBox_RxPL.Items[(int)A5D_CUSTOM_CTCSS_124] = "124 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
-                 comboBox_TxPL.Items[(int)A5D_CUSTOM_CTCSS_124] = "124 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_RxPL.Items[A5D_CUSTOM_CTCSS_124] = "124 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_TxPL.Items[A5D_CUSTOM_CTCSS_124] = "124 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
                  g_KeyPress = false; 
             }
         }
@@ -1105,8 +1105,8 @@ namespace SyveTro
                     textBox_UDef125.Text = strCheck;
                     A5D_CustomDLDPL.str_UDef125 = textBox_UDef125.Text;
                 }
-                comboBox_RxPL.Items[(int)A5D_CUSTOM_CTCSS_125] = "125 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
-                comboBox_TxPL.Items[(int)A5D_CUSTOM_CTCSS_125] = "125 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_RxPL.Items[A5D_CUSTOM_CTCSS_125] = "125 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_TxPL.Items[A5D_CUSTOM_CTCSS_125] = "125 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
                 g_KeyPress = false; 
             }
         }
@@ -1173,8 +1173,8 @@ namespace SyveTro
                     textBox_UDef126.Text = strCheck;
                     A5D_CustomDLDPL.str_UDef126 = textBox_UDef126.Text;
                 }
-                comboBox_RxPL.Items[(int)A5D_CUSTOM_CTCSS_126] = "126 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
-                comboBox_TxPL.Items[(int)A5D_CUSTOM_CTCSS_126] = "126 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_RxPL.Items[A5D_CUSTOM_CTCSS_126] = "126 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_TxPL.Items[A5D_CUSTOM_CTCSS_126] = "126 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
                 g_KeyPress = false; 
             }
         }
@@ -1241,8 +1241,8 @@ namespace SyveTro
                     textBox_UDef127.Text = strCheck;
                     A5D_CustomDLDPL.str_UDef127 = textBox_UDef127.Text;
                 }
-                comboBox_RxPL.Items[(int)A5D_CUSTOM_CTCSS_127] = "127 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
-                comboBox_TxPL.Items[(int)A5D_CUSTOM_CTCSS_127] = "127 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_RxPL.Items[A5D_CUSTOM_CTCSS_127] = "127 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_TxPL.Items[A5D_CUSTOM_CTCSS_127] = "127 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
                 g_KeyPress = false; 
             }
         }
@@ -1379,8 +1379,8 @@ namespace SyveTro
                     textBox_UDef129.Text = strCheck;
                     A5D_CustomDLDPL.str_UDef129 = textBox_UDef129.Text;
                 }
-                comboBox_RxPL.Items[(int)A5D_CUSTOM_CTCSS_129] = "129 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
-                comboBox_TxPL.Items[(int)A5D_CUSTOM_CTCSS_129] = "129 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_RxPL.Items[A5D_CUSTOM_CTCSS_129] = "129 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_TxPL.Items[A5D_CUSTOM_CTCSS_129] = "129 - (" + A5D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
                 g_KeyPress = false; 
             }
         }

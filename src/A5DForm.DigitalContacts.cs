@@ -555,13 +555,13 @@ namespace SyveTro
             // Byte counts use the system default encoding here, matching the KeyPress limit.
             int strlen = Encoding.Default.GetByteCount(str1);
 
-            if (strlen == PANEL_MAX_NUM)
+            if (strlen == 13)
             {
-                MSG_Temp = GetString(str1, PANEL_MAX_NUM);
+                MSG_Temp = GetString(str1, 13);
 
             }
 
-            // At 15 bytes the name is cut back to the text saved earlier at PANEL_MAX_NUM bytes.
+            // At 15 bytes the name is cut back to the text saved earlier at 13 bytes.
             if (strlen == 15)
             {
                 MessageBox.Show(A5D_LanValue_Array[37], A5D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -619,7 +619,7 @@ namespace SyveTro
                         // The name limit counts bytes in the system default encoding, not
                         // characters, so double-byte text fills the limit twice as fast. If text
                         // is selected, the key replaces it and may pass even at the limit.
-                        if ((g_CannelKeyPress == false) && (strlen >= A5D_PowOnContent_MAXBYTE))  // Check the str Byte count.
+                        if ((g_CannelKeyPress == false) && (strlen >= 14))  // Check the str Byte count.
                         {
                             e.Handled = true;
                             // g_IsPromptOn keeps repeated keystrokes from stacking warnings; the

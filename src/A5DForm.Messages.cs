@@ -144,7 +144,7 @@ namespace SyveTro
         {
             // Characters outside the allowed range are dropped, except Enter, Backspace (8),
             // Ctrl+C (3) and the clipboard shortcuts.
-            if ((e.KeyChar < ' ' || e.KeyChar > A5D_CUSTOM_CTCSS_127) && (e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != 3) && !A5D_SMSContent_PressCtrl_FLAG) e.Handled = true;
+            if ((e.KeyChar < ' ' || e.KeyChar > 127) && (e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != 3) && !A5D_SMSContent_PressCtrl_FLAG) e.Handled = true;
 
             if (e.KeyChar != '\r' && e.KeyChar != 8 && e.KeyChar != 3)
             {
@@ -223,7 +223,7 @@ namespace SyveTro
                     // Every byte of the encoded text is checked, which also catches characters
                     // that arrived by paste and bypassed KeyPress. 8 and 34 are always let
                     // through, and so is one further byte value.
-                    if ((bytes[i] < 32 || bytes[i] > A5D_CUSTOM_CTCSS_126) && (bytes[i] != 8 && bytes[i] != PANEL_MAX_NUM) && bytes[i] != 34)
+                    if ((bytes[i] < 32 || bytes[i] > 126) && (bytes[i] != 8 && bytes[i] != 13) && bytes[i] != 34)
                     {
                         MessageBox.Show(A5D_LanValue_Array[66], A5D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         dt_OutBox.Rows[rowIndex][0] = MSG_Temp;

@@ -106,15 +106,15 @@ namespace SyveTro
                 case 1:
                     return A5D_LanValue_Array[9];
                 case 2:
-                    return A5D_LanValue_Array[Tree_ChannelInfo];
+                    return A5D_LanValue_Array[10];
                 case 3:
-                    return A5D_LanValue_Array[Tree_UserDefPL];
+                    return A5D_LanValue_Array[11];
                 case 4: 
-                    return A5D_LanValue_Array[Tree_UserDefDPL];
+                    return A5D_LanValue_Array[12];
                 case 5:
-                    return A5D_LanValue_Array[PANEL_MAX_NUM];
+                    return A5D_LanValue_Array[13];
                 case 6:
-                    return A5D_LanValue_Array[A5D_PowOnContent_MAXBYTE];
+                    return A5D_LanValue_Array[14];
                 default:
                     return  A5D_LanValue_Array[8];
             }

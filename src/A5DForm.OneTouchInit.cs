@@ -242,11 +242,11 @@ namespace SyveTro
         {
             //A5D_ProgramKey
             A5D_ProgramKey.int_LongKeyTime = 0;
-            // Some of these defaults reuse text-length constants as combo indices; every value
-            // must stay below the item count of its combo, or setting SelectedIndex throws.
+            // Every value must stay below the item count of its combo, or setting SelectedIndex
+            // throws.
             A5D_ProgramKey.int_SP_SB1 = 3;
-            A5D_ProgramKey.int_SP_SB2 = A5D_PowOnContent_MAXBYTE;
-            A5D_ProgramKey.int_LP_SB1 = PANEL_MAX_NUM;
+            A5D_ProgramKey.int_SP_SB2 = 14;
+            A5D_ProgramKey.int_LP_SB1 = 13;
             A5D_ProgramKey.int_LP_SB2 = 1;
             A5D_ProgramKey.CallTable_Contact.AddRange(new string[]{ "GRP_123", "CALL ALL" });
             A5D_ProgramKey.SMS_Content.Add(A5D_LanValue_Array[0]);

@@ -87,19 +87,19 @@ namespace SyveTro
 
             // At this byte length, a truncated copy is saved in Rich_Temp so it can be restored if
             // a later edit overshoots.
-            if (len == A5D_CUSTOM_CTCSS_127)
+            if (len == 127)
             {
-				Rich_Temp = GetString(text, A5D_CUSTOM_CTCSS_127);
+				Rich_Temp = GetString(text, 127);
 			}
 
-            if (len == A5D_CUSTOM_CTCSS_129)
+            if (len == 129)
             {
                 MessageBox.Show(A5D_LanValue_Array[37], A5D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				// Restores the copy saved at the lower length instead of cutting the new text.
 				richTextBox_ServiceInfo.Text = Rich_Temp;
 			}
 
-            if (len > A5D_CUSTOM_CTCSS_129)
+            if (len > 129)
             {
                 MessageBox.Show(A5D_LanValue_Array[61], A5D_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				// Longer text, for example a paste, is cut down to 128 bytes.
@@ -155,14 +155,14 @@ namespace SyveTro
             A5D_BasicPara.int_ReverseBurst = 2;
             A5D_BasicPara.int_MenuReset = 6;
             A5D_BasicPara.int_Language = 1;
-            A5D_BasicPara.int_RemoteMonitor = Tree_ChannelInfo;
+            A5D_BasicPara.int_RemoteMonitor = 10;
             A5D_BasicPara.int_RecordingStandby = 0;
 
             A5D_BasicPara.int_ESCAlert = 0;
             A5D_BasicPara.int_InterferenceSuppressor = 0;
             A5D_BasicPara.int_OnDisplay = 2;
             A5D_BasicPara.int_TOT = 1;
-            A5D_BasicPara.int_TOTWaming = Tree_ChannelInfo;
+            A5D_BasicPara.int_TOTWaming = 10;
 
             A5D_BasicPara.int_TOTReKey = 2;
             A5D_BasicPara.int_TOTReset = 1;
