@@ -35,14 +35,14 @@ namespace SyveTro
             A9D_BasicPara.int_ReverseBurst = 2;
             A9D_BasicPara.int_MenuReset = 6;
             A9D_BasicPara.int_Language = 1;
-            A9D_BasicPara.int_RemoteMonitor = Tree_ChannelInfo;
+            A9D_BasicPara.int_RemoteMonitor = 10;
             A9D_BasicPara.int_RecordingStandby = 0;
 
             A9D_BasicPara.int_ESCAlert = 0;
             A9D_BasicPara.int_InterferenceSuppressor = 0;
             A9D_BasicPara.int_OnDisplay = 2;
             A9D_BasicPara.int_TOT = 1;
-            A9D_BasicPara.int_TOTWaming = Tree_ChannelInfo;
+            A9D_BasicPara.int_TOTWaming = 10;
 
             A9D_BasicPara.int_TOTReKey = 2;
             A9D_BasicPara.int_TOTReset = 1;
@@ -297,12 +297,12 @@ namespace SyveTro
         {
             string cur_str = textBox_PwOnContent.Text;
             int byteCount = System.Text.Encoding.Default.GetByteCount(cur_str);
-            if (byteCount == PANEL_MAX_NUM)
+            if (byteCount == 13)
             {
-                // The copy is taken only when the byte count lands exactly on PANEL_MAX_NUM, so
+                // The copy is taken only when the byte count lands exactly on 13, so
                 // PowOnContent_Temp holds the last text that reached that size and is what an
                 // over-long entry is rolled back to.
-                PowOnContent_Temp = GetString(cur_str, PANEL_MAX_NUM);//临时存储
+                PowOnContent_Temp = GetString(cur_str, 13);//临时存储
             }
             // Typing is already blocked once the text reaches A9D_PowOnContent_MAXBYTE bytes, so
             // going one byte or more over is what a paste or a multi-byte character produces; the

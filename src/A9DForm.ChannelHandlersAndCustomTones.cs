@@ -190,8 +190,8 @@ namespace SyveTro
                 }
                  // The combo box entry is renamed in both lists so receive and transmit show the
                  // current value, even after a rejected entry.
-                 comboBox_RxPL.Items[(int)A9D_CUSTOM_CTCSS_124] = "124 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
-                 comboBox_TxPL.Items[(int)A9D_CUSTOM_CTCSS_124] = "124 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_RxPL.Items[A9D_CUSTOM_CTCSS_124] = "124 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_TxPL.Items[A9D_CUSTOM_CTCSS_124] = "124 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef124.Text;
                  g_KeyPress = false; 
             }
         }
@@ -258,8 +258,8 @@ namespace SyveTro
                     textBox_UDef125.Text = strCheck;
                     A9D_CustomDLDPL.str_UDef125 = textBox_UDef125.Text;
                 }
-                comboBox_RxPL.Items[(int)A9D_CUSTOM_CTCSS_125] = "125 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
-                comboBox_TxPL.Items[(int)A9D_CUSTOM_CTCSS_125] = "125 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_RxPL.Items[A9D_CUSTOM_CTCSS_125] = "125 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_TxPL.Items[A9D_CUSTOM_CTCSS_125] = "125 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef125.Text;
                 g_KeyPress = false; 
             }
         }
@@ -326,8 +326,8 @@ namespace SyveTro
                     textBox_UDef126.Text = strCheck;
                     A9D_CustomDLDPL.str_UDef126 = textBox_UDef126.Text;
                 }
-                comboBox_RxPL.Items[(int)A9D_CUSTOM_CTCSS_126] = "126 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
-                comboBox_TxPL.Items[(int)A9D_CUSTOM_CTCSS_126] = "126 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_RxPL.Items[A9D_CUSTOM_CTCSS_126] = "126 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_TxPL.Items[A9D_CUSTOM_CTCSS_126] = "126 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef126.Text;
                 g_KeyPress = false; 
             }
         }
@@ -394,8 +394,8 @@ namespace SyveTro
                     textBox_UDef127.Text = strCheck;
                     A9D_CustomDLDPL.str_UDef127 = textBox_UDef127.Text;
                 }
-                comboBox_RxPL.Items[(int)A9D_CUSTOM_CTCSS_127] = "127 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
-                comboBox_TxPL.Items[(int)A9D_CUSTOM_CTCSS_127] = "127 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_RxPL.Items[A9D_CUSTOM_CTCSS_127] = "127 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_TxPL.Items[A9D_CUSTOM_CTCSS_127] = "127 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef127.Text;
                 g_KeyPress = false; 
             }
         }
@@ -532,8 +532,8 @@ namespace SyveTro
                     textBox_UDef129.Text = strCheck;
                     A9D_CustomDLDPL.str_UDef129 = textBox_UDef129.Text;
                 }
-                comboBox_RxPL.Items[(int)A9D_CUSTOM_CTCSS_129] = "129 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
-                comboBox_TxPL.Items[(int)A9D_CUSTOM_CTCSS_129] = "129 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_RxPL.Items[A9D_CUSTOM_CTCSS_129] = "129 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_TxPL.Items[A9D_CUSTOM_CTCSS_129] = "129 - (" + A9D_LanValue_Array[26] + ")" + textBox_UDef129.Text;
                 g_KeyPress = false; 
             }
         }

@@ -441,9 +441,9 @@ namespace SyveTro
             int row_index = dataGridView_DigitalContact.CurrentRow.Index;
             string s = A9D_DigitalContactEditingControl.Text;
             int size = Encoding.Default.GetByteCount(s);
-            if (size == A9D_PowOnContent_MAXBYTE - 1)
+            if (size == 14 - 1)
             {
-                MSG_Temp = GetString(s, A9D_PowOnContent_MAXBYTE - 1);
+                MSG_Temp = GetString(s, 14 - 1);
             }
             if (size == 15)
             {
@@ -487,7 +487,7 @@ namespace SyveTro
 
                         int size = Encoding.Default.GetByteCount(MSG_Display);
                         //若新字符加入就已经超过最大线值则阻止输入且不保留编辑框内容
-                        if (!g_CannelKeyPress && size >= A9D_PowOnContent_MAXBYTE)
+                        if (!g_CannelKeyPress && size >= 14)
                         {
                             e.Handled = true;
                             // g_IsPromptOn keeps held or repeated keys from stacking warning

@@ -246,7 +246,7 @@ namespace SyveTro
             panel_Show.Height = 515;
             label_TreeName.Width = 760;
             label_TreeName.Height = 38;
-            label_TreeName.Location = new System.Drawing.Point((int)Tree_ChannelInfo, 8);
+            label_TreeName.Location = new System.Drawing.Point(10, 8);
             this.panel_Show.BorderStyle = BorderStyle.None;
 
             this.textBox_RadioAlias.MaxLength = 16;
@@ -275,9 +275,9 @@ namespace SyveTro
             panels[7] = panel_DigitalContact;
             panels[8] = panel_RecGroup;
             panels[9] = panel_SMSSetting;
-            panels[(int)Tree_ChannelInfo] = panel_ChanInfo;
-            panels[(int)Tree_UserDefPL] = panel_UserDefPL;
-            panels[(int)Tree_UserDefDPL] = panel_UserDefDPL;
+            panels[Tree_ChannelInfo] = panel_ChanInfo;
+            panels[Tree_UserDefPL] = panel_UserDefPL;
+            panels[Tree_UserDefDPL] = panel_UserDefDPL;
 
             //设置面板风格
             for (int i = 1; i < PANEL_MAX_NUM; i++)
@@ -295,8 +295,8 @@ namespace SyveTro
             panels[4].Location = new System.Drawing.Point(170, 0);
             panels[5].Location = new System.Drawing.Point(90, 0);
             panels[8].Location = new System.Drawing.Point(160, 0);
-            panels[(int)Tree_UserDefPL].Location = new System.Drawing.Point(280, 0);
-            panels[(int)Tree_UserDefDPL].Location = new System.Drawing.Point(280, 0);
+            panels[Tree_UserDefPL].Location = new System.Drawing.Point(280, 0);
+            panels[Tree_UserDefDPL].Location = new System.Drawing.Point(280, 0);
 
             //语言选择界面初始化
             A9D_LanguageSel();

@@ -52,10 +52,7 @@ namespace SyveTro
             comboBox_Interfer.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[7], A9D_Lan.SetLan_CN_EN[8]});
 
             comboBox_OnDisplay.Items.Clear();
-            // Named constants are used here as table indexes. Changing one of them also changes
-            // which translation appears at this position, and the same constants are used as
-            // indexes in A9D_LanValue_Array below.
-            comboBox_OnDisplay.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[7], A9D_Lan.SetLan_CN_EN[9], A9D_Lan.SetLan_CN_EN[Tree_ChannelInfo]});
+            comboBox_OnDisplay.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[7], A9D_Lan.SetLan_CN_EN[9], A9D_Lan.SetLan_CN_EN[10]});
 
             comboBox_BackLight.Items.Clear();
             comboBox_BackLight.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[7], A9D_Lan.SetLan_CN_EN[8]});
@@ -78,9 +75,8 @@ namespace SyveTro
             comboBox_VoicePrompt.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[7], A9D_Lan.SetLan_CN_EN[6]});
 
             comboBox_ToneModel.Items.Clear();
-            // The last three entries are read through named constants rather than literal indexes.
             // A list with four items maps to selected indexes 0 to 3.
-            comboBox_ToneModel.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[7], A9D_Lan.SetLan_CN_EN[Tree_UserDefPL], A9D_Lan.SetLan_CN_EN[Tree_UserDefDPL], A9D_Lan.SetLan_CN_EN[PANEL_MAX_NUM]});
+            comboBox_ToneModel.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[7], A9D_Lan.SetLan_CN_EN[11], A9D_Lan.SetLan_CN_EN[12], A9D_Lan.SetLan_CN_EN[13]});
 
             comboBox_TxDesCH.Items.Clear();
             comboBox_TxDesCH.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[15], A9D_Lan.SetLan_CN_EN[16], A9D_Lan.SetLan_CN_EN[17]});
@@ -94,7 +90,7 @@ namespace SyveTro
             // lists than in the other six, and a selected index cannot be copied directly between
             // the two groups.
             comboBox_SPSB1.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],A9D_Lan.SetLan_CN_EN[37],
                 A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -102,7 +98,7 @@ namespace SyveTro
 
             comboBox_SPSB2.Items.Clear();
             comboBox_SPSB2.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],A9D_Lan.SetLan_CN_EN[37],
                 A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -113,7 +109,7 @@ namespace SyveTro
             // the six lists in this group identical so that an index means the same thing in each
             // of them.
             comboBox_SPA.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[34],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],
                 A9D_Lan.SetLan_CN_EN[37],A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -121,7 +117,7 @@ namespace SyveTro
 
             comboBox_SPB.Items.Clear();
             comboBox_SPB.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[34],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],
                 A9D_Lan.SetLan_CN_EN[37],A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -129,7 +125,7 @@ namespace SyveTro
 
             comboBox_SPC.Items.Clear();
             comboBox_SPC.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[34],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],
                 A9D_Lan.SetLan_CN_EN[37],A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -137,7 +133,7 @@ namespace SyveTro
 
             comboBox_LPSB1.Items.Clear();
             comboBox_LPSB1.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],A9D_Lan.SetLan_CN_EN[37],
                 A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -145,7 +141,7 @@ namespace SyveTro
 
             comboBox_LPSB2.Items.Clear();
             comboBox_LPSB2.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],A9D_Lan.SetLan_CN_EN[37],
                 A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -153,7 +149,7 @@ namespace SyveTro
 
             comboBox_LPA.Items.Clear();
             comboBox_LPA.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[34],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],
                 A9D_Lan.SetLan_CN_EN[37],A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -161,7 +157,7 @@ namespace SyveTro
 
             comboBox_LPB.Items.Clear();
             comboBox_LPB.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[34],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],
                 A9D_Lan.SetLan_CN_EN[37],A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -169,7 +165,7 @@ namespace SyveTro
 
             comboBox_LPC.Items.Clear();
             comboBox_LPC.Items.AddRange(new object[]{A9D_Lan.SetLan_CN_EN[0], A9D_Lan.SetLan_CN_EN[20], A9D_Lan.SetLan_CN_EN[21],
-                A9D_Lan.SetLan_CN_EN[HomeKey_Index],A9D_Lan.SetLan_CN_EN[SetKey1_Index],A9D_Lan.SetLan_CN_EN[SetKey2_Index],A9D_Lan.SetLan_CN_EN[25],
+                A9D_Lan.SetLan_CN_EN[22],A9D_Lan.SetLan_CN_EN[23],A9D_Lan.SetLan_CN_EN[24],A9D_Lan.SetLan_CN_EN[25],
                 A9D_Lan.SetLan_CN_EN[26],A9D_Lan.SetLan_CN_EN[27],A9D_Lan.SetLan_CN_EN[28],A9D_Lan.SetLan_CN_EN[29],
                 A9D_Lan.SetLan_CN_EN[30],A9D_Lan.SetLan_CN_EN[34],A9D_Lan.SetLan_CN_EN[35],A9D_Lan.SetLan_CN_EN[36],
                 A9D_Lan.SetLan_CN_EN[37],A9D_Lan.SetLan_CN_EN[38],A9D_Lan.SetLan_CN_EN[39],
@@ -232,9 +228,7 @@ namespace SyveTro
             // source order; for example, slot 26 takes entry 63 and slot 65 takes entry 116. The
             // largest index read here is 167, so SetLan_CN_EN must have an entry at that position.
             A9D_LanValue_Array[0] = A9D_Lan.SetLan_CN_EN[0];
-            // A9D_PowOnContent_MAXBYTE is used as an index in two places: here to read a
-            // translation, and again below as a slot in this table.
-            A9D_LanValue_Array[1] = A9D_Lan.SetLan_CN_EN[A9D_PowOnContent_MAXBYTE];
+            A9D_LanValue_Array[1] = A9D_Lan.SetLan_CN_EN[14];
             A9D_LanValue_Array[2] = A9D_Lan.SetLan_CN_EN[72];
             A9D_LanValue_Array[3] = A9D_Lan.SetLan_CN_EN[73];
             A9D_LanValue_Array[4] = A9D_Lan.SetLan_CN_EN[74];
@@ -243,13 +237,11 @@ namespace SyveTro
             A9D_LanValue_Array[7] = A9D_Lan.SetLan_CN_EN[44];
             A9D_LanValue_Array[8] = A9D_Lan.SetLan_CN_EN[45];
             A9D_LanValue_Array[9] = A9D_Lan.SetLan_CN_EN[46];
-            // Named constants stand in for slot numbers here. Their values must not overlap the
-            // literal slots in this block, or one assignment would overwrite another.
-            A9D_LanValue_Array[Tree_ChannelInfo] = A9D_Lan.SetLan_CN_EN[47];
-            A9D_LanValue_Array[Tree_UserDefPL] = A9D_Lan.SetLan_CN_EN[48];
-            A9D_LanValue_Array[Tree_UserDefDPL] = A9D_Lan.SetLan_CN_EN[49];
-            A9D_LanValue_Array[PANEL_MAX_NUM] = A9D_Lan.SetLan_CN_EN[50];
-            A9D_LanValue_Array[A9D_PowOnContent_MAXBYTE] = A9D_Lan.SetLan_CN_EN[51];
+            A9D_LanValue_Array[10] = A9D_Lan.SetLan_CN_EN[47];
+            A9D_LanValue_Array[11] = A9D_Lan.SetLan_CN_EN[48];
+            A9D_LanValue_Array[12] = A9D_Lan.SetLan_CN_EN[49];
+            A9D_LanValue_Array[13] = A9D_Lan.SetLan_CN_EN[50];
+            A9D_LanValue_Array[14] = A9D_Lan.SetLan_CN_EN[51];
             A9D_LanValue_Array[15] = A9D_Lan.SetLan_CN_EN[56];
             A9D_LanValue_Array[16] = A9D_Lan.SetLan_CN_EN[57];
             A9D_LanValue_Array[17] = A9D_Lan.SetLan_CN_EN[58];
@@ -257,22 +249,19 @@ namespace SyveTro
             A9D_LanValue_Array[19] = A9D_Lan.SetLan_CN_EN[77];
             A9D_LanValue_Array[20] = A9D_Lan.SetLan_CN_EN[78];
             A9D_LanValue_Array[21] = A9D_Lan.SetLan_CN_EN[79];
-            A9D_LanValue_Array[HomeKey_Index] = A9D_Lan.SetLan_CN_EN[80];
-            A9D_LanValue_Array[SetKey1_Index] = A9D_Lan.SetLan_CN_EN[81];
-            A9D_LanValue_Array[SetKey2_Index] = A9D_Lan.SetLan_CN_EN[82];
+            A9D_LanValue_Array[22] = A9D_Lan.SetLan_CN_EN[80];
+            A9D_LanValue_Array[23] = A9D_Lan.SetLan_CN_EN[81];
+            A9D_LanValue_Array[24] = A9D_Lan.SetLan_CN_EN[82];
             A9D_LanValue_Array[25] = A9D_Lan.SetLan_CN_EN[83];
             A9D_LanValue_Array[26] = A9D_Lan.SetLan_CN_EN[63];
             A9D_LanValue_Array[27] = A9D_Lan.SetLan_CN_EN[122];
             A9D_LanValue_Array[28] = A9D_Lan.SetLan_CN_EN[123];
-            // Entries 124 to 127 and 129 are read through named constants, while 128 and 130
-            // onward use literals. Changing one of these constants changes which text lands in
-            // slots 29 to 34.
-            A9D_LanValue_Array[29] = A9D_Lan.SetLan_CN_EN[A9D_CUSTOM_CTCSS_124];
-            A9D_LanValue_Array[30] = A9D_Lan.SetLan_CN_EN[A9D_CUSTOM_CTCSS_125];
-            A9D_LanValue_Array[31] = A9D_Lan.SetLan_CN_EN[A9D_CUSTOM_CTCSS_126];
-            A9D_LanValue_Array[32] = A9D_Lan.SetLan_CN_EN[A9D_CUSTOM_CTCSS_127];
+            A9D_LanValue_Array[29] = A9D_Lan.SetLan_CN_EN[124];
+            A9D_LanValue_Array[30] = A9D_Lan.SetLan_CN_EN[125];
+            A9D_LanValue_Array[31] = A9D_Lan.SetLan_CN_EN[126];
+            A9D_LanValue_Array[32] = A9D_Lan.SetLan_CN_EN[127];
             A9D_LanValue_Array[33] = A9D_Lan.SetLan_CN_EN[128];
-            A9D_LanValue_Array[34] = A9D_Lan.SetLan_CN_EN[A9D_CUSTOM_CTCSS_129];
+            A9D_LanValue_Array[34] = A9D_Lan.SetLan_CN_EN[129];
             A9D_LanValue_Array[35] = A9D_Lan.SetLan_CN_EN[130];
             A9D_LanValue_Array[36] = A9D_Lan.SetLan_CN_EN[131];
             A9D_LanValue_Array[37] = A9D_Lan.SetLan_CN_EN[132];

@@ -19,8 +19,8 @@ namespace SyveTro
         {
             A9D_ProgramKey.int_LongKeyTime = 0;
             A9D_ProgramKey.int_SP_SB1 = 3;
-            A9D_ProgramKey.int_SP_SB2 = A9D_PowOnContent_MAXBYTE;
-            A9D_ProgramKey.int_LP_SB1 = PANEL_MAX_NUM;
+            A9D_ProgramKey.int_SP_SB2 = 14;
+            A9D_ProgramKey.int_LP_SB1 = 13;
             A9D_ProgramKey.int_LP_SB2 = 1;
             A9D_ProgramKey.CallTable_Contact.AddRange(new string[] { "GRP_123", "CALL ALL" });
             // Entry 0 of the message list is the same text as A9D_LanValue_Array[0], which the
@@ -324,19 +324,19 @@ namespace SyveTro
                     str_type = A9D_LanValue_Array[9];
                     break;
                 case 2:
-                    str_type = A9D_LanValue_Array[Tree_ChannelInfo];
+                    str_type = A9D_LanValue_Array[10];
                     break;
                 case 3:
-                    str_type = A9D_LanValue_Array[Tree_UserDefPL];
+                    str_type = A9D_LanValue_Array[11];
                     break;
                 case 4:
-                    str_type = A9D_LanValue_Array[Tree_UserDefDPL];
+                    str_type = A9D_LanValue_Array[12];
                     break;
                 case 5:
-                    str_type = A9D_LanValue_Array[PANEL_MAX_NUM];
+                    str_type = A9D_LanValue_Array[13];
                     break;
                 case 6:
-                    str_type = A9D_LanValue_Array[A9D_PowOnContent_MAXBYTE];
+                    str_type = A9D_LanValue_Array[14];
                     break;
                 default:
                     str_type = A9D_LanValue_Array[8];

@@ -17,7 +17,7 @@ namespace SyveTro
         /// </summary>
         private void A9D_CFSMS_InitComponent()
         {
-            dt_OutBox.Columns.Add(A9D_LanValue_Array[SetKey1_Index], System.Type.GetType("System.String"));
+            dt_OutBox.Columns.Add(A9D_LanValue_Array[23], System.Type.GetType("System.String"));
             dataGridView_OutBox.DataSource = dt_OutBox;
             dataGridView_OutBox.TopLeftHeaderCell.Value = A9D_LanValue_Array[2];
             dataGridView_OutBox.RowHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -44,8 +44,8 @@ namespace SyveTro
                 dataGridView_OutBox.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
 
-            dt_InBox.Columns.Add(A9D_LanValue_Array[SetKey1_Index], System.Type.GetType("System.String"));
-            dt_InBox.Columns.Add(A9D_LanValue_Array[SetKey2_Index], System.Type.GetType("System.String"));
+            dt_InBox.Columns.Add(A9D_LanValue_Array[23], System.Type.GetType("System.String"));
+            dt_InBox.Columns.Add(A9D_LanValue_Array[24], System.Type.GetType("System.String"));
             dt_InBox.Columns.Add(A9D_LanValue_Array[25], System.Type.GetType("System.String"));
             dataGridView_InBox.DataSource = dt_InBox;
             // The column indexes follow the order of the Columns.Add calls above: content, sender,
@@ -512,9 +512,8 @@ namespace SyveTro
         }
 
         /// <summary>
-        /// Catches text that skips KeyPress, such as a paste. A snapshot is kept at
-        /// A9D_CUSTOM_CTCSS_127 bytes, restored at A9D_CUSTOM_CTCSS_129, and beyond that the text
-        /// is cut down with GetString to 128.
+        /// Catches text that skips KeyPress, such as a paste. A snapshot is kept at 127 bytes,
+        /// restored at 129, and beyond that the text is cut down with GetString to 128.
         /// </summary>
         private void richTextBox_ServiceInfo_TextChanged(object sender, EventArgs e)
         {
@@ -525,12 +524,12 @@ namespace SyveTro
             Int32 ByteCount = System.Text.Encoding.Default.GetByteCount(Str);
              
 
-            if (ByteCount == A9D_CUSTOM_CTCSS_127)
+            if (ByteCount == 127)
             {
-                Rich_Temp = GetString(Str, A9D_CUSTOM_CTCSS_127);
+                Rich_Temp = GetString(Str, 127);
             }
 
-            if (ByteCount == A9D_CUSTOM_CTCSS_129)
+            if (ByteCount == 129)
             {
                 MessageBox.Show(A9D_LanValue_Array[37], A9D_LanValue_Array[27],
                                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -538,7 +537,7 @@ namespace SyveTro
                 richTextBox_ServiceInfo.Text = Rich_Temp; //1 byte  is CR(/r)
             }
 
-            if (ByteCount > A9D_CUSTOM_CTCSS_129)
+            if (ByteCount > 129)
             {
                 MessageBox.Show(A9D_LanValue_Array[61], A9D_LanValue_Array[27],
                                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
