@@ -243,12 +243,12 @@ namespace SyveTro
         {
             string LimitContent = textBox_PwOnContent.Text;
             int LimitMaxChar = Encoding.Default.GetByteCount(LimitContent);
-            // When the text reaches exactly PANEL_MAX_NUM bytes, this saves a snapshot that can be
+            // When the text reaches exactly 13 bytes, this saves a snapshot that can be
             // restored later. Bytes are counted in the system default code page, so one character
             // may count as more than one byte.
-            if (LimitMaxChar == PANEL_MAX_NUM)
+            if (LimitMaxChar == 13)
             {
-                    PowOnContent_Temp = GetString(LimitContent, PANEL_MAX_NUM);
+                    PowOnContent_Temp = GetString(LimitContent, 13);
             }
 
             // Text can arrive without KeyPress, for example by pasting, so the length is checked

@@ -36,13 +36,13 @@ namespace SyveTro
             A9DA_BasicPara.int_ReverseBurst = 2;
             A9DA_BasicPara.int_MenuReset = 6;
             A9DA_BasicPara.int_Language = 1;
-            A9DA_BasicPara.int_RemoteMonitor = Tree_ChannelInfo;
+            A9DA_BasicPara.int_RemoteMonitor = 10;
             A9DA_BasicPara.int_RecordingStandby = 0;
             A9DA_BasicPara.int_ESCAlert = 0;
             A9DA_BasicPara.int_InterferenceSuppressor = 0;
             A9DA_BasicPara.int_OnDisplay = 2;
             A9DA_BasicPara.int_TOT = 1;
-            A9DA_BasicPara.int_TOTWaming = Tree_ChannelInfo;
+            A9DA_BasicPara.int_TOTWaming = 10;
             A9DA_BasicPara.int_TOTReKey = 2;
             A9DA_BasicPara.int_TOTReset = 1;
             A9DA_BasicPara.int_VOX = 1;
@@ -1076,8 +1076,8 @@ namespace SyveTro
                 }
                  // The combo box entry is renamed in both lists so receive and transmit show the
                  // current value, even after a rejected entry.
-                 comboBox_RxPL.Items[(int)A9DA_CUSTOM_CTCSS_124] = "124 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef124.Text;
-                 comboBox_TxPL.Items[(int)A9DA_CUSTOM_CTCSS_124] = "124 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_RxPL.Items[A9DA_CUSTOM_CTCSS_124] = "124 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef124.Text;
+                 comboBox_TxPL.Items[A9DA_CUSTOM_CTCSS_124] = "124 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef124.Text;
                  g_KeyPress = false; 
             }
         }
@@ -1144,8 +1144,8 @@ namespace SyveTro
                     textBox_UDef125.Text = strCheck;
                     A9DA_CustomDLDPL.str_UDef125 = textBox_UDef125.Text;
                 }
-                comboBox_RxPL.Items[(int)A9DA_CUSTOM_CTCSS_125] = "125 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef125.Text;
-                comboBox_TxPL.Items[(int)A9DA_CUSTOM_CTCSS_125] = "125 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_RxPL.Items[A9DA_CUSTOM_CTCSS_125] = "125 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef125.Text;
+                comboBox_TxPL.Items[A9DA_CUSTOM_CTCSS_125] = "125 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef125.Text;
                 g_KeyPress = false; 
             }
         }
@@ -1212,8 +1212,8 @@ namespace SyveTro
                     textBox_UDef126.Text = strCheck;
                     A9DA_CustomDLDPL.str_UDef126 = textBox_UDef126.Text;
                 }
-                comboBox_RxPL.Items[(int)A9DA_CUSTOM_CTCSS_126] = "126 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef126.Text;
-                comboBox_TxPL.Items[(int)A9DA_CUSTOM_CTCSS_126] = "126 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_RxPL.Items[A9DA_CUSTOM_CTCSS_126] = "126 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef126.Text;
+                comboBox_TxPL.Items[A9DA_CUSTOM_CTCSS_126] = "126 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef126.Text;
                 g_KeyPress = false; 
             }
         }
@@ -1280,8 +1280,8 @@ namespace SyveTro
                     textBox_UDef127.Text = strCheck;
                     A9DA_CustomDLDPL.str_UDef127 = textBox_UDef127.Text;
                 }
-                comboBox_RxPL.Items[(int)A9DA_CUSTOM_CTCSS_127] = "127 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef127.Text;
-                comboBox_TxPL.Items[(int)A9DA_CUSTOM_CTCSS_127] = "127 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_RxPL.Items[A9DA_CUSTOM_CTCSS_127] = "127 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef127.Text;
+                comboBox_TxPL.Items[A9DA_CUSTOM_CTCSS_127] = "127 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef127.Text;
                 g_KeyPress = false; 
             }
         }
@@ -1418,8 +1418,8 @@ namespace SyveTro
                     textBox_UDef129.Text = strCheck;
                     A9DA_CustomDLDPL.str_UDef129 = textBox_UDef129.Text;
                 }
-                comboBox_RxPL.Items[(int)A9DA_CUSTOM_CTCSS_129] = "129 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef129.Text;
-                comboBox_TxPL.Items[(int)A9DA_CUSTOM_CTCSS_129] = "129 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_RxPL.Items[A9DA_CUSTOM_CTCSS_129] = "129 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef129.Text;
+                comboBox_TxPL.Items[A9DA_CUSTOM_CTCSS_129] = "129 - (" + A9DA_LanValue_Array[26] + ")" + textBox_UDef129.Text;
                 g_KeyPress = false; 
             }
         }

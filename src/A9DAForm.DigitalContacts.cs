@@ -518,11 +518,11 @@ namespace SyveTro
 
             string s = this.A9DA_DigitalContactEditingControl.Text;
             int byteCount = Encoding.Default.GetByteCount(s);
-            if (byteCount == PANEL_MAX_NUM)
+            if (byteCount == 13)
             {
-                MSG_Temp = GetString(s, PANEL_MAX_NUM);
+                MSG_Temp = GetString(s, 13);
             }
-            // At 15 bytes the name is cut back to the text saved at PANEL_MAX_NUM bytes, so byte
+            // At 15 bytes the name is cut back to the text saved at 13 bytes, so byte
             // length counts, not chars; wide chars use more.
             if (byteCount == 15)
             {

@@ -7,8 +7,7 @@ namespace SyveTro
     public partial class A9DAForm : Form
     {
         #region 常量
-        // Page indexes of panels[]; the layout, text-table and key code also read them as plain
-        // numbers.
+        // Page indexes of panels[].
         private const int Tree_ChannelInfo = 10;
         private const int Tree_UserDefPL = 11;
         private const int Tree_UserDefDPL = 12;
@@ -27,7 +26,7 @@ namespace SyveTro
         private const int A9DA_CUSTOM_CTCSS_127 = 127;
         private const int A9DA_CUSTOM_CTCSS_129 = 129;
 
-        // Half a second, the interval of the prompt-clear timer; the pages are as many pixels high.
+        // Half a second, the interval of the prompt-clear timer.
         private const int A9DA_PROMPTCLEAR_TIMEOUT = 500;
 
         private const float VOX_TIME_MIN = 0.1f;

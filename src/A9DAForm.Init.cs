@@ -281,7 +281,7 @@ namespace SyveTro
             panel_Show.Height = 515;
             label_TreeName.Width = 760;
             label_TreeName.Height = 38;
-            label_TreeName.Location = new Point(Tree_ChannelInfo, 8);
+            label_TreeName.Location = new Point(10, 8);
 
             panel_Show.BorderStyle = BorderStyle.None;
             // With OwnerDrawAll the tree paints no node on its own. Every node, check box
@@ -296,8 +296,8 @@ namespace SyveTro
             this.textBox_RadioID.MaxLength = 7;
             this.textBox_AllCallID.MaxLength = 7;
             this.textBox_CHName.MaxLength = 8;
-            this.textBox_RxFreq.MaxLength = Tree_ChannelInfo;
-            this.textBox_TxFreq.MaxLength = Tree_ChannelInfo;
+            this.textBox_RxFreq.MaxLength = 10;
+            this.textBox_TxFreq.MaxLength = 10;
 
             // With shortcuts off there is no context menu and no Ctrl+V. A pasted string raises no
             // KeyPress, so this keeps input to typed keys.
@@ -337,7 +337,7 @@ namespace SyveTro
             {
                 //仿真界面的面板都为无边框，为了和实际界面要一致
                 panels[i].BorderStyle = BorderStyle.None;
-                panels[i].Size = new Size(747, A9DA_PROMPTCLEAR_TIMEOUT);
+                panels[i].Size = new Size(747, 500);
 
                 // This is the default offset. Pages placed elsewhere are moved after the loop, so
                 // their later assignment wins.

@@ -372,10 +372,10 @@ namespace SyveTro
             {
                 case 0: value = A9DA_LanValue_Array[8]; break;
                 case 1: value = A9DA_LanValue_Array[9]; break;
-                case 2: value = A9DA_LanValue_Array[Tree_ChannelInfo]; break;
-                case 3: value = A9DA_LanValue_Array[Tree_UserDefPL]; break;
-                case 4: value = A9DA_LanValue_Array[Tree_UserDefDPL]; break;
-                case 5: value = A9DA_LanValue_Array[PANEL_MAX_NUM]; break;
+                case 2: value = A9DA_LanValue_Array[10]; break;
+                case 3: value = A9DA_LanValue_Array[11]; break;
+                case 4: value = A9DA_LanValue_Array[12]; break;
+                case 5: value = A9DA_LanValue_Array[13]; break;
                 case 6: value = A9DA_LanValue_Array[A9DA_PowOnContent_MAXBYTE]; break;
 
                 // An unknown call type is shown as type 0.

@@ -423,7 +423,7 @@ namespace SyveTro
 
         private void A9DA_CFSMS_InitComponent()
         {
-            dt_OutBox.Columns.Add(A9DA_LanValue_Array[SetKey1_Index], Type.GetType("System.String"));
+            dt_OutBox.Columns.Add(A9DA_LanValue_Array[23], Type.GetType("System.String"));
             dataGridView_OutBox.DataSource = dt_OutBox;
             dataGridView_OutBox.TopLeftHeaderCell.Value = A9DA_LanValue_Array[2];
             dataGridView_OutBox.RowHeadersDefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
@@ -451,8 +451,8 @@ namespace SyveTro
                 dataGridView_OutBox.Columns[i].SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             }
 
-            dt_InBox.Columns.Add(A9DA_LanValue_Array[SetKey1_Index], Type.GetType("System.String"));
-            dt_InBox.Columns.Add(A9DA_LanValue_Array[SetKey2_Index], Type.GetType("System.String"));
+            dt_InBox.Columns.Add(A9DA_LanValue_Array[23], Type.GetType("System.String"));
+            dt_InBox.Columns.Add(A9DA_LanValue_Array[24], Type.GetType("System.String"));
             dt_InBox.Columns.Add(A9DA_LanValue_Array[25], Type.GetType("System.String"));
             dataGridView_InBox.DataSource = dt_InBox;
             // The content column takes the 597 px width minus 180, which leaves 417 px. With the

@@ -116,26 +116,26 @@ namespace SyveTro
                 // Zone 1 and zone 2 get the same layout. Zone 2 starts at 426, 26 px after zone
                 // 1's 400 px width.
                 listBox_AvaildCH.Left = 8;
-                listBox_AvaildCH.Width = A9DA_CUSTOM_CTCSS_124;
+                listBox_AvaildCH.Width = 124;
                 button_ScanAdd.Left = 140;
                 button_ScanRemove.Left = 140;
                 button_ScanAdd.Width = 120;
                 button_ScanRemove.Width = 120;
                 listBox_CHMember.Left = 268;
-                listBox_CHMember.Width =A9DA_CUSTOM_CTCSS_124;
+                listBox_CHMember.Width =124;
                 label_AvaildCH.Left =8;
                 label_CHMember.Left = 264;
                 
                 groupBox_Zone2.Left = 426;
                 groupBox_Zone2.Width = 400;
                 listBox_AvaildCH2.Left = 8;
-                listBox_AvaildCH2.Width = A9DA_CUSTOM_CTCSS_124;
+                listBox_AvaildCH2.Width = 124;
                 button_ScanAdd2.Left = 140;
                 button_ScanRemove2.Left = 140;
                 button_ScanAdd2.Width = 120;
                 button_ScanRemove2.Width = 120;
                 listBox_CHMember2.Left = 268;
-                listBox_CHMember2.Width = A9DA_CUSTOM_CTCSS_124;
+                listBox_CHMember2.Width = 124;
                 label_AvaildCH2.Left = 8;
                 label_CHMember2.Left = 264;
             }

@@ -99,16 +99,16 @@ namespace SyveTro
             Int32 byteCount = Encoding.Default.GetByteCount(text);
             // At the size-127 limit a copy is kept, so that reaching the size-129 limit can
             // restore it. Anything larger, such as a paste, is cut down to 128 bytes instead.
-            if (byteCount == A9DA_CUSTOM_CTCSS_127)
+            if (byteCount == 127)
             {
-                Rich_Temp = GetString(text, A9DA_CUSTOM_CTCSS_127);
+                Rich_Temp = GetString(text, 127);
             }
-            if (byteCount == A9DA_CUSTOM_CTCSS_129)
+            if (byteCount == 129)
             {
                 MessageBox.Show(A9DA_LanValue_Array[37], A9DA_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = Rich_Temp;
             }
-            if (byteCount > A9DA_CUSTOM_CTCSS_129)
+            if (byteCount > 129)
             {
                 MessageBox.Show(A9DA_LanValue_Array[61], A9DA_LanValue_Array[27], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 richTextBox_ServiceInfo.Text = GetString(text, 128);
