@@ -130,7 +130,7 @@ namespace SyveTro
             string SubS = string.Empty;
             int iLength = str.Length;
             int iCalIndex = 0;
-            int SubIndex = 0;
+            int SubIndex = str.Length;
             for (int i = 0; i < iLength; i++)
             {
                 if (System.Convert.ToInt32(str.ToCharArray()[i]) > 255)

@@ -270,15 +270,15 @@ namespace SyveTro
         /// <summary>
         /// Returns the longest prefix of str whose byte count, with code points above 255 counted
         /// as 2 and others as 1, fits within len. Example: "ab中" with len 3 returns "ab", because
-        /// adding 中 makes 4. If the whole string fits without reaching len exactly, SubIndex stays
-        /// 0 and an empty string is returned.
+        /// adding 中 makes 4. If the whole string fits without reaching len exactly, it is returned
+        /// whole.
         /// </summary>
         private string GetString(string str, int len)
         {
             string SubS = string.Empty;
             int iLength = str.Length;
             int iCalIndex = 0;
-            int SubIndex = 0;
+            int SubIndex = str.Length;
             for (int i = 0; i < iLength; i++)
             {
                 if (System.Convert.ToInt32(str.ToCharArray()[i]) > 255)

@@ -643,7 +643,7 @@ namespace SyveTro
             string str_text = string.Empty;
             int nSum = str.Length;
             int ASII = 0;
-            int TT = 0;
+            int TT = str.Length;
             for (int i = 0; i < nSum; i++)
             {
                 if (Convert.ToInt32(str.ToCharArray()[i]) > 255)
@@ -651,8 +651,8 @@ namespace SyveTro
                 else
                 { ASII += 1; }
                 // Going past len means the current char does not fit, so the cut falls before it;
-                // reaching len exactly keeps it. If the loop ends without either, the cut stays at
-                // zero and the result is empty.
+                // reaching len exactly keeps it. If the loop ends without either, the whole string
+                // fits and is returned.
                 if (ASII > len) { TT = i; break; }
                 if (ASII == len) { TT = i + 1; break; }
             }

@@ -259,14 +259,14 @@ namespace SyveTro
         /// <summary>
         /// Cuts str to at most len bytes, counting a character above 255 as 2 bytes. With len 5,
         /// "abcd中" reaches 6 bytes at the last character, so the result is "abcd". If the text
-        /// never reaches len bytes, cutIndex stays 0 and the result is empty.
+        /// never reaches len bytes, it is returned whole.
         /// </summary>
         private string GetString(string str, int len)
         {
             string result = string.Empty;
             int length = str.Length;
             int byteCount = 0;
-            int cutIndex = 0;
+            int cutIndex = str.Length;
             for (int i = 0; i < length; i++)
             {
                 if (System.Convert.ToInt32(str.ToCharArray()[i]) > 255)

@@ -663,15 +663,16 @@ namespace SyveTro
 
         /// <summary>
         /// Returns the longest prefix of str whose estimated byte count fits in len. Callers call
-        /// this only when the text's byte count is exactly len, so the loop always reaches len or
-        /// goes past it. If it never did, split_pos would stay 0 and the result would be empty.
+        /// this when the text's byte count, in the system code page, is exactly len. Where that
+        /// count and this estimate differ, the loop may not reach len, and the whole string is
+        /// returned.
         /// </summary>
         private string GetString(string str, int len)
         {
             string StrReturn = string.Empty;
             int len_of_pre = str.Length;
             int total = 0;
-            int split_pos = 0;
+            int split_pos = str.Length;
 
             for (int for_pos = 0; for_pos < len_of_pre; for_pos++)
             {

@@ -268,14 +268,14 @@ namespace SyveTro
         /// Cuts str to at most len bytes, counting any char above 255 as two bytes and all others
         /// as one, and never splits a two-byte char. For len 3, "a中b" gives "a中" (1+2 reaches 3
         /// exactly), while "中中" gives "中" because the second char would bring the count to 4. If
-        /// the count never reaches len, pos stays 0 and the result is an empty string.
+        /// the count never reaches len, the whole string is returned.
         /// </summary>
         private string GetString(string str, int len)
         {
             string result = string.Empty;
             int byteLen = str.Length;
             int count = 0;
-            int pos = 0;
+            int pos = str.Length;
             for (int i = 0; i < byteLen; i++)
             {
                 // The two-byte rule here is a fixed width rule, not Encoding.Default, so the cut

@@ -349,6 +349,14 @@ namespace SyveTro.Tests
                 Type(Ui.Get<TextBox>(a1d, "textBox_VoxDelayTime"), "3");
                 Assert.Equal("3.0", a1d.A1D_BasicPara_Ext.str_VOXDelayTime);
                 Assert.Equal(2, Ui.Messages.Count);
+
+                // A power-on text pasted past its 14 bytes goes back to the text it held at 13
+                // bytes, "é" counting as two.
+                TextBox powerOn = Ui.Get<TextBox>(a1d, "textBox_PwOnContent");
+                powerOn.Text = "VELVEMEX 12é";
+                powerOn.Text = "VELVEMEX 12é-+";
+                Assert.Equal(3, Ui.Messages.Count);
+                Assert.Equal("VELVEMEX 12é", powerOn.Text);
             });
         }
 
