@@ -176,19 +176,8 @@ namespace SyveTro
                     {
                         AvaildCH_SelNo = iIndex;
                     }
-                    // The list box index is mapped to the data list by counting only the non-zero
-                    // entries, matching how the items were shown.
-                    int dataIndex = -1;
-                    int shown = -1;
-                    while (shown < iIndex)
-                    {
-                        dataIndex++;
-                        if (A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
-                        {
-                            shown++;
-                        }
-                    }
-                    CH_NO = A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List[dataIndex];
+                    // The list box leaves out zero entries, so its index is mapped past them.
+                    CH_NO = A10D_ScanList[g_A10D_CurrentScanIndex].AvailableCHShownAt(iIndex);
                     A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);
                     A10D_ScanList[g_A10D_CurrentScanIndex].int_AvailableCH_List.Sort();
                     A10D_ScanList[g_A10D_CurrentScanIndex].int_CHMember_List.Add(CH_NO);

@@ -549,19 +549,8 @@ namespace SyveTro
                     {
                         AvaildCH_SelNo = iIndex;
                     }
-                    // The list box index is mapped to the data list by counting only the non-zero
-                    // entries, matching how the items were shown.
-                    int dataIndex = -1;
-                    int shown = -1;
-                    while (shown < iIndex)
-                    {
-                        dataIndex++;
-                        if (A12D_ScanList[g_A12D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
-                        {
-                            shown++;
-                        }
-                    }
-                    CH_NO = A12D_ScanList[g_A12D_CurrentScanIndex].int_AvailableCH_List[dataIndex];
+                    // The list box leaves out zero entries, so its index is mapped past them.
+                    CH_NO = A12D_ScanList[g_A12D_CurrentScanIndex].AvailableCHShownAt(iIndex);
                     // Remove works by value, so it takes out the first entry with this channel
                     // number. Both lists are sorted again to keep channel order.
                     A12D_ScanList[g_A12D_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);

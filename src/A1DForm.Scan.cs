@@ -627,19 +627,8 @@ using System.Resources;
                     {
                         AvaildCH_SelNo = index;
                     }
-                    // The list box index is mapped to the data list by counting only the non-zero
-                    // entries, matching how the items were shown.
-                    int dataIndex = -1;
-                    int shown = -1;
-                    while (shown < index)
-                    {
-                        dataIndex++;
-                        if (A1D_ScanList[g_A1D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
-                        {
-                            shown++;
-                        }
-                    }
-                    CH_NO = A1D_ScanList[g_A1D_CurrentScanIndex].int_AvailableCH_List[dataIndex]; //选中当前项
+                    // The list box leaves out zero entries, so its index is mapped past them.
+                    CH_NO = A1D_ScanList[g_A1D_CurrentScanIndex].AvailableCHShownAt(index); //选中当前项
                     // Remove deletes the first equal value. Sorting keeps both lists in ascending
                     // channel order, which the display follows.
                     A1D_ScanList[g_A1D_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);//从可用列表删除

@@ -238,19 +238,8 @@ namespace SyveTro
                         AvaildCH_SelNo = Sel_Num;
                     }
 
-                    // The list box index is mapped to the data list by counting only the non-zero
-                    // entries, matching how the items were shown.
-                    int dataIndex = -1;
-                    int shown = -1;
-                    while (shown < Sel_Num)
-                    {
-                        dataIndex++;
-                        if (A2DA_ScanList[g_A2DA_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
-                        {
-                            shown++;
-                        }
-                    }
-                    CH_NO = A2DA_ScanList[g_A2DA_CurrentScanIndex].int_AvailableCH_List[dataIndex];
+                    // The list box leaves out zero entries, so its index is mapped past them.
+                    CH_NO = A2DA_ScanList[g_A2DA_CurrentScanIndex].AvailableCHShownAt(Sel_Num);
                     // Remove deletes the first element with this value. This matches the selected
                     // one only while the list holds no duplicates.
                     A2DA_ScanList[g_A2DA_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);

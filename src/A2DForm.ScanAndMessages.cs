@@ -208,19 +208,8 @@ namespace SyveTro
                     {
                         AvaildCH_SelNo = selIndex;
                     }
-                    // The list box index is mapped to the data list by counting only the non-zero
-                    // entries, matching how the items were shown.
-                    int dataIndex = -1;
-                    int shown = -1;
-                    while (shown < selIndex)
-                    {
-                        dataIndex++;
-                        if (A2D_ScanList[g_A2D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
-                        {
-                            shown++;
-                        }
-                    }
-                    CH_NO = A2D_ScanList[g_A2D_CurrentScanIndex].int_AvailableCH_List[dataIndex];
+                    // The list box leaves out zero entries, so its index is mapped past them.
+                    CH_NO = A2D_ScanList[g_A2D_CurrentScanIndex].AvailableCHShownAt(selIndex);
                     // Remove drops the first matching value. Channel numbers are unique across the
                     // two lists, so that is the one that was selected. Both lists are kept sorted
                     // so the display order follows channel number.

@@ -190,19 +190,8 @@ namespace SyveTro
             }
 
 
-                // The list box index is mapped to the data list by counting only the non-zero
-                // entries, matching how the items were shown.
-                int dataIndex = -1;
-                int shown = -1;
-                while (shown < SelectIndex)
-                {
-                    dataIndex++;
-                    if (A9D_ScanList[g_A9D_CurrentScanIndex].int_AvailableCH_List[dataIndex] != 0)
-                    {
-                        shown++;
-                    }
-                }
-                CH_NO = A9D_ScanList[g_A9D_CurrentScanIndex].int_AvailableCH_List[dataIndex];
+                // The list box leaves out zero entries, so its index is mapped past them.
+                CH_NO = A9D_ScanList[g_A9D_CurrentScanIndex].AvailableCHShownAt(SelectIndex);
                 // Remove deletes the first entry equal to this channel number. If the list holds
                 // the number twice, only one copy moves.
                 A9D_ScanList[g_A9D_CurrentScanIndex].int_AvailableCH_List.Remove(CH_NO);

@@ -426,6 +426,24 @@ namespace SyveTro
             public virtual void updata_scanlist(int CHNO, string FREQ)
             {
             }
+            /// <summary>
+            /// The available channel that a list box shows at shownIndex: the list box leaves out
+            /// zero entries, which a saved file can hold, so only non-zero entries are counted.
+            /// </summary>
+            public int AvailableCHShownAt(int shownIndex)
+            {
+                int dataIndex = -1;
+                int shown = -1;
+                while (shown < shownIndex)
+                {
+                    dataIndex++;
+                    if (int_AvailableCH_List[dataIndex] != 0)
+                    {
+                        shown++;
+                    }
+                }
+                return int_AvailableCH_List[dataIndex];
+            }
             public void Scan_BtAdd()
             {
 
