@@ -167,51 +167,70 @@ namespace SyveTro
 			skipped = A10D_SetPara[index];
 			index++;
 			// Only one scan list is read, so this block consumes a fixed number of entries: three
-			// digit strings plus nine numeric fields, one of which shares an entry with the third
-			// string.
+			// channel lists plus nine numeric fields.
 			for (int i = 0; i < 1; i++)
 			{
 				string channelDigits = A10D_SetPara[index];
 				index++;
 				int k = 0;
 				this.A10D_ScanList[i].int_AvailableCH_List.Clear();
-				// Each character becomes one list entry, so "1011" adds 1, 0, 1 and 1; any
-				// non-digit character makes Convert.ToInt32 throw.
-				while (k < channelDigits.Length)
+				// A line saved with "," after each number is split there, so "1,12," adds 1 and 12.
+				// Without "," (an older file) each character becomes one list entry, so "1011"
+				// adds 1, 0, 1 and 1; any non-digit character makes Convert.ToInt32 throw.
+				if (channelDigits.Contains(","))
 				{
-					this.A10D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(channelDigits.Substring(k, 1)));
-					k++;
+					this.A10D_ScanList[i].int_AvailableCH_List.AddRange(PublicClass.ScanList.SavedChannels(channelDigits));
+				}
+				else
+				{
+					while (k < channelDigits.Length)
+					{
+						this.A10D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(channelDigits.Substring(k, 1)));
+						k++;
+					}
 				}
 				channelDigits = A10D_SetPara[index];
 				index++;
 				k = 0;
 				this.A10D_ScanList[i].int_CHMember_List.Clear();
-				while (k < channelDigits.Length)
+				if (channelDigits.Contains(","))
 				{
-					this.A10D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(channelDigits.Substring(k, 1)));
-					k++;
+					this.A10D_ScanList[i].int_CHMember_List.AddRange(PublicClass.ScanList.SavedChannels(channelDigits));
+				}
+				else
+				{
+					while (k < channelDigits.Length)
+					{
+						this.A10D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(channelDigits.Substring(k, 1)));
+						k++;
+					}
 				}
 				channelDigits = A10D_SetPara[index];
 				index++;
 				k = 0;
 				this.A10D_ScanList[i].int_SpecifiedCH_List.Clear();
-				// Reads a three-character head first, then one digit per later position, starting
-				// two places further on. For "12345" this adds 123, 4 and 5; a string shorter than
-				// three characters adds nothing.
-				while (k < channelDigits.Length - 2)
+				// Without ",", reads a three-character head first, then one digit per later
+				// position, starting two places further on. For "12345" this adds 123, 4 and 5; a
+				// string shorter than three characters adds nothing.
+				if (channelDigits.Contains(","))
 				{
-					if (k == 0)
-					{
-						this.A10D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(channelDigits.Substring(k, 3)));
-					}
-					else
-					{
-						this.A10D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(channelDigits.Substring(k + 2, 1)));
-					}
-					k++;
+					this.A10D_ScanList[i].int_SpecifiedCH_List.AddRange(PublicClass.ScanList.SavedChannels(channelDigits));
 				}
-				// The cursor is not advanced after the specified-channel string, so ScanMode is
-				// converted from that same entry. A string such as "123" converts here to 123.
+				else
+				{
+					while (k < channelDigits.Length - 2)
+					{
+						if (k == 0)
+						{
+							this.A10D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(channelDigits.Substring(k, 3)));
+						}
+						else
+						{
+							this.A10D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(channelDigits.Substring(k + 2, 1)));
+						}
+						k++;
+					}
+				}
 				this.A10D_ScanList[i].int_ScanMode = Convert.ToInt32(A10D_SetPara[index]);
 				index++;
 				this.A10D_ScanList[i].int_TxDesigCH = Convert.ToInt32(A10D_SetPara[index]);

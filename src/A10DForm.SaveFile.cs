@@ -215,26 +215,25 @@ namespace SyveTro
             for (int i = 0; i < 1; i++)
             {
                 charTemp = AvailableCHlist;
-                // The channel numbers are appended with no separator, so the digits run together.
-                // For example 1, 12 and 3 become "1123", and the boundaries cannot be recovered
-                // from this line. An empty list leaves only the label.
+                // Each channel number is followed by ",", so 1, 12 and 3 become "1,12,3,". An
+                // empty list leaves only the label.
                 for (int j = 0; j < A10D_ScanList[i].int_AvailableCH_List.Count; j++)
                 {
-                    charTemp += System.Convert.ToString(A10D_ScanList[i].int_AvailableCH_List[j]);
+                    charTemp += System.Convert.ToString(A10D_ScanList[i].int_AvailableCH_List[j]) + ",";
                 }
                 A10D_GetPara[index++] = charTemp;
 
                 charTemp = CHMemberlist;
                 for (int j = 0; j < A10D_ScanList[i].int_CHMember_List.Count; j++)
                 {
-                    charTemp += System.Convert.ToString(A10D_ScanList[i].int_CHMember_List[j]);
+                    charTemp += System.Convert.ToString(A10D_ScanList[i].int_CHMember_List[j]) + ",";
                 }
                 A10D_GetPara[index++] = charTemp;
 
                 charTemp = SpecifiedCHlist;
                 for (int j = 0; j < A10D_ScanList[i].int_SpecifiedCH_List.Count; j++)
                 {
-                    charTemp += System.Convert.ToString(A10D_ScanList[i].int_SpecifiedCH_List[j]);
+                    charTemp += System.Convert.ToString(A10D_ScanList[i].int_SpecifiedCH_List[j]) + ",";
                 }
                 A10D_GetPara[index++] = charTemp;
 

@@ -108,34 +108,56 @@ namespace SyveTro
             //扫描列表
             for (int i = 0; i < 3; i++)
             {
-                // Each character of this string becomes one list item, so it may only hold decimal
-                // digits; "0110" adds 0, 1, 1, 0. An empty string adds nothing.
+                // A list saved with "," after each number is split there: "1,12," adds 1, 12.
+                // Without ",", as files saved before hold it, each character becomes one list
+                // item, so "0110" adds 0, 1, 1, 0. An empty string adds nothing.
                 string str_List = A12D_SetPara[i_index++];
                 A12D_ScanList[i].int_AvailableCH_List.Clear();
-                for (int j = 0; j < str_List.Length; j++)
+                if (str_List.Contains(","))
                 {
-                    A12D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(str_List.Substring(j, 1)));
+                    A12D_ScanList[i].int_AvailableCH_List.AddRange(ScanList.SavedChannels(str_List));
+                }
+                else
+                {
+                    for (int j = 0; j < str_List.Length; j++)
+                    {
+                        A12D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(str_List.Substring(j, 1)));
+                    }
                 }
                 str_List = A12D_SetPara[i_index++];
                 A12D_ScanList[i].int_CHMember_List.Clear();
-                for (int j = 0; j < str_List.Length; j++)
+                if (str_List.Contains(","))
                 {
-                    A12D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(str_List.Substring(j, 1)));
+                    A12D_ScanList[i].int_CHMember_List.AddRange(ScanList.SavedChannels(str_List));
                 }
-                // The first three characters form one number and each later character is one item:
-                // for "12345" the loop runs 3 times and adds 123, 4, 5. Strings shorter than three
-                // characters add nothing.
+                else
+                {
+                    for (int j = 0; j < str_List.Length; j++)
+                    {
+                        A12D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(str_List.Substring(j, 1)));
+                    }
+                }
+                // Without ",", the first three characters form one number and each later character
+                // is one item: for "12345" the loop runs 3 times and adds 123, 4, 5. Strings
+                // shorter than three characters add nothing.
                 str_List = A12D_SetPara[i_index++];
                 A12D_ScanList[i].int_SpecifiedCH_List.Clear();
-                for (int j = 0; j < str_List.Length - 2; j++)
+                if (str_List.Contains(","))
                 {
-                    if (j == 0)
+                    A12D_ScanList[i].int_SpecifiedCH_List.AddRange(ScanList.SavedChannels(str_List));
+                }
+                else
+                {
+                    for (int j = 0; j < str_List.Length - 2; j++)
                     {
-                        A12D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(str_List.Substring(j, 3)));
-                    }
-                    else
-                    {
-                        A12D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(str_List.Substring(j + 2, 1)));
+                        if (j == 0)
+                        {
+                            A12D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(str_List.Substring(j, 3)));
+                        }
+                        else
+                        {
+                            A12D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(str_List.Substring(j + 2, 1)));
+                        }
                     }
                 }
                 A12D_ScanList[i].int_ScanMode = Convert.ToInt32(A12D_SetPara[i_index++]);

@@ -159,28 +159,26 @@ namespace SyveTro
             // lines, 36 in all.
             for (int i = 0; i < 3; i++)
             {
-                // The channel numbers are appended one after another with no separator. For
-                // example, the members 1, 12 and 3 give label + "1123", and the line does not
-                // record where one number ends and the next begins. An empty list leaves just the
-                // label.
+                // Each channel number is followed by ",", so the members 1, 12 and 3 give label +
+                // "1,12,3,". An empty list leaves just the label.
                 str = AvailableCHlist;
                 for (int j = 0; j < A12D_ScanList[i].int_AvailableCH_List.Count; j++)
                 {
-                    str += System.Convert.ToString(A12D_ScanList[i].int_AvailableCH_List[j]);
+                    str += System.Convert.ToString(A12D_ScanList[i].int_AvailableCH_List[j]) + ",";
                 }
                 A12D_GetPara[ist++] = str;
 
                 str = CHMemberlist;
                 for (int j = 0; j < A12D_ScanList[i].int_CHMember_List.Count; j++)
                 {
-                    str += System.Convert.ToString(A12D_ScanList[i].int_CHMember_List[j]);
+                    str += System.Convert.ToString(A12D_ScanList[i].int_CHMember_List[j]) + ",";
                 }
                 A12D_GetPara[ist++] = str;
 
                 str = SpecifiedCHlist;
                 for (int j = 0; j < A12D_ScanList[i].int_SpecifiedCH_List.Count; j++)
                 {
-                    str += System.Convert.ToString(A12D_ScanList[i].int_SpecifiedCH_List[j]);
+                    str += System.Convert.ToString(A12D_ScanList[i].int_SpecifiedCH_List[j]) + ",";
                 }
                 A12D_GetPara[ist++] = str;
 

@@ -124,31 +124,55 @@ namespace SyveTro
             {
                 A1D_ScanList[int_count2] = new PublicClass.ScanList();
                 str_spot = A1D_SetPara[int_count1++];
-                // Each character of this string becomes one list entry, so the list length equals
-                // the string length and a non-digit character makes Convert.ToInt32 throw.
-                for (int_count3 = 0; int_count3 < str_spot.Length; int_count3++)//+6
+                // A line saved with "," after each number is split there, so "1,12," adds 1 and
+                // 12. Without "," (an older file) each character of this string becomes one list
+                // entry, so the list length equals the string length and a non-digit character
+                // makes Convert.ToInt32 throw.
+                if (str_spot.Contains(","))
                 {
-                    A1D_ScanList[int_count2].int_AvailableCH_List.Add(Convert.ToInt32(str_spot.Substring(int_count3, 1)));
+                    A1D_ScanList[int_count2].int_AvailableCH_List.AddRange(ScanList.SavedChannels(str_spot));
+                }
+                else
+                {
+                    for (int_count3 = 0; int_count3 < str_spot.Length; int_count3++)//+6
+                    {
+                        A1D_ScanList[int_count2].int_AvailableCH_List.Add(Convert.ToInt32(str_spot.Substring(int_count3, 1)));
+                    }
                 }
                 str_spot = A1D_SetPara[int_count1++];
-                for (int_count3 = 0; int_count3 < str_spot.Length; int_count3++)
+                if (str_spot.Contains(","))
                 {
-                    A1D_ScanList[int_count2].int_CHMember_List.Add(Convert.ToInt32(str_spot.Substring(int_count3, 1)));
+                    A1D_ScanList[int_count2].int_CHMember_List.AddRange(ScanList.SavedChannels(str_spot));
+                }
+                else
+                {
+                    for (int_count3 = 0; int_count3 < str_spot.Length; int_count3++)
+                    {
+                        A1D_ScanList[int_count2].int_CHMember_List.Add(Convert.ToInt32(str_spot.Substring(int_count3, 1)));
+                    }
                 }
 
                 str_spot = A1D_SetPara[int_count1++];
-                // The specified-channel string is read as one three-character number at position
-                // 0, followed by single digits from position 3 onward. For "1000110" the list gets
-                // 100, 0, 1, 1, 0. A string shorter than three characters adds nothing.
-                for (int_count3 = 0; int_count3 < str_spot.Length - 2; int_count3++)
+                // Without ",", the specified-channel string is read as one three-character number
+                // at position 0, followed by single digits from position 3 onward. For "1000110"
+                // the list gets 100, 0, 1, 1, 0. A string shorter than three characters adds
+                // nothing.
+                if (str_spot.Contains(","))
                 {
-                    if (int_count3 == 0)
+                    A1D_ScanList[int_count2].int_SpecifiedCH_List.AddRange(ScanList.SavedChannels(str_spot));
+                }
+                else
+                {
+                    for (int_count3 = 0; int_count3 < str_spot.Length - 2; int_count3++)
                     {
-                        A1D_ScanList[int_count2].int_SpecifiedCH_List.Add(Convert.ToInt32(str_spot.Substring(int_count3, 3)));
-                    }
-                    else
-                    {
-                        A1D_ScanList[int_count2].int_SpecifiedCH_List.Add(Convert.ToInt32(str_spot.Substring(int_count3 + 2, 1)));
+                        if (int_count3 == 0)
+                        {
+                            A1D_ScanList[int_count2].int_SpecifiedCH_List.Add(Convert.ToInt32(str_spot.Substring(int_count3, 3)));
+                        }
+                        else
+                        {
+                            A1D_ScanList[int_count2].int_SpecifiedCH_List.Add(Convert.ToInt32(str_spot.Substring(int_count3 + 2, 1)));
+                        }
                     }
                 }
 

@@ -162,28 +162,27 @@ namespace SyveTro
             // list even if A1D_ScanList holds more.
             for (int n = 0; n < 1; n++)
             {
-                // The channel numbers are concatenated with no separator. For example, channels 1,
-                // 2 and 12 give "1212", so the list cannot be split back reliably once any value
-                // has more than one digit. An empty list leaves only the label.
+                // Each channel number is followed by ",", so channels 1, 2 and 12 give "1,2,12,".
+                // An empty list leaves only the label.
                 strdatabuf = AvailableCHlist;
                 for (int j = 0; j < A1D_ScanList[n].int_AvailableCH_List.Count; j++)
                 {
                     strdatabuf +=
-                    Convert.ToString(A1D_ScanList[n].int_AvailableCH_List[j]);
+                    Convert.ToString(A1D_ScanList[n].int_AvailableCH_List[j]) + ",";
                 }
                 A1D_GetPara[i++] = strdatabuf;
                 strdatabuf = CHMemberlist;
                 for (int j = 0; j < A1D_ScanList[n].int_CHMember_List.Count; j++)
                 {
                     strdatabuf +=
-                    Convert.ToString(A1D_ScanList[n].int_CHMember_List[j]);
+                    Convert.ToString(A1D_ScanList[n].int_CHMember_List[j]) + ",";
                 }
                 A1D_GetPara[i++] = strdatabuf;
                 strdatabuf = SpecifiedCHlist;
                 for (int j = 0; j < A1D_ScanList[n].int_SpecifiedCH_List.Count; j++)
                 {
                     strdatabuf +=
-                    Convert.ToString(A1D_ScanList[n].int_SpecifiedCH_List[j]);
+                    Convert.ToString(A1D_ScanList[n].int_SpecifiedCH_List[j]) + ",";
                 }
                 A1D_GetPara[i++] = strdatabuf;
 

@@ -103,30 +103,52 @@ namespace SyveTro
 				this.A2DA_ScanList[i].int_CHMember_List.Clear();
 				this.A2DA_ScanList[i].int_SpecifiedCH_List.Clear();
 				text = A2DA_SetPara[num++];
-				for (int j = 0; j < text.Length; j++)
+				if (text.Contains(","))
 				{
-					// Each character is one digit, so "10110" yields five entries 1,0,1,1,0; a
-					// non-digit character throws.
-					this.A2DA_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(text.Substring(j, 1)));
+					this.A2DA_ScanList[i].int_AvailableCH_List.AddRange(ScanList.SavedChannels(text));
+				}
+				else
+				{
+					for (int j = 0; j < text.Length; j++)
+					{
+						// In a line without "," (an older file) each character is one digit, so
+						// "10110" yields five entries 1,0,1,1,0; a non-digit character throws.
+						// A line with "," after each number is split there.
+						this.A2DA_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(text.Substring(j, 1)));
+					}
 				}
 				text = A2DA_SetPara[num++];
-				for (int k = 0; k < text.Length; k++)
+				if (text.Contains(","))
 				{
-					this.A2DA_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(text.Substring(k, 1)));
+					this.A2DA_ScanList[i].int_CHMember_List.AddRange(ScanList.SavedChannels(text));
+				}
+				else
+				{
+					for (int k = 0; k < text.Length; k++)
+					{
+						this.A2DA_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(text.Substring(k, 1)));
+					}
 				}
 				text = A2DA_SetPara[num++];
-				// The third scan-list field is a string whose first three characters form one
+				// Without ",", the third scan-list field is a string whose first three characters form one
 				// number and each following character one digit. For "0121" this adds 12 and then
 				// 1, giving one entry for the prefix plus one per remaining character.
-				for (int l = 0; l < text.Length - 2; l++)
+				if (text.Contains(","))
 				{
-					if (l == 0)
+					this.A2DA_ScanList[i].int_SpecifiedCH_List.AddRange(ScanList.SavedChannels(text));
+				}
+				else
+				{
+					for (int l = 0; l < text.Length - 2; l++)
 					{
-						this.A2DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(text.Substring(l, 3)));
-					}
-					else
-					{
-						this.A2DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(text.Substring(l + 2, 1)));
+						if (l == 0)
+						{
+							this.A2DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(text.Substring(l, 3)));
+						}
+						else
+						{
+							this.A2DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(text.Substring(l + 2, 1)));
+						}
 					}
 				}
 				this.A2DA_ScanList[i].int_ScanMode = Convert.ToInt32(A2DA_SetPara[num++]);

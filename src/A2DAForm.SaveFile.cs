@@ -108,27 +108,26 @@ namespace SyveTro
             // hold at least two entries.
             for (int index = 0; index < 2; index++)
             {
-                // The list values are appended with no separator between them. Lists 1,2 and 12
-                // both give the same text after the label, so this line alone cannot tell the
-                // items apart.
+                // Each list value is followed by ",", so the lists 1,2 and 12 give "1,2," and
+                // "12,".
                 str = AvailableCHlist;
                 for (int j = 0; j < A2DA_ScanList[index].int_AvailableCH_List.Count; j++)
                 {
-                    str = str + Convert.ToString(A2DA_ScanList[index].int_AvailableCH_List[j]);
+                    str = str + Convert.ToString(A2DA_ScanList[index].int_AvailableCH_List[j]) + ",";
                 }
                 A2DA_GetPara[i++] = str;
 
                 str = CHMemberlist;
                 for (int j = 0; j < A2DA_ScanList[index].int_CHMember_List.Count; j++)
                 {
-                    str = str + Convert.ToString(A2DA_ScanList[index].int_CHMember_List[j]);
+                    str = str + Convert.ToString(A2DA_ScanList[index].int_CHMember_List[j]) + ",";
                 }
                 A2DA_GetPara[i++] = str;
 
                 str = SpecifiedCHlist;
                 for (int j = 0; j < A2DA_ScanList[index].int_SpecifiedCH_List.Count; j++)
                 {
-                    str = str + Convert.ToString(A2DA_ScanList[index].int_SpecifiedCH_List[j]);
+                    str = str + Convert.ToString(A2DA_ScanList[index].int_SpecifiedCH_List[j]) + ",";
                 }
                 A2DA_GetPara[i++] = str;
                 str = ScanMode + Convert.ToString(A2DA_ScanList[index].int_ScanMode); A2DA_GetPara[i++] = str;

@@ -132,26 +132,48 @@ namespace SyveTro
                 A2D_ScanList[i] = new PublicClass.ScanList();
                 string str_temp;
                 str_temp = A2D_SetPara[int_read_num++];
-                // Each character is one list entry, so "1011" gives 1, 0, 1, 1. A non-digit
-                // character makes Convert.ToInt32 throw a FormatException.
-                for (int j = 0; j < str_temp.Length; j++)
-                    A2D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(str_temp.Substring(j, 1)));
-
-                str_temp = A2D_SetPara[int_read_num++];
-                for (int j = 0; j < str_temp.Length; j++)
-                    A2D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(str_temp.Substring(j, 1)));
-
-                str_temp = A2D_SetPara[int_read_num++];
-                // The third scan string is split unevenly: the first entry is its first three
-                // characters, then each later step adds one character at offset j + 2. With
-                // "1230101" (length 7) the loop runs j = 0..4 and yields 123, 0, 1, 0, 1. Strings
-                // shorter than three characters add nothing.
-                for (int j = 0; j < str_temp.Length - 2; j++)
+                // A line saved with "," after each number is split there, so "1,12," gives 1, 12.
+                // Without "," (an older file) each character is one list entry, so "1011" gives
+                // 1, 0, 1, 1. A non-digit character makes Convert.ToInt32 throw a FormatException.
+                if (str_temp.Contains(","))
                 {
-                    if (j == 0)
-                        A2D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(str_temp.Substring(j, 3)));
-                    else
-                        A2D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(str_temp.Substring(j + 2, 1)));
+                    A2D_ScanList[i].int_AvailableCH_List.AddRange(ScanList.SavedChannels(str_temp));
+                }
+                else
+                {
+                    for (int j = 0; j < str_temp.Length; j++)
+                        A2D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(str_temp.Substring(j, 1)));
+                }
+
+                str_temp = A2D_SetPara[int_read_num++];
+                if (str_temp.Contains(","))
+                {
+                    A2D_ScanList[i].int_CHMember_List.AddRange(ScanList.SavedChannels(str_temp));
+                }
+                else
+                {
+                    for (int j = 0; j < str_temp.Length; j++)
+                        A2D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(str_temp.Substring(j, 1)));
+                }
+
+                str_temp = A2D_SetPara[int_read_num++];
+                // Without ",", the third scan string is split unevenly: the first entry is its
+                // first three characters, then each later step adds one character at offset j + 2.
+                // With "1230101" (length 7) the loop runs j = 0..4 and yields 123, 0, 1, 0, 1.
+                // Strings shorter than three characters add nothing.
+                if (str_temp.Contains(","))
+                {
+                    A2D_ScanList[i].int_SpecifiedCH_List.AddRange(ScanList.SavedChannels(str_temp));
+                }
+                else
+                {
+                    for (int j = 0; j < str_temp.Length - 2; j++)
+                    {
+                        if (j == 0)
+                            A2D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(str_temp.Substring(j, 3)));
+                        else
+                            A2D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(str_temp.Substring(j + 2, 1)));
+                    }
                 }
                 A2D_ScanList[i].int_ScanMode                 =   Convert.ToInt32(A2D_SetPara[int_read_num++]);
                 A2D_ScanList[i].int_TxDesigCH                =   Convert.ToInt32(A2D_SetPara[int_read_num++]);

@@ -102,20 +102,20 @@ namespace SyveTro
                 A2D_GetPara[i] = AvailableCHlist;
                 for (int k = 0; k < A2D_ScanList[j].int_AvailableCH_List.Count; k++)
                 {
-                    // Values are appended directly after one another with nothing between them.
-                    A2D_GetPara[i] += Convert.ToString(A2D_ScanList[j].int_AvailableCH_List[k]);
+                    // Each value is followed by ",".
+                    A2D_GetPara[i] += Convert.ToString(A2D_ScanList[j].int_AvailableCH_List[k]) + ",";
                 }
                 i++;
                 A2D_GetPara[i] = CHMemberlist;
                 for (int k = 0; k < A2D_ScanList[j].int_CHMember_List.Count; k++)
                 {
-                    A2D_GetPara[i] += Convert.ToString(A2D_ScanList[j].int_CHMember_List[k]);
+                    A2D_GetPara[i] += Convert.ToString(A2D_ScanList[j].int_CHMember_List[k]) + ",";
                 }
                 i++;
                 A2D_GetPara[i] = SpecifiedCHlist;
                 for (int k = 0; k < A2D_ScanList[j].int_SpecifiedCH_List.Count; k++)
                 {
-                    A2D_GetPara[i] += Convert.ToString(A2D_ScanList[j].int_SpecifiedCH_List[k]);
+                    A2D_GetPara[i] += Convert.ToString(A2D_ScanList[j].int_SpecifiedCH_List[k]) + ",";
                 }
                 i++;
                 A2D_GetPara[i++] = ScanMode + Convert.ToString(A2D_ScanList[j].int_ScanMode);

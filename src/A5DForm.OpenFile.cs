@@ -101,33 +101,56 @@ namespace SyveTro
             // Only one scan list is loaded, at slot 0.
             for (int i = 0; i < 1; i++)
             {
-                // Each character of this entry is one single-digit value, so "1011" adds 1, 0, 1,
-                // 1. The lists are new ones, so a second load starts from empty lists.
+                // An entry saved with "," after each number is split there, so "1,12," adds 1 and
+                // 12. Without "," (an older file) each character of this entry is one single-digit
+                // value, so "1011" adds 1, 0, 1, 1. The lists are new ones, so a second load starts
+                // from empty lists.
                 A5D_ScanList[i] = new PublicClass.ScanList();
                 string aCh_Available = A5D_SetPara[index++];
 
-                foreach (char item in aCh_Available)
+                if (aCh_Available.Contains(","))
                 {
-                    A5D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(item.ToString()));
+                    A5D_ScanList[i].int_AvailableCH_List.AddRange(ScanList.SavedChannels(aCh_Available));
+                }
+                else
+                {
+                    foreach (char item in aCh_Available)
+                    {
+                        A5D_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(item.ToString()));
+                    }
                 }
 
                 string aCh_Member = A5D_SetPara[index++];
-                foreach (char item in aCh_Member)
+                if (aCh_Member.Contains(","))
                 {
-                    A5D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(item.ToString()));
+                    A5D_ScanList[i].int_CHMember_List.AddRange(ScanList.SavedChannels(aCh_Member));
+                }
+                else
+                {
+                    foreach (char item in aCh_Member)
+                    {
+                        A5D_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(item.ToString()));
+                    }
                 }
 
-                // The first value takes three characters and every later value one character. For
-                // "12345" the loop runs j = 0..2, giving 123, then the characters at 3 and 4, so
-                // 123, 4, 5. A string shorter than three characters adds nothing, and this entry
-                // must be at least three characters once the loop is entered.
+                // Without ",", the first value takes three characters and every later value one
+                // character. For "12345" the loop runs j = 0..2, giving 123, then the characters at
+                // 3 and 4, so 123, 4, 5. A string shorter than three characters adds nothing, and
+                // this entry must be at least three characters once the loop is entered.
                 string aCh_Specified = A5D_SetPara[index++];
-                for (int j = 0; j < aCh_Specified.Length - 2; j++)
+                if (aCh_Specified.Contains(","))
                 {
-                    if (j == 0)
-                        A5D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(aCh_Specified.Substring(j, 3)));//三位数
-                    else
-                        A5D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(aCh_Specified.Substring(j + 2, 1)));//一位数
+                    A5D_ScanList[i].int_SpecifiedCH_List.AddRange(ScanList.SavedChannels(aCh_Specified));
+                }
+                else
+                {
+                    for (int j = 0; j < aCh_Specified.Length - 2; j++)
+                    {
+                        if (j == 0)
+                            A5D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(aCh_Specified.Substring(j, 3)));//三位数
+                        else
+                            A5D_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(aCh_Specified.Substring(j + 2, 1)));//一位数
+                    }
                 }
 
 

@@ -164,28 +164,26 @@ namespace SyveTro
             // must hold at least one entry.
             for (int i = 0; i < 1; i++)
             {
-                // The channel numbers of each list are appended with no separator, so the count
-                // and boundaries cannot be recovered from the text alone. For example, the list
-                // [1, 12] and the list [11, 2] both give the label followed by "112". An empty
-                // list yields the bare label.
+                // Each channel number of a list is followed by ",", so the list [1, 12] gives the
+                // label followed by "1,12,". An empty list yields the bare label.
                 StrTemp = AvailableCHlist;
                 for (int j = 0; j < A5D_ScanList[i].int_AvailableCH_List.Count; j++)
                 {
-                    StrTemp += Convert.ToString(A5D_ScanList[i].int_AvailableCH_List[j]);
+                    StrTemp += Convert.ToString(A5D_ScanList[i].int_AvailableCH_List[j]) + ",";
                 }
                 A5D_GetPara[DataIndex++] = StrTemp;
-                // Same concatenation as above, so the same ambiguity applies to the member list.
+                // Same concatenation as above, for the member list.
                 StrTemp = CHMemberlist;
                 for (int j = 0; j < A5D_ScanList[i].int_CHMember_List.Count; j++)
                 {
-                    StrTemp += Convert.ToString(A5D_ScanList[i].int_CHMember_List[j]);
+                    StrTemp += Convert.ToString(A5D_ScanList[i].int_CHMember_List[j]) + ",";
                 }
                 A5D_GetPara[DataIndex++] = StrTemp;
 				// Same concatenation as above, applied to the specified channel list.
 				StrTemp = SpecifiedCHlist;
                 for (int j = 0; j < A5D_ScanList[i].int_SpecifiedCH_List.Count; j++)
                 {
-                    StrTemp += Convert.ToString(A5D_ScanList[i].int_SpecifiedCH_List[j]);
+                    StrTemp += Convert.ToString(A5D_ScanList[i].int_SpecifiedCH_List[j]) + ",";
                 }
                 A5D_GetPara[DataIndex++] = StrTemp;
                 StrTemp = ScanMode + Convert.ToString(A5D_ScanList[i].int_ScanMode);

@@ -120,23 +120,45 @@ namespace SyveTro
                 A9DA_ScanList[i].int_SpecifiedCH_List.Clear();
                 //扫描信道
                 string temp = A9DA_SetPara[in_count++];
-                // Each character becomes one channel flag, so "0110" adds 0, 1, 1 and 0. A
-                // character that is not a digit throws.
-                for (len = 0; len < temp.Length; len++)
+                // A line saved with "," after each number is split there, so "1,12," adds 1 and
+                // 12. Without "," (an older file) each character becomes one entry, so "0110" adds
+                // 0, 1, 1 and 0. A character that is not a digit throws.
+                if (temp.Contains(","))
                 {
-                    A9DA_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(temp.Substring(len, 1)));
+                    A9DA_ScanList[i].int_AvailableCH_List.AddRange(ScanList.SavedChannels(temp));
+                }
+                else
+                {
+                    for (len = 0; len < temp.Length; len++)
+                    {
+                        A9DA_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(temp.Substring(len, 1)));
+                    }
                 }
                 temp = A9DA_SetPara[in_count++];
-                for (len = 0; len < temp.Length; len++)
+                if (temp.Contains(","))
                 {
-                    A9DA_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(temp.Substring(len, 1)));
+                    A9DA_ScanList[i].int_CHMember_List.AddRange(ScanList.SavedChannels(temp));
+                }
+                else
+                {
+                    for (len = 0; len < temp.Length; len++)
+                    {
+                        A9DA_ScanList[i].int_CHMember_List.Add(Convert.ToInt32(temp.Substring(len, 1)));
+                    }
                 }
                 temp = A9DA_SetPara[in_count++];
-                // One entry a character, as the writer joins them: its leading "none" entry is 0, a
+                // Without ",", one entry a character: its leading "none" entry is 0, a
                 // single digit, so "0125" gives 0, 1, 2 and 5.
-                for (len = 0; len < temp.Length; len++)
+                if (temp.Contains(","))
                 {
-                    A9DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(temp.Substring(len, 1)));
+                    A9DA_ScanList[i].int_SpecifiedCH_List.AddRange(ScanList.SavedChannels(temp));
+                }
+                else
+                {
+                    for (len = 0; len < temp.Length; len++)
+                    {
+                        A9DA_ScanList[i].int_SpecifiedCH_List.Add(Convert.ToInt32(temp.Substring(len, 1)));
+                    }
                 }
                 //扫描模式
                 A9DA_ScanList[i].int_ScanMode = Convert.ToInt32(A9DA_SetPara[in_count++]);

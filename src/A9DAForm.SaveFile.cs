@@ -219,27 +219,26 @@ namespace SyveTro
 
             for (int j = 0; j < 1; j++)
             {
-                // Channel numbers are concatenated with no separator. For example, the list 1, 12,
-                // 3 becomes the label followed by 1123, so the list can only be split back apart
-                // if every entry has a known width.
+                // Each channel number is followed by ",". For example, the list 1, 12, 3 becomes
+                // the label followed by "1,12,3,".
                 tmpString = AvailableCHlist;
                 for (int k = 0; k < A9DA_ScanList[j].int_AvailableCH_List.Count; k++)
                 {
-                    tmpString += Convert.ToString(A9DA_ScanList[j].int_AvailableCH_List[k]);
+                    tmpString += Convert.ToString(A9DA_ScanList[j].int_AvailableCH_List[k]) + ",";
                 }
                 A9DA_GetPara[i++] = tmpString;
 
                 tmpString = CHMemberlist;
                 for (int k = 0; k < A9DA_ScanList[j].int_CHMember_List.Count; k++)
                 {
-                    tmpString += Convert.ToString(A9DA_ScanList[j].int_CHMember_List[k]);
+                    tmpString += Convert.ToString(A9DA_ScanList[j].int_CHMember_List[k]) + ",";
                 }
                 A9DA_GetPara[i++] = tmpString;
 
                 tmpString = SpecifiedCHlist;
                 for (int k = 0; k < A9DA_ScanList[j].int_SpecifiedCH_List.Count; k++)
                 {
-                    tmpString += Convert.ToString(A9DA_ScanList[j].int_SpecifiedCH_List[k]);
+                    tmpString += Convert.ToString(A9DA_ScanList[j].int_SpecifiedCH_List[k]) + ",";
                 }
                 A9DA_GetPara[i++] = tmpString;
 

@@ -106,36 +106,58 @@ namespace SyveTro
                 int num2;
                 string str = A9D_SetPara[count++];
                 this.A9D_ScanList[num3].int_AvailableCH_List.Clear();
-                // One digit per character: "0110" adds 0, 1, 1, 0. Any non-digit character throws
-                // FormatException.
-                for (num = 0; num < str.Length; num++)
+                // A line saved with "," after each number is split there: "1,12," adds 1, 12.
+                // Without "," (an older file), one digit per character: "0110" adds 0, 1, 1, 0.
+                // Any non-digit character throws FormatException.
+                if (str.Contains(","))
                 {
-                    this.A9D_ScanList[num3].int_AvailableCH_List.Add(Convert.ToInt32(str.Substring(num, 1)));
+                    this.A9D_ScanList[num3].int_AvailableCH_List.AddRange(PublicClass.ScanList.SavedChannels(str));
+                }
+                else
+                {
+                    for (num = 0; num < str.Length; num++)
+                    {
+                        this.A9D_ScanList[num3].int_AvailableCH_List.Add(Convert.ToInt32(str.Substring(num, 1)));
+                    }
                 }
                 str = A9D_SetPara[count++];
                 this.A9D_ScanList[num3].int_CHMember_List.Clear();
-                for (num = 0; num < str.Length; num++)
+                if (str.Contains(","))
                 {
-                    this.A9D_ScanList[num3].int_CHMember_List.Add(Convert.ToInt32(str.Substring(num, 1)));
+                    this.A9D_ScanList[num3].int_CHMember_List.AddRange(PublicClass.ScanList.SavedChannels(str));
+                }
+                else
+                {
+                    for (num = 0; num < str.Length; num++)
+                    {
+                        this.A9D_ScanList[num3].int_CHMember_List.Add(Convert.ToInt32(str.Substring(num, 1)));
+                    }
                 }
                 str = A9D_SetPara[count++];
                 this.A9D_ScanList[num3].int_SpecifiedCH_List.Clear();
                 num2 = 0;
-                // Each pass past the first reads one character two positions ahead, so the first
-                // three characters form one number and every later character is its own entry. For
-                // example, "1234" gives 123 and 4. A string shorter than three characters adds
-                // nothing.
-                while (num2 < (str.Length - 2))
+                // Without ",", each pass past the first reads one character two positions ahead,
+                // so the first three characters form one number and every later character is its
+                // own entry. For example, "1234" gives 123 and 4. A string shorter than three
+                // characters adds nothing.
+                if (str.Contains(","))
                 {
-                    if (num2 == 0)
+                    this.A9D_ScanList[num3].int_SpecifiedCH_List.AddRange(PublicClass.ScanList.SavedChannels(str));
+                }
+                else
+                {
+                    while (num2 < (str.Length - 2))
                     {
-                        this.A9D_ScanList[num3].int_SpecifiedCH_List.Add(Convert.ToInt32(str.Substring(num2, 3)));
+                        if (num2 == 0)
+                        {
+                            this.A9D_ScanList[num3].int_SpecifiedCH_List.Add(Convert.ToInt32(str.Substring(num2, 3)));
+                        }
+                        else
+                        {
+                            this.A9D_ScanList[num3].int_SpecifiedCH_List.Add(Convert.ToInt32(str.Substring(num2 + 2, 1)));
+                        }
+                        num2++;
                     }
-                    else
-                    {
-                        this.A9D_ScanList[num3].int_SpecifiedCH_List.Add(Convert.ToInt32(str.Substring(num2 + 2, 1)));
-                    }
-                    num2++;
                 }
                 this.A9D_ScanList[num3].int_ScanMode = Convert.ToInt32(A9D_SetPara[count++]);
                 this.A9D_ScanList[num3].int_TxDesigCH = Convert.ToInt32(A9D_SetPara[count++]);

@@ -217,25 +217,25 @@ namespace SyveTro
             for (int i = 0; i < 1; i++)
             {
                 str = AvailableCHlist;
-                // The channel numbers are joined with no separator between them. The lists [1, 12]
-                // and [11, 2] both give "112", and an empty list leaves only the label.
+                // Each channel number is followed by ",", so [1, 12] gives "1,12," and an empty
+                // list leaves only the label.
                 for (int j = 0; j < A9D_ScanList[i].int_AvailableCH_List.Count; j++)
                 {
-                    str += Convert.ToString(A9D_ScanList[i].int_AvailableCH_List[j]);
+                    str += Convert.ToString(A9D_ScanList[i].int_AvailableCH_List[j]) + ",";
                 }
                 A9D_GetPara[P++] = str;
 
                 str = CHMemberlist;
                 for (int j = 0; j < A9D_ScanList[i].int_CHMember_List.Count; j++)
                 {
-                    str += Convert.ToString(A9D_ScanList[i].int_CHMember_List[j]);
+                    str += Convert.ToString(A9D_ScanList[i].int_CHMember_List[j]) + ",";
                 }
                 A9D_GetPara[P++] = str;
 
                 str = SpecifiedCHlist;
                 for (int j = 0; j < A9D_ScanList[i].int_SpecifiedCH_List.Count; j++)
                 {
-                    str += Convert.ToString(A9D_ScanList[i].int_SpecifiedCH_List[j]);
+                    str += Convert.ToString(A9D_ScanList[i].int_SpecifiedCH_List[j]) + ",";
                 }
                 A9D_GetPara[P++] = str;
 

@@ -444,6 +444,15 @@ namespace SyveTro
                 }
                 return int_AvailableCH_List[dataIndex];
             }
+            /// <summary>
+            /// The channel numbers of a saved list line, which writes each number followed by ",".
+            /// A line without "," was saved one digit a channel, and its reader takes it a
+            /// character at a time.
+            /// </summary>
+            public static int[] SavedChannels(string text)
+            {
+                return System.Array.ConvertAll(text.Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries), System.Convert.ToInt32);
+            }
             public void Scan_BtAdd()
             {
 

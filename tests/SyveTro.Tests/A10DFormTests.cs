@@ -301,6 +301,13 @@ namespace SyveTro.Tests
                 Assert.True(Ui.Get<ComboBox>(f, "comboBox_AutoScanCH").Enabled);
                 Ui.Get<ComboBox>(f, "comboBox_AutoScanCH").SelectedIndex = 2;
                 Assert.Equal(f.A10D_ScanList[0].int_SpecifiedCH_List[2], f.A10D_ScanList[0].int_AutoScanCH);
+
+                // Channel numbers of two digits come back whole from a saved file.
+                string path = Path.GetTempFileName();
+                ((MainForm)f.MdiParent).MF_SaveFile(f, path);
+                A10DForm opened = (A10DForm)((MainForm)f.MdiParent).MF_OpenFile(path);
+                Assert.Equal(f.A10D_ScanList[0].int_CHMember_List, opened.A10D_ScanList[0].int_CHMember_List);
+                Assert.Equal(f.A10D_ScanList[0].int_SpecifiedCH_List, opened.A10D_ScanList[0].int_SpecifiedCH_List);
             });
         }
 

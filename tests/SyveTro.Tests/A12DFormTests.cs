@@ -249,6 +249,13 @@ namespace SyveTro.Tests
                 }
                 Assert.Equal("Each scan up to allow 16 channel list", Ui.Messages.Single());
                 Assert.Equal(16, f.A12D_ScanList_Ext[0].int_CHMember_List.Count);
+
+                // Channel numbers of two digits come back whole from a saved file.
+                string path = Path.GetTempFileName();
+                ((MainForm)f.MdiParent).MF_SaveFile(f, path);
+                A12DForm opened = (A12DForm)((MainForm)f.MdiParent).MF_OpenFile(path);
+                Assert.Equal(f.A12D_ScanList_Ext[0].int_CHMember_List, opened.A12D_ScanList_Ext[0].int_CHMember_List);
+                Assert.Equal(f.A12D_ScanList_Ext[1].int_AvailableCH_List, opened.A12D_ScanList_Ext[1].int_AvailableCH_List);
             });
         }
 

@@ -170,7 +170,7 @@ namespace SyveTro.Tests
                 A1DForm opened = (A1DForm)main.MF_OpenFile(path);
 
                 Assert.Equal(main.MF_GetParaLines(a1d), main.MF_GetParaLines(opened));
-                Assert.Contains("CHMemberlist_123", main.MF_GetParaLines(opened));
+                Assert.Contains("CHMemberlist_1,2,3,", main.MF_GetParaLines(opened));
                 Assert.Empty(Ui.Messages);
                 Assert.Equal(new[] { a1d, opened }, main.A1DFormArry);
             });
@@ -395,8 +395,8 @@ namespace SyveTro.Tests
                 Assert.Empty(available.Items);
                 Assert.Equal(new[] { 1, 2 }, a1d.A1D_ScanList_Ext[0].int_CHMember_List);
 
-                // Saved and opened, channels 10 and 11 come back as the digits 1, 0, 1, 1; the
-                // zero is not shown, and Add moves the channel that the selected item shows.
+                // Saved and opened, channels 10 and 11 come back whole, and Add moves the channel
+                // that the selected item shows.
                 foreach (string ch in new[] { "CH10", "CH11" })
                 {
                     Page(a1d, ch);
@@ -407,10 +407,10 @@ namespace SyveTro.Tests
                 A1DForm opened = (A1DForm)main.MF_OpenFile(Path("scan"));
                 Page(opened, "Scan");
                 available = Ui.Get<ListBox>(opened, "listBox_AvaildCH");
-                Assert.Equal(new[] { 1, 0, 1, 1 }, opened.A1D_ScanList_Ext[0].int_AvailableCH_List);
+                Assert.Equal(new[] { 10, 11 }, opened.A1D_ScanList_Ext[0].int_AvailableCH_List);
                 available.SelectedIndex = 1;
                 Click(opened, "button_ScanAdd");
-                Assert.Equal(new[] { 0, 1, 1 }, opened.A1D_ScanList_Ext[0].int_AvailableCH_List);
+                Assert.Equal(new[] { 10 }, opened.A1D_ScanList_Ext[0].int_AvailableCH_List);
             });
         }
 

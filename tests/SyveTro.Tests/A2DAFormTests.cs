@@ -247,6 +247,13 @@ namespace SyveTro.Tests
                 Click(f, "button_ScanRemove");
                 Assert.Equal(15, members.Items.Count);
                 Assert.Equal(2, available.Items.Count);
+
+                // Channel numbers of two digits come back whole from a saved file.
+                string path = Path.GetTempFileName();
+                main.MF_SaveFile(f, path);
+                A2DAForm opened = (A2DAForm)main.MF_OpenFile(path);
+                Assert.Equal(f.A2DA_ScanList_Ext[0].int_CHMember_List, opened.A2DA_ScanList_Ext[0].int_CHMember_List);
+                Assert.Equal(f.A2DA_ScanList_Ext[0].int_SpecifiedCH_List, opened.A2DA_ScanList_Ext[0].int_SpecifiedCH_List);
             });
         }
 

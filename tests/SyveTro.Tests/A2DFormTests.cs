@@ -587,6 +587,8 @@ namespace SyveTro.Tests
                 Page(a2d, "CH4");
                 Get<ComboBox>(a2d, "comboBox_TxName").SelectedIndex = 3;
                 Get<ComboBox>(a2d, "comboBox_RxPL").SelectedIndex = 20;
+                FillChannels(a2d, 12, 12);
+                Page(a2d, "ScanList1");
                 string path = Path.Combine(Path.GetTempPath(), "a2d-" + Guid.NewGuid() + ".Rce");
                 main.MF_SaveFile(a2d, path);
 
@@ -597,6 +599,8 @@ namespace SyveTro.Tests
                 Assert.NotSame(a2d, opened);
                 Assert.Equal(Lines(main, a2d), Lines(main, opened));
                 Assert.Equal(2, main.A2DFormArry.Count);
+                Page(opened, "ScanList1");
+                Assert.Equal(Items(a2d, "listBox_AvaildCH"), Items(opened, "listBox_AvaildCH"));
                 Page(opened, "ProgKey");
                 Assert.Equal("GRP-123", Get<DataGridView>(opened, "dataGridView_OneKeySet").Rows[0].Cells[1].Value);
                 Page(opened, "RecGroup");

@@ -220,7 +220,7 @@ namespace SyveTro.Tests
 
                 Assert.True(channel.Enabled);
                 Assert.Equal(new[] { "无", "信道 01", "信道 02", "信道 03" }, Items(a5d, "comboBox_AutoScanCH"));
-                Assert.Equal("255123", Line(main, a5d, PublicClass.SpecifiedCHlist));
+                Assert.Equal("255,1,2,3,", Line(main, a5d, PublicClass.SpecifiedCHlist));
             });
         }
 
@@ -586,6 +586,8 @@ namespace SyveTro.Tests
                 Page(a5d, "CH4");
                 Get<ComboBox>(a5d, "comboBox_TxName").SelectedIndex = 3;
                 Get<ComboBox>(a5d, "comboBox_RxPL").SelectedIndex = 20;
+                FillChannels(a5d, 12, 12);
+                Page(a5d, "ScanList1");
                 string path = Path.Combine(Path.GetTempPath(), "a5d-" + Guid.NewGuid() + ".Rce");
                 main.MF_SaveFile(a5d, path);
 
@@ -596,6 +598,8 @@ namespace SyveTro.Tests
                 Assert.NotSame(a5d, opened);
                 Assert.Equal(Lines(main, a5d), Lines(main, opened));
                 Assert.Equal(2, main.A5DFormArry.Count);
+                Page(opened, "ScanList1");
+                Assert.Equal(Items(a5d, "listBox_AvaildCH"), Items(opened, "listBox_AvaildCH"));
                 Page(opened, "ProgramKey");
                 Assert.Equal("GRP-123", Get<DataGridView>(opened, "dataGridView_OneKeySet").Rows[0].Cells[1].Value);
                 Page(opened, "RecGroup");

@@ -258,6 +258,12 @@ namespace SyveTro.Tests
                 Click(f, "button_ScanRemove2");
                 Assert.Equal(new[] { 3, 1, 20 }.OrderBy(c => c), f.A9DA_ScanList_Ext[0].int_AvailableCH_List);
                 Assert.Empty(Ui.Messages);
+
+                // Channel numbers of two digits come back whole from a saved file.
+                string path = Path.GetTempFileName();
+                ((MainForm)f.MdiParent).MF_SaveFile(f, path);
+                A9DAForm opened = (A9DAForm)((MainForm)f.MdiParent).MF_OpenFile(path);
+                Assert.Equal(f.A9DA_ScanList_Ext[0].int_AvailableCH_List, opened.A9DA_ScanList_Ext[0].int_AvailableCH_List);
             });
         }
 

@@ -271,6 +271,13 @@ namespace SyveTro.Tests
                 Assert.Equal(16, f.A9D_ScanList_Ext[0].int_CHMember_List.Count);
                 Assert.Contains("信道 16", Items(f, "comboBox_SpecifiedCH"));
                 Assert.Empty(Ui.Messages);
+
+                // Channel numbers of two digits come back whole from a saved file.
+                string path = Path.GetTempFileName();
+                ((MainForm)f.MdiParent).MF_SaveFile(f, path);
+                A9DForm opened = (A9DForm)((MainForm)f.MdiParent).MF_OpenFile(path);
+                Assert.Equal(f.A9D_ScanList_Ext[0].int_CHMember_List, opened.A9D_ScanList_Ext[0].int_CHMember_List);
+                Assert.Equal(f.A9D_ScanList_Ext[0].int_SpecifiedCH_List, opened.A9D_ScanList_Ext[0].int_SpecifiedCH_List);
             });
         }
 
