@@ -35,6 +35,9 @@ namespace SyveTro
             InitializeComponent();
             isMainFormExits = false;
             this.Text = Lan_Select.MainFormtext;
+            // The editors' number boxes take "." and their files hold it, so numbers are read
+            // and written the same way whatever the machine's culture.
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             MF_LanguageSel();
         }
 

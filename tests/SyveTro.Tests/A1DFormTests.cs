@@ -336,6 +336,8 @@ namespace SyveTro.Tests
         {
             Ui.Run(() =>
             {
+                // On a machine whose culture writes decimals with ",", the "." typed is still one.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
                 A1DForm a1d = New(Main());
                 Page(a1d, "BasicPara");
                 Type(Ui.Get<TextBox>(a1d, "textBox_CodePlugPWd"), "1234");
@@ -348,6 +350,8 @@ namespace SyveTro.Tests
                 Assert.Equal("2.0", Ui.Get<TextBox>(a1d, "textBox_VoxDelayTime").Text);
                 Type(Ui.Get<TextBox>(a1d, "textBox_VoxDelayTime"), "3");
                 Assert.Equal("3.0", a1d.A1D_BasicPara_Ext.str_VOXDelayTime);
+                Type(Ui.Get<TextBox>(a1d, "textBox_VoxDelayTime"), "1.5");
+                Assert.Equal("1.5", a1d.A1D_BasicPara_Ext.str_VOXDelayTime);
                 Assert.Equal(2, Ui.Messages.Count);
 
                 // A power-on text pasted past its 14 bytes goes back to the text it held at 13
