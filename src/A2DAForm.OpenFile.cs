@@ -103,6 +103,7 @@ namespace SyveTro
 				this.A2DA_ScanList[i].int_CHMember_List.Clear();
 				this.A2DA_ScanList[i].int_SpecifiedCH_List.Clear();
 				text = A2DA_SetPara[num++];
+				// A line saved with "," after each number is split there.
 				if (text.Contains(","))
 				{
 					this.A2DA_ScanList[i].int_AvailableCH_List.AddRange(ScanList.SavedChannels(text));
@@ -113,7 +114,6 @@ namespace SyveTro
 					{
 						// In a line without "," (an older file) each character is one digit, so
 						// "10110" yields five entries 1,0,1,1,0; a non-digit character throws.
-						// A line with "," after each number is split there.
 						this.A2DA_ScanList[i].int_AvailableCH_List.Add(Convert.ToInt32(text.Substring(j, 1)));
 					}
 				}
@@ -130,9 +130,9 @@ namespace SyveTro
 					}
 				}
 				text = A2DA_SetPara[num++];
-				// Without ",", the third scan-list field is a string whose first three characters form one
-				// number and each following character one digit. For "0121" this adds 12 and then
-				// 1, giving one entry for the prefix plus one per remaining character.
+				// Without ",", the third scan-list field is a string whose first three characters
+				// form one number and each following character one digit. For "0121" this adds 12
+				// and then 1, giving one entry for the prefix plus one per remaining character.
 				if (text.Contains(","))
 				{
 					this.A2DA_ScanList[i].int_SpecifiedCH_List.AddRange(ScanList.SavedChannels(text));
